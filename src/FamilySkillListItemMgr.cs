@@ -1,0 +1,2 @@
+//更换技能集体回调
+public delegate void FamilySkillInfoShowCallBack(FamilySkillListItemMgr item);

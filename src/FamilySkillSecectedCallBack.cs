@@ -1,0 +1,2 @@
+//选中了家族奥义
+public delegate void FamilySkillSecectedCallBack(int familyid);

@@ -1,0 +1,4 @@
+/// <summary>
+/// id is the box that was claimed.
+/// </summary>
+public delegate void GetBoxReward(int id);

@@ -1,0 +1,6 @@
+public interface IJumper
+{
+
+    //被子类实现
+    void CallWhenJump();
+}

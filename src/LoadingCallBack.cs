@@ -1,0 +1,2 @@
+//加载结束回调
+public delegate void LoadingCallBack(LoadingResult result);

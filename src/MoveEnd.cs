@@ -1,0 +1,4 @@
+/// <summary>
+/// Fired once the move finishes.
+/// </summary>
+public delegate void MoveEnd();

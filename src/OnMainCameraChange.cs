@@ -1,0 +1,4 @@
+/// <summary>
+/// Passes the camera's new rotation.
+/// </summary>
+public delegate void OnMainCameraChange(UnityEngine.Quaternion rotation);
