@@ -3,7 +3,6 @@ using TDStruct;
 using Tuner.Data;
 using System;
 using System.Collections.Generic;
-using Tuner.UI;
 using Msg;
 using System.IO;
 

@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 
 using Tuner.Data;
-using Tuner.UI;
 using TDStruct;
-using Tuner.Infrastructure;
 
 /// <summary>
 /// Hosts four activity tabs. The tab item at index i of the grid drives SetType(i), and

@@ -1,10 +1,5 @@
 using UnityEngine;
-using WelrovoEngine.Events;
-using Welrovo.Util;
 using Tuner.Data;
-using P31RestKit;
-using Welrovo.RPC;
-using Welrovo.GameData;
 
 public class AnniversaryDrawLotteryMgr : CMonoBehaviour
 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using Tuner;
 using Tuner.Data;
-using Tuner.Client;
 using UnityEngine;
 using TDStruct;
-using ProtoObject;
 using Msg;
 
 /// <summary>

@@ -2,11 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Msg;
-using Msg.ClientMessage;
-using Protocol;
-using DG.Tweening;
-using ASGS;
-using DSG;
 
 /// <summary>
 /// Debug pop-up that shows one block of text in a "Des" label and destroys itself when "Close" is

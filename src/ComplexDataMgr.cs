@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Msg.ClientMessage;
 using Tuner.Data;
 using UnityEngine;
 using Msg;
-using ASGS;
 using System;
 
 /// <summary>

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Tuner.Data;
-using Net.Protocol;
 using Msg;
 using UnityEngine;
 using LitJson;
 using System.Text;
-using P31.RestKit;
 
 /// <summary>
 /// Center all data of player which center on memoery

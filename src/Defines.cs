@@ -34,6 +34,7 @@ public enum ESdkType
 	enNHNIOS,
 	enBradeniaAndroid,
     enBradeniaIOS,
+    enPRIVILIXAndroid,
 };
 
 public enum ELanguage

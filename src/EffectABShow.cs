@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using P31RestKit;
 
 /// <summary>
 /// Browses effect bundles under StreamingAssets and shows one instance of the chosen effect,

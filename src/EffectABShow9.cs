@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using P31RestKit;
 
 /// <summary>
 /// Same browser as EffectABShow, but it spawns the chosen effect nine times for comparison.

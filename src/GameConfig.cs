@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Mogo.Util;
 using UnityEngine;
-using SG;
 
 /// <summary>
 /// Process-wide mutable settings with no locking; every field is static, so values written at

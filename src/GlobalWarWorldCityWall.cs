@@ -1,6 +1,5 @@
 using Msg;
 using UnityEngine;
-using WB;
 
 
 public class GlobalWarWorldCityWall : MonoBehaviour

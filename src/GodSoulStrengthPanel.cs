@@ -2,10 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using TDStruct;
 using Tuner.Data;
-using Tuner.Helper;
-using Tuner.Owner;
 using Tuner.Resource;
-using Tuner.Utility;
 using Msg;
 
 /// <summary>

@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Iphone;
 using Tuner.Resource;
 using Tuner.Data;
-using Tuner.Utility;
 using TDStruct;
 using Msg;
-using Tuner.Helper;
 
 /// <summary>
 /// Owned soul list with slot tabs (all, weapon, cloth, treasure); selecting an entry drives the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Tuner.Helper;
 using Tuner.Resource;
 using TDStruct;
 using Msg;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Msg;
-using Tuner.Client;
 using Tuner.Data;
 using Tuner.Event;
 using TDStruct;

@@ -1,14 +1,10 @@
 using UnityEngine;
 using System;
 using System.IO;
-using Tuner.Core;
 using Tuner.Event;
 using Tuner.Data;
 using Tuner.Util;
 using TDStruct;
-using Tuner.Pool;
-using Tuner.Net;
-using Net;
 
 
     /// <summary>

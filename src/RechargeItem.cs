@@ -3,9 +3,7 @@ using Tuner.Data;
 using Tuner.Event;
 using UnityEngine;
 using Msg;
-using Pomelo.DotNetClient;
 using Tuner.Util;
-using PCustomDataType;
 using TDStruct;
 
 /// <summary>

@@ -2,11 +2,6 @@ using Msg;
 using Tuner.Data;
 using UnityEngine;
 
-/// <summary>
-/// Called with the slot index when a slot that has not been dug yet is clicked.
-/// </summary>
-public delegate void MinngCallBack(int index);
-
 public class RuinsMineItem : MonoBehaviour
 {
     private UISprite m_mine;

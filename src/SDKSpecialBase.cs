@@ -1,5 +1,4 @@
 using Msg;
-using P31RestKit;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

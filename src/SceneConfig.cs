@@ -1,4 +1,3 @@
-using SG;
 
 public class SceneConfig
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Msg;
 using Tuner.Data;
-using Tuner.Client;
 using TDStruct;
 using Tuner.Event;
 

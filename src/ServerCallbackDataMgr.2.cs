@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using P31;
 using TDStruct;
 
 internal static partial class ServerCallbackDataMgr

@@ -1,7 +1,4 @@
 using Tuner.Event;
-using P31RestKit;
-using Tuner.Foundation;
-using Tuner.Tools;
 using System.Security.Cryptography.X509Certificates;
 
 

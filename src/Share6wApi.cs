@@ -1,4 +1,3 @@
-using Http;
 using System.Text;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using Msg;
 using UnityEngine;
 using TDStruct;
 using Tuner.Data;
-using ProtoObject;
 /// <summary>
 /// A leader paired with a sort weight.
 /// </summary>

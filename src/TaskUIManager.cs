@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Tuner.Collide;
 using Tuner.Data;
 using Tuner.Util;
 using TDStruct;

@@ -6,7 +6,7 @@ namespace TDStruct
 	/// <summary>
 	/// A row holds several typed slots; which slot a row uses is not fixed here.
 	/// </summary>
-	public class default_value : Tuner.Data.ITDStruct
+	public partial class default_value : Tuner.Data.ITDStruct
 	{
 		public int ID;
 		public string type = string.Empty;

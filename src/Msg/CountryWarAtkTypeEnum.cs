@@ -1,0 +1,10 @@
+namespace Msg
+{
+    /// <summary>
+    /// Purpose of a country war march.
+    /// </summary>
+    public enum CountryWarAtkTypeEnum
+    {
+        RewardBoxSweep = 1,
+    }
+}

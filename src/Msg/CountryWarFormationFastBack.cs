@@ -1,0 +1,111 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class CountryWarFormationFastBack {
+    public const int FormationIdFieldID = 1;
+    public int FormationId { get; set; }
+
+    public CountryWarFormationFastBack() {}
+
+    public static CountryWarFormationFastBack Deserialize(Stream stream) {
+      CountryWarFormationFastBack instance = new CountryWarFormationFastBack();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static CountryWarFormationFastBack DeserializeLengthDelimited(Stream stream) {
+      CountryWarFormationFastBack instance = new CountryWarFormationFastBack();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static CountryWarFormationFastBack DeserializeLength(Stream stream, int length) {
+      CountryWarFormationFastBack instance = new CountryWarFormationFastBack();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static CountryWarFormationFastBack Deserialize(byte[] buffer) {
+      CountryWarFormationFastBack instance = new CountryWarFormationFastBack();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static CountryWarFormationFastBack Deserialize(byte[] buffer, CountryWarFormationFastBack instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static CountryWarFormationFastBack Deserialize(Stream stream, CountryWarFormationFastBack instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static CountryWarFormationFastBack DeserializeLengthDelimited(Stream stream, CountryWarFormationFastBack instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static CountryWarFormationFastBack DeserializeLength(Stream stream, int length, CountryWarFormationFastBack instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static CountryWarFormationFastBack Read(Stream stream, CountryWarFormationFastBack instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.FormationId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, CountryWarFormationFastBack instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.FormationId);
+    }
+
+    public static byte[] SerializeToBytes(CountryWarFormationFastBack instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,142 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class GetCrossDressBattleS2C {
+    public const int ErrCodeFieldID = 1;
+    public const int ServerTypeFieldID = 2;
+    public const int CrossDressBattleInfoFieldID = 3;
+    public const int CrossDressTimeFieldID = 4;
+    public int ErrCode { get; set; }
+    public int ServerType { get; set; }
+    public CrossDressBattleInfo CrossDressBattleInfo { get; set; }
+    public long CrossDressTime { get; set; }
+
+    public GetCrossDressBattleS2C() {}
+
+    public static GetCrossDressBattleS2C Deserialize(Stream stream) {
+      GetCrossDressBattleS2C instance = new GetCrossDressBattleS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static GetCrossDressBattleS2C DeserializeLengthDelimited(Stream stream) {
+      GetCrossDressBattleS2C instance = new GetCrossDressBattleS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static GetCrossDressBattleS2C DeserializeLength(Stream stream, int length) {
+      GetCrossDressBattleS2C instance = new GetCrossDressBattleS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static GetCrossDressBattleS2C Deserialize(byte[] buffer) {
+      GetCrossDressBattleS2C instance = new GetCrossDressBattleS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static GetCrossDressBattleS2C Deserialize(byte[] buffer, GetCrossDressBattleS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static GetCrossDressBattleS2C Deserialize(Stream stream, GetCrossDressBattleS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static GetCrossDressBattleS2C DeserializeLengthDelimited(Stream stream, GetCrossDressBattleS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static GetCrossDressBattleS2C DeserializeLength(Stream stream, int length, GetCrossDressBattleS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static GetCrossDressBattleS2C Read(Stream stream, GetCrossDressBattleS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.ServerType = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 26:
+            if (instance.CrossDressBattleInfo == null)
+              instance.CrossDressBattleInfo = Msg.CrossDressBattleInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.CrossDressBattleInfo.DeserializeLengthDelimited(stream, instance.CrossDressBattleInfo);
+            continue;
+          case 32:
+            instance.CrossDressTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, GetCrossDressBattleS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ServerType);
+      if (instance.CrossDressBattleInfo != null) {
+        stream.WriteByte(26);
+        using (var msField = new MemoryStream()) {
+          Msg.CrossDressBattleInfo.Serialize(msField, instance.CrossDressBattleInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CrossDressTime);
+    }
+
+    public static byte[] SerializeToBytes(GetCrossDressBattleS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,159 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class SacrificeBoxExchangeS2C {
+    public const int ErrCodeFieldID = 1;
+    public const int BoxInfioFieldID = 2;
+    public const int CurMoneyFieldID = 3;
+    public const int LuckFieldID = 4;
+    public const int RewardFieldID = 5;
+    public int ErrCode { get; set; }
+    public KamikiBoxInfo BoxInfio { get; set; }
+    public int CurMoney { get; set; }
+    public int Luck { get; set; }
+    public Reward Reward { get; set; }
+
+    public SacrificeBoxExchangeS2C() {}
+
+    public static SacrificeBoxExchangeS2C Deserialize(Stream stream) {
+      SacrificeBoxExchangeS2C instance = new SacrificeBoxExchangeS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static SacrificeBoxExchangeS2C DeserializeLengthDelimited(Stream stream) {
+      SacrificeBoxExchangeS2C instance = new SacrificeBoxExchangeS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static SacrificeBoxExchangeS2C DeserializeLength(Stream stream, int length) {
+      SacrificeBoxExchangeS2C instance = new SacrificeBoxExchangeS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static SacrificeBoxExchangeS2C Deserialize(byte[] buffer) {
+      SacrificeBoxExchangeS2C instance = new SacrificeBoxExchangeS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static SacrificeBoxExchangeS2C Deserialize(byte[] buffer, SacrificeBoxExchangeS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static SacrificeBoxExchangeS2C Deserialize(Stream stream, SacrificeBoxExchangeS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static SacrificeBoxExchangeS2C DeserializeLengthDelimited(Stream stream, SacrificeBoxExchangeS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static SacrificeBoxExchangeS2C DeserializeLength(Stream stream, int length, SacrificeBoxExchangeS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static SacrificeBoxExchangeS2C Read(Stream stream, SacrificeBoxExchangeS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            if (instance.BoxInfio == null)
+              instance.BoxInfio = Msg.KamikiBoxInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.KamikiBoxInfo.DeserializeLengthDelimited(stream, instance.BoxInfio);
+            continue;
+          case 24:
+            instance.CurMoney = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 32:
+            instance.Luck = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 42:
+            if (instance.Reward == null)
+              instance.Reward = Msg.Reward.DeserializeLengthDelimited(stream);
+            else
+              Msg.Reward.DeserializeLengthDelimited(stream, instance.Reward);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, SacrificeBoxExchangeS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      if (instance.BoxInfio != null) {
+        stream.WriteByte(18);
+        using (var msField = new MemoryStream()) {
+          Msg.KamikiBoxInfo.Serialize(msField, instance.BoxInfio);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CurMoney);
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Luck);
+      if (instance.Reward != null) {
+        stream.WriteByte(42);
+        using (var msField = new MemoryStream()) {
+          Msg.Reward.Serialize(msField, instance.Reward);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(SacrificeBoxExchangeS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class QuitHandler
+{
+    public void Quit()
+    {
+        Application.Quit();
+    }
+}
