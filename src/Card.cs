@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Tuner;
 using Tuner.Data;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using TDStruct;
 using Msg;
 

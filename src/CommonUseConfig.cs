@@ -12,6 +12,7 @@ public static class CommonUseConfig
     public static string m_playPlatform = String.Empty;
     public static ESdkType m_sdkType = ESdkType.enPRIVILIXAndroid;
     public static string m_Channel = "1000089";//正常
+    public static string m_apiHost = String.Empty;//the API host (name:port) the start sets; empty keeps the channel's
     public static string m_tableVersion = "1";//正常
     public static float m_Version = 7.24f;//正常
     public static string m_buildVersionForDebug = "2019_04_17_18_54_22";

@@ -243,7 +243,7 @@ public static class ComplexDataMgr
         foreach(TDStruct.items data in dataList)
         {
             // Only leader-debris items are indexed by partId; the first row per part wins.
-            if (data.type == (int)EItemType.LeaderDebris
+            if (data.type == (int)EItemType.enDebris
                 && !m_debrisToLeader.ContainsKey(data.partId))
             {
                 m_debrisToLeader.Add(data.partId, data);

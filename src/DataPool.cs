@@ -257,6 +257,14 @@ public class DataPool : MonoBehaviour
     }
 
     /// <summary>
+    /// The main city's name for SingletonMgr.GetDataPool().
+    /// </summary>
+    public static DataPool GetInstance()
+    {
+        return SingletonMgr.GetDataPool();
+    }
+
+    /// <summary>
     /// Fills the pool from the login response. info.TournamentInfo, info.SwearHeroInfo,
     /// info.SysEvents and info.LeadersBlood are read without null checks. SwearSacrificeInfo,
     /// SwearEquipInfo, LeagueInfo, Anniversary and SysMsgs may be null.

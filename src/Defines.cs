@@ -35,6 +35,7 @@ public enum ESdkType
 	enBradeniaAndroid,
     enBradeniaIOS,
     enPRIVILIXAndroid,
+    enFuncent,
 };
 
 public enum ELanguage

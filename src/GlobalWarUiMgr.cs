@@ -3,6 +3,7 @@ using System.IO;
 using Tuner.Data;
 using TDStruct;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using System.Collections.Generic;
 using Msg;
 

@@ -1,5 +1,6 @@
 using Msg;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 
 public class GlobalWarWorldCityWall : MonoBehaviour

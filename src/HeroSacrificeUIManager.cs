@@ -418,7 +418,7 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
         // The claim button starts disabled on each refresh. It is only enabled below when Num > 0.
         mBoxGetBtn.GetComponent<BoxCollider>().enabled = false;
         GUtil.FindGameObjectInChildren("Label", mBoxGetBtn.transform).GetComponent<UILabel>().text = string.Format(MultiLanguageUtil.ConvertLanguage("祈愿{0}次"), box[i].swearValue);
-		List<KeyValuePair<int, int>> HeroList = SingletonMgr.GetDataPool().SwearHeroAddedAward2;
+		List<ProtoHashInt2Int> HeroList = SingletonMgr.GetDataPool().SwearHeroAddedAward2;
 		// If the pool has no entry for mSwearType, progress counts as 0.
 		int type = 0;
 		for (int j = 0; j < HeroList.Count; j++)
@@ -429,7 +429,7 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
                 break;
             }
 		}
-		List<KeyValuePair<int, int>> OverHeroList = SingletonMgr.GetDataPool().SwearHeroAddedOverAward2;
+		List<ProtoHashInt2Int> OverHeroList = SingletonMgr.GetDataPool().SwearHeroAddedOverAward2;
 		int OverType = 0;
 		for (int j = 0; j < OverHeroList.Count; j++)
 		{

@@ -25,7 +25,7 @@ public class HttpsClientPost : MonoBehaviour
   {
   }
 
-  public void SendHttp(string address, HttpCallback callback, bool errResend, bool isShowCommunicationPanel)
+  public void SendHttp(string address, HttpCallback callback, bool errResend = false, bool isShowCommunicationPanel = false)
   {
     if (string.IsNullOrEmpty(address))
     {

@@ -6,6 +6,7 @@ using Tuner.Data;
 using Tuner.Event;
 using TDStruct;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using Component = UnityEngine.Component;
 /// <summary>
 /// 武将碎片界面

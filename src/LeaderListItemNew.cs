@@ -3,6 +3,7 @@ using Msg;
 using Tuner.Data;
 using Tuner.Event;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 /// <summary>
 /// One owned-hero row: shows level, rank, stars, power, cost and team status, opens details on tap

@@ -568,8 +568,7 @@ public class LoginLogic : MonoBehaviour
                     {
                         // Each cached packet is sent under its header id, so its normal handler
                         // treats it like a live message.
-                        MemoryStream ms = new MemoryStream(item.ByteBuf);
-                        SingletonMgr.GetEventMgr().DispatchEvent(item.Header, ms);
+                        SingletonMgr.GetEventMgr().DispatchEvent(item.Header, item.ByteBuf);
                     }
                 }
             }

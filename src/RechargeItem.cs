@@ -2,6 +2,7 @@ using System;
 using Tuner.Data;
 using Tuner.Event;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 using Msg;
 using Tuner.Util;
 using TDStruct;

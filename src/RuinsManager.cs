@@ -1,6 +1,7 @@
 using Msg;
 using Tuner.Data;
 using UnityEngine;
+using Vector3 = UnityEngine.Vector3;
 
 public class RuinsMineItem : MonoBehaviour
 {

@@ -228,11 +228,16 @@ public class SDKSpecialBase : MonoBehaviour
     }
 
     /// <summary>
-    /// The channel checks run before the virtual fallback, so these channel ids get a fixed host
-    /// whatever the subclass overrides; only unlisted channels reach _GetApiResDomainName.
+    /// A host set in CommonUseConfig.m_apiHost wins. Then the channel checks run before the virtual
+    /// fallback, so these channel ids get a fixed host whatever the subclass overrides; only
+    /// unlisted channels reach _GetApiResDomainName.
     /// </summary>
     public string GetApiResDomainName()
     {
+        if (!string.IsNullOrEmpty(CommonUseConfig.m_apiHost))
+        {
+            return CommonUseConfig.m_apiHost;
+        }
         if (CommonUseConfig.m_Channel == "1000044" || CommonUseConfig.m_Channel == "6APP-IOS")
         {//日服 日服ios
             return "jp-api.host-one.example";

@@ -16,11 +16,15 @@ namespace Msg {
     public const int BeginFieldID = 3;
     public const int EndFieldID = 4;
     public const int TemplateIdFieldID = 5;
+    public const int IdFieldID = 6;
+    public const int IsNewServerActivityFieldID = 7;
     public int MinLevel { get; set; }
     public int MaxLevel { get; set; }
     public long Begin { get; set; }
     public long End { get; set; }
     public int TemplateId { get; set; }
+    public int Id { get; set; }
+    public int IsNewServerActivity { get; set; }
 
     public ActivityClassification() {}
 
@@ -100,6 +104,12 @@ namespace Msg {
           case 40:
             instance.TemplateId = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 48:
+            instance.Id = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 56:
+            instance.IsNewServerActivity = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -123,6 +133,10 @@ namespace Msg {
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.End);
       stream.WriteByte(40);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.TemplateId);
+      stream.WriteByte(48);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Id);
+      stream.WriteByte(56);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.IsNewServerActivity);
     }
 
     public static byte[] SerializeToBytes(ActivityClassification instance) {

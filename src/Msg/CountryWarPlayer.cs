@@ -13,8 +13,10 @@ namespace Msg {
   public class CountryWarPlayer {
     public const int ControlMeLeagueIdFieldID = 1;
     public const int CountryWarPlayerFightScoreRankInfoFieldID = 2;
+    public const int CountryWarFightScoreFieldID = 3;
     public int ControlMeLeagueId { get; set; }
     public CountryWarPlayerFightScoreRankInfo CountryWarPlayerFightScoreRankInfo { get; set; }
+    public int CountryWarFightScore { get; set; }
 
     public CountryWarPlayer() {}
 
@@ -88,6 +90,9 @@ namespace Msg {
             else
               Msg.CountryWarPlayerFightScoreRankInfo.DeserializeLengthDelimited(stream, instance.CountryWarPlayerFightScoreRankInfo);
             continue;
+          case 24:
+            instance.CountryWarFightScore = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -112,6 +117,8 @@ namespace Msg {
           stream.Write(msField.GetBuffer(), 0, (int)length);
         }
       }
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountryWarFightScore);
     }
 
     public static byte[] SerializeToBytes(CountryWarPlayer instance) {

@@ -13,8 +13,10 @@ namespace Msg {
   public class Equip {
     public const int LeaderIdFieldID = 1;
     public const int TypeFieldID = 2;
+    public const int IdFieldID = 3;
     public int LeaderId { get; set; }
     public int Type { get; set; }
+    public int Id { get; set; }
 
     public Equip() {}
 
@@ -85,6 +87,9 @@ namespace Msg {
           case 16:
             instance.Type = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 24:
+            instance.Id = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -102,6 +107,8 @@ namespace Msg {
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LeaderId);
       stream.WriteByte(16);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Type);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Id);
     }
 
     public static byte[] SerializeToBytes(Equip instance) {

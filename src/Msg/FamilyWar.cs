@@ -11,6 +11,8 @@ namespace Msg {
 
   [global::System.Serializable]
   public class FamilyWar {
+    public const int FamilyWarOpenTimeFieldID = 1;
+    public long FamilyWarOpenTime { get; set; }
 
     public FamilyWar() {}
 
@@ -75,6 +77,9 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.FamilyWarOpenTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +93,8 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, FamilyWar instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.FamilyWarOpenTime);
     }
 
     public static byte[] SerializeToBytes(FamilyWar instance) {

@@ -11,6 +11,8 @@ namespace Msg {
 
   [global::System.Serializable]
   public class FriendApplicant {
+    public const int SimplePlayerFieldID = 1;
+    public SimplePlayer SimplePlayer { get; set; }
 
     public FriendApplicant() {}
 
@@ -75,6 +77,12 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 10:
+            if (instance.SimplePlayer == null)
+              instance.SimplePlayer = Msg.SimplePlayer.DeserializeLengthDelimited(stream);
+            else
+              Msg.SimplePlayer.DeserializeLengthDelimited(stream, instance.SimplePlayer);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +96,15 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, FriendApplicant instance) {
+      if (instance.SimplePlayer != null) {
+        stream.WriteByte(10);
+        using (var msField = new MemoryStream()) {
+          Msg.SimplePlayer.Serialize(msField, instance.SimplePlayer);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(FriendApplicant instance) {

@@ -11,6 +11,8 @@ namespace Msg {
 
   [global::System.Serializable]
   public class FunctionsItem {
+    public const int IdFieldID = 1;
+    public int Id { get; set; }
 
     public FunctionsItem() {}
 
@@ -75,6 +77,9 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.Id = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +93,8 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, FunctionsItem instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Id);
     }
 
     public static byte[] SerializeToBytes(FunctionsItem instance) {

@@ -11,6 +11,12 @@ namespace Msg {
 
   [global::System.Serializable]
   public class GiftInfo {
+    public const int MemberIdFieldID = 1;
+    public const int GiftIdFieldID = 2;
+    public const int LevelFieldID = 3;
+    public int MemberId { get; set; }
+    public int GiftId { get; set; }
+    public int Level { get; set; }
 
     public GiftInfo() {}
 
@@ -75,6 +81,15 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.MemberId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.GiftId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 24:
+            instance.Level = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +103,12 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, GiftInfo instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MemberId);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.GiftId);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Level);
     }
 
     public static byte[] SerializeToBytes(GiftInfo instance) {

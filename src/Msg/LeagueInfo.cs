@@ -12,7 +12,15 @@ namespace Msg {
   [global::System.Serializable]
   public class LeagueInfo {
     public const int LeagueNameFieldID = 1;
+    public const int LeagueApplicantsFieldID = 2;
+    public const int LastUpdateLeagueTimeFieldID = 3;
+    public const int LeagueImpeachmentFieldID = 4;
+    public const int LeagueWarInfoFieldID = 5;
     public string LeagueName { get; set; }
+    public List<LeagueApplicant> LeagueApplicants { get; set; }
+    public long LastUpdateLeagueTime { get; set; }
+    public LeagueImpeachment LeagueImpeachment { get; set; }
+    public LeagueWarInfo LeagueWarInfo { get; set; }
 
     public LeagueInfo() {}
 
@@ -62,6 +70,8 @@ namespace Msg {
     }
 
     static LeagueInfo Read(Stream stream, LeagueInfo instance, long limit) {
+      if (instance.LeagueApplicants == null)
+        instance.LeagueApplicants = new List<LeagueApplicant>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -80,6 +90,24 @@ namespace Msg {
           case 10:
             instance.LeagueName = pb::ProtocolParser.ReadString(stream);
             continue;
+          case 18:
+            instance.LeagueApplicants.Add(Msg.LeagueApplicant.DeserializeLengthDelimited(stream));
+            continue;
+          case 24:
+            instance.LastUpdateLeagueTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 34:
+            if (instance.LeagueImpeachment == null)
+              instance.LeagueImpeachment = Msg.LeagueImpeachment.DeserializeLengthDelimited(stream);
+            else
+              Msg.LeagueImpeachment.DeserializeLengthDelimited(stream, instance.LeagueImpeachment);
+            continue;
+          case 42:
+            if (instance.LeagueWarInfo == null)
+              instance.LeagueWarInfo = Msg.LeagueWarInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.LeagueWarInfo.DeserializeLengthDelimited(stream, instance.LeagueWarInfo);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -96,6 +124,37 @@ namespace Msg {
       if (instance.LeagueName != null) {
         stream.WriteByte(10);
         pb::ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.LeagueName));
+      }
+      if (instance.LeagueApplicants != null) {
+        foreach (var element in instance.LeagueApplicants) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.LeagueApplicant.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LastUpdateLeagueTime);
+      if (instance.LeagueImpeachment != null) {
+        stream.WriteByte(34);
+        using (var msField = new MemoryStream()) {
+          Msg.LeagueImpeachment.Serialize(msField, instance.LeagueImpeachment);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      if (instance.LeagueWarInfo != null) {
+        stream.WriteByte(42);
+        using (var msField = new MemoryStream()) {
+          Msg.LeagueWarInfo.Serialize(msField, instance.LeagueWarInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
       }
     }
 

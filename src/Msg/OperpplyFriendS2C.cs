@@ -12,7 +12,11 @@ namespace Msg {
   [global::System.Serializable]
   public class OperpplyFriendS2C {
     public const int ErrorCodeFieldID = 1;
+    public const int FriendApplicantFieldID = 2;
+    public const int FriendFieldID = 3;
     public int ErrorCode { get; set; }
+    public List<FriendApplicant> FriendApplicant { get; set; }
+    public Friend Friend { get; set; }
 
     public OperpplyFriendS2C() {}
 
@@ -62,6 +66,8 @@ namespace Msg {
     }
 
     static OperpplyFriendS2C Read(Stream stream, OperpplyFriendS2C instance, long limit) {
+      if (instance.FriendApplicant == null)
+        instance.FriendApplicant = new List<FriendApplicant>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -80,6 +86,15 @@ namespace Msg {
           case 8:
             instance.ErrorCode = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 18:
+            instance.FriendApplicant.Add(Msg.FriendApplicant.DeserializeLengthDelimited(stream));
+            continue;
+          case 26:
+            if (instance.Friend == null)
+              instance.Friend = Msg.Friend.DeserializeLengthDelimited(stream);
+            else
+              Msg.Friend.DeserializeLengthDelimited(stream, instance.Friend);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -95,6 +110,26 @@ namespace Msg {
     public static void Serialize(Stream stream, OperpplyFriendS2C instance) {
       stream.WriteByte(8);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrorCode);
+      if (instance.FriendApplicant != null) {
+        foreach (var element in instance.FriendApplicant) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.FriendApplicant.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      if (instance.Friend != null) {
+        stream.WriteByte(26);
+        using (var msField = new MemoryStream()) {
+          Msg.Friend.Serialize(msField, instance.Friend);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(OperpplyFriendS2C instance) {

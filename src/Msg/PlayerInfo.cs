@@ -18,6 +18,20 @@ namespace Msg {
     public const int AtkFormationMasterIdFieldID = 5;
     public const int ArenaFormationMasterIdFieldID = 6;
     public const int CrossFormationMasterIdFieldID = 7;
+    public const int ExpFieldID = 8;
+    public const int VipLevelFieldID = 9;
+    public const int VipExpFieldID = 10;
+    public const int MonthCardIDFieldID = 11;
+    public const int GrowthThingIdFieldID = 12;
+    public const int PumpkinLanternIdFieldID = 13;
+    public const int MonthCardEndTimeFieldID = 14;
+    public const int LastGetMonthCardTimeFieldID = 15;
+    public const int IsTakeFirstEnterCountryWarRewardFieldID = 16;
+    public const int BoughtVIPDoubleRewardFieldID = 17;
+    public const int BoughtVIPGiftFieldID = 18;
+    public const int PraiseUidsFieldID = 19;
+    public const int TriggerGuideListFieldID = 20;
+    public const int TakedGrowthRewardLevelFieldID = 21;
     public int Uid { get; set; }
     public string UName { get; set; }
     public int Level { get; set; }
@@ -25,6 +39,20 @@ namespace Msg {
     public int AtkFormationMasterId { get; set; }
     public int ArenaFormationMasterId { get; set; }
     public int CrossFormationMasterId { get; set; }
+    public int Exp { get; set; }
+    public int VipLevel { get; set; }
+    public int VipExp { get; set; }
+    public int MonthCardID { get; set; }
+    public int GrowthThingId { get; set; }
+    public int PumpkinLanternId { get; set; }
+    public long MonthCardEndTime { get; set; }
+    public long LastGetMonthCardTime { get; set; }
+    public bool IsTakeFirstEnterCountryWarReward { get; set; }
+    public List<int> BoughtVIPDoubleReward { get; set; }
+    public List<int> BoughtVIPGift { get; set; }
+    public List<int> PraiseUids { get; set; }
+    public List<int> TriggerGuideList { get; set; }
+    public List<int> TakedGrowthRewardLevel { get; set; }
 
     public PlayerInfo() {}
 
@@ -74,6 +102,16 @@ namespace Msg {
     }
 
     static PlayerInfo Read(Stream stream, PlayerInfo instance, long limit) {
+      if (instance.BoughtVIPDoubleReward == null)
+        instance.BoughtVIPDoubleReward = new List<int>();
+      if (instance.BoughtVIPGift == null)
+        instance.BoughtVIPGift = new List<int>();
+      if (instance.PraiseUids == null)
+        instance.PraiseUids = new List<int>();
+      if (instance.TriggerGuideList == null)
+        instance.TriggerGuideList = new List<int>();
+      if (instance.TakedGrowthRewardLevel == null)
+        instance.TakedGrowthRewardLevel = new List<int>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -110,12 +148,57 @@ namespace Msg {
           case 56:
             instance.CrossFormationMasterId = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 64:
+            instance.Exp = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 72:
+            instance.VipLevel = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 80:
+            instance.VipExp = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 88:
+            instance.MonthCardID = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 96:
+            instance.GrowthThingId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 104:
+            instance.PumpkinLanternId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 112:
+            instance.MonthCardEndTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 120:
+            instance.LastGetMonthCardTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
-            if (key.Field == 0)
-              throw new Exception("Invalid field id: 0, something went wrong in the stream");
-            pb::ProtocolParser.SkipKey(stream, key);
-            continue;
+            switch (key.Field) {
+              case 0:
+                throw new Exception("Invalid field id: 0, something went wrong in the stream");
+              case 16:
+                instance.IsTakeFirstEnterCountryWarReward = pb::ProtocolParser.ReadBool(stream);
+                continue;
+              case 17:
+                instance.BoughtVIPDoubleReward.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+                continue;
+              case 18:
+                instance.BoughtVIPGift.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+                continue;
+              case 19:
+                instance.PraiseUids.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+                continue;
+              case 20:
+                instance.TriggerGuideList.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+                continue;
+              case 21:
+                instance.TakedGrowthRewardLevel.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+                continue;
+              default:
+                pb::ProtocolParser.SkipKey(stream, key);
+                continue;
+            }
           }
         }
       }
@@ -139,6 +222,60 @@ namespace Msg {
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ArenaFormationMasterId);
       stream.WriteByte(56);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CrossFormationMasterId);
+      stream.WriteByte(64);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Exp);
+      stream.WriteByte(72);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.VipLevel);
+      stream.WriteByte(80);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.VipExp);
+      stream.WriteByte(88);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MonthCardID);
+      stream.WriteByte(96);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.GrowthThingId);
+      stream.WriteByte(104);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.PumpkinLanternId);
+      stream.WriteByte(112);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MonthCardEndTime);
+      stream.WriteByte(120);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LastGetMonthCardTime);
+      stream.WriteByte(128);
+      stream.WriteByte(1);
+      pb::ProtocolParser.WriteBool(stream, instance.IsTakeFirstEnterCountryWarReward);
+      if (instance.BoughtVIPDoubleReward != null) {
+        foreach (var element in instance.BoughtVIPDoubleReward) {
+          stream.WriteByte(136);
+          stream.WriteByte(1);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.BoughtVIPGift != null) {
+        foreach (var element in instance.BoughtVIPGift) {
+          stream.WriteByte(144);
+          stream.WriteByte(1);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.PraiseUids != null) {
+        foreach (var element in instance.PraiseUids) {
+          stream.WriteByte(152);
+          stream.WriteByte(1);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.TriggerGuideList != null) {
+        foreach (var element in instance.TriggerGuideList) {
+          stream.WriteByte(160);
+          stream.WriteByte(1);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.TakedGrowthRewardLevel != null) {
+        foreach (var element in instance.TakedGrowthRewardLevel) {
+          stream.WriteByte(168);
+          stream.WriteByte(1);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(PlayerInfo instance) {

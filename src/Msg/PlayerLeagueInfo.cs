@@ -11,6 +11,14 @@ namespace Msg {
 
   [global::System.Serializable]
   public class PlayerLeagueInfo {
+    public const int LeagueIdFieldID = 1;
+    public const int LeagueInvitesFieldID = 2;
+    public const int LeagueTitleFieldID = 3;
+    public const int UNameFieldID = 4;
+    public int LeagueId { get; set; }
+    public List<LeagueInvite> LeagueInvites { get; set; }
+    public LeagueTitleEnum LeagueTitle { get; set; }
+    public string UName { get; set; }
 
     public PlayerLeagueInfo() {}
 
@@ -60,6 +68,8 @@ namespace Msg {
     }
 
     static PlayerLeagueInfo Read(Stream stream, PlayerLeagueInfo instance, long limit) {
+      if (instance.LeagueInvites == null)
+        instance.LeagueInvites = new List<LeagueInvite>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -75,6 +85,18 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.LeagueId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            instance.LeagueInvites.Add(Msg.LeagueInvite.DeserializeLengthDelimited(stream));
+            continue;
+          case 24:
+            instance.LeagueTitle = (Msg.LeagueTitleEnum)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 34:
+            instance.UName = pb::ProtocolParser.ReadString(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +110,25 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, PlayerLeagueInfo instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LeagueId);
+      if (instance.LeagueInvites != null) {
+        foreach (var element in instance.LeagueInvites) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.LeagueInvite.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LeagueTitle);
+      if (instance.UName != null) {
+        stream.WriteByte(34);
+        pb::ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.UName));
+      }
     }
 
     public static byte[] SerializeToBytes(PlayerLeagueInfo instance) {

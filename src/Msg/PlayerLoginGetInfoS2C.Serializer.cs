@@ -726,9 +726,9 @@ namespace Msg {
                 continue;
               case 118:
                 if (instance.PlayerCrossDressInfo == null)
-                  instance.PlayerCrossDressInfo = Msg.PlayerCrossDressInfo.DeserializeLengthDelimited(stream);
+                  instance.PlayerCrossDressInfo = Msg.PlayerCrossDress.DeserializeLengthDelimited(stream);
                 else
-                  Msg.PlayerCrossDressInfo.DeserializeLengthDelimited(stream, instance.PlayerCrossDressInfo);
+                  Msg.PlayerCrossDress.DeserializeLengthDelimited(stream, instance.PlayerCrossDressInfo);
                 continue;
               case 119:
                 if (instance.RegressionActivityInfo == null)
@@ -1723,7 +1723,7 @@ namespace Msg {
         stream.WriteByte(178);
         stream.WriteByte(7);
         using (var msField = new MemoryStream()) {
-          Msg.PlayerCrossDressInfo.Serialize(msField, instance.PlayerCrossDressInfo);
+          Msg.PlayerCrossDress.Serialize(msField, instance.PlayerCrossDressInfo);
           var length = (uint)msField.Length;
           pb::ProtocolParser.WriteUInt32(stream, length);
           stream.Write(msField.GetBuffer(), 0, (int)length);

@@ -632,7 +632,7 @@ namespace Msg
 			get;
 			set;
 		}
-		public Msg.PlayerCrossDressInfo PlayerCrossDressInfo
+		public Msg.PlayerCrossDress PlayerCrossDressInfo
 		{
 			get;
 			set;

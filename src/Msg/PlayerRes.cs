@@ -11,6 +11,32 @@ namespace Msg {
 
   [global::System.Serializable]
   public class PlayerRes {
+    public const int CoinFieldID = 1;
+    public const int FoodFieldID = 2;
+    public const int HammerFieldID = 3;
+    public const int MoneyFieldID = 4;
+    public const int PositionsIntegralFieldID = 5;
+    public const int StrengthFieldID = 6;
+    public const int PersonFieldID = 7;
+    public const int MaxLeaderNumFieldID = 8;
+    public const int CountryWarWoodNumFieldID = 9;
+    public const int CountryWarOreNumFieldID = 10;
+    public const int CountrywarReservesNumFieldID = 11;
+    public const int BoxKeyFieldID = 12;
+    public const int FriendPointFieldID = 13;
+    public int Coin { get; set; }
+    public int Food { get; set; }
+    public int Hammer { get; set; }
+    public int Money { get; set; }
+    public int PositionsIntegral { get; set; }
+    public int Strength { get; set; }
+    public int Person { get; set; }
+    public int MaxLeaderNum { get; set; }
+    public int CountryWarWoodNum { get; set; }
+    public int CountryWarOreNum { get; set; }
+    public int CountrywarReservesNum { get; set; }
+    public int BoxKey { get; set; }
+    public int FriendPoint { get; set; }
 
     public PlayerRes() {}
 
@@ -75,6 +101,45 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.Coin = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.Food = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 24:
+            instance.Hammer = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 32:
+            instance.Money = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 40:
+            instance.PositionsIntegral = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 48:
+            instance.Strength = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 56:
+            instance.Person = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 64:
+            instance.MaxLeaderNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 72:
+            instance.CountryWarWoodNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 80:
+            instance.CountryWarOreNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 88:
+            instance.CountrywarReservesNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 96:
+            instance.BoxKey = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 104:
+            instance.FriendPoint = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +153,32 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, PlayerRes instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Coin);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Food);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Hammer);
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Money);
+      stream.WriteByte(40);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.PositionsIntegral);
+      stream.WriteByte(48);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Strength);
+      stream.WriteByte(56);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Person);
+      stream.WriteByte(64);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MaxLeaderNum);
+      stream.WriteByte(72);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountryWarWoodNum);
+      stream.WriteByte(80);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountryWarOreNum);
+      stream.WriteByte(88);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountrywarReservesNum);
+      stream.WriteByte(96);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.BoxKey);
+      stream.WriteByte(104);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.FriendPoint);
     }
 
     public static byte[] SerializeToBytes(PlayerRes instance) {

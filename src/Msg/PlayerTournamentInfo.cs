@@ -16,11 +16,13 @@ namespace Msg {
     public const int RefreshMallTimeFieldID = 3;
     public const int StoneGoodsFieldID = 4;
     public const int GhostGoodsFieldID = 5;
+    public const int TournamentChallengeNumFieldID = 6;
     public int TournamentStone { get; set; }
     public int TournamentGhost { get; set; }
     public long RefreshMallTime { get; set; }
     public List<StoreGoods> StoneGoods { get; set; }
     public List<StoreGoods> GhostGoods { get; set; }
+    public int TournamentChallengeNum { get; set; }
 
     public PlayerTournamentInfo() {}
 
@@ -104,6 +106,9 @@ namespace Msg {
           case 42:
             instance.GhostGoods.Add(Msg.StoreGoods.DeserializeLengthDelimited(stream));
             continue;
+          case 48:
+            instance.TournamentChallengeNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -145,6 +150,8 @@ namespace Msg {
           }
         }
       }
+      stream.WriteByte(48);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.TournamentChallengeNum);
     }
 
     public static byte[] SerializeToBytes(PlayerTournamentInfo instance) {

@@ -80,7 +80,7 @@ public enum ServerResponseMsgType
     MSG_ResponseResetRaidDungeonInfoS2C = 11071,
     MSG_ResponseBuyPlayerToNumS2C = 11072,
     MSG_ResponsePlayerTakeVipRewardS2C = 11073,
-    MSG_ResponseActivityOperatingInfoS2C = 11074,
+    MSG_ResponseActivityOperatingInfoS2C = (int)Msg.CmdEnum.TakeActivityReward,
     MSG_ResponsePlayerBuyEscortS2C = 11075,
     MSG_ResponsePlayerBuyOnTimeGiftS2C = 11076,
     MSG_ResponseVerifyRechargeAppS2C = 11077,

@@ -20,6 +20,7 @@ namespace Msg {
     public const int LeagueNameFieldID = 7;
     public const int IsOnlineFieldID = 8;
     public const int OfflineTimeFieldID = 9;
+    public const int UNameFieldID = 10;
     public int UId { get; set; }
     public string SimpleUName { get; set; }
     public int ULevel { get; set; }
@@ -29,6 +30,7 @@ namespace Msg {
     public string LeagueName { get; set; }
     public bool IsOnline { get; set; }
     public long OfflineTime { get; set; }
+    public string UName { get; set; }
 
     public SimplePlayer() {}
 
@@ -120,6 +122,9 @@ namespace Msg {
           case 72:
             instance.OfflineTime = (long)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 82:
+            instance.UName = pb::ProtocolParser.ReadString(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -155,6 +160,10 @@ namespace Msg {
       pb::ProtocolParser.WriteBool(stream, instance.IsOnline);
       stream.WriteByte(72);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.OfflineTime);
+      if (instance.UName != null) {
+        stream.WriteByte(82);
+        pb::ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.UName));
+      }
     }
 
     public static byte[] SerializeToBytes(SimplePlayer instance) {

@@ -11,6 +11,12 @@ namespace Msg {
 
   [global::System.Serializable]
   public class SpecialTaskState {
+    public const int FirstFinishedFieldID = 1;
+    public const int LastTakeFirstRewardTimeFieldID = 2;
+    public const int TakedFirstRewardTimesFieldID = 3;
+    public bool FirstFinished { get; set; }
+    public long LastTakeFirstRewardTime { get; set; }
+    public int TakedFirstRewardTimes { get; set; }
 
     public SpecialTaskState() {}
 
@@ -75,6 +81,15 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.FirstFinished = pb::ProtocolParser.ReadBool(stream);
+            continue;
+          case 16:
+            instance.LastTakeFirstRewardTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 24:
+            instance.TakedFirstRewardTimes = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +103,12 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, SpecialTaskState instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteBool(stream, instance.FirstFinished);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LastTakeFirstRewardTime);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.TakedFirstRewardTimes);
     }
 
     public static byte[] SerializeToBytes(SpecialTaskState instance) {

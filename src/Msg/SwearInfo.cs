@@ -22,6 +22,9 @@ namespace Msg {
     public const int LastTimesSLeaderShangshanFieldID = 9;
     public const int KamikiLuckFieldID = 10;
     public const int CurStorageNumFieldID = 11;
+    public const int XJFreeTimeFieldID = 12;
+    public const int DJFreeTimeFieldID = 13;
+    public const int XJFreeNumFieldID = 14;
     public List<KamikiBoxInfo> WutianKamikiBoxInfos { get; set; }
     public List<KamikiBoxInfo> ZhitianKamikiBoxInfos { get; set; }
     public List<KamikiBoxInfo> ShanshangKamikiBoxInfos { get; set; }
@@ -33,6 +36,9 @@ namespace Msg {
     public int LastTimesSLeaderShangshan { get; set; }
     public int KamikiLuck { get; set; }
     public int CurStorageNum { get; set; }
+    public long XJFreeTime { get; set; }
+    public long DJFreeTime { get; set; }
+    public int XJFreeNum { get; set; }
 
     public SwearInfo() {}
 
@@ -142,6 +148,15 @@ namespace Msg {
           case 88:
             instance.CurStorageNum = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 96:
+            instance.XJFreeTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 104:
+            instance.DJFreeTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 112:
+            instance.XJFreeNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -231,6 +246,12 @@ namespace Msg {
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.KamikiLuck);
       stream.WriteByte(88);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CurStorageNum);
+      stream.WriteByte(96);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.XJFreeTime);
+      stream.WriteByte(104);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DJFreeTime);
+      stream.WriteByte(112);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.XJFreeNum);
     }
 
     public static byte[] SerializeToBytes(SwearInfo instance) {

@@ -13,8 +13,12 @@ namespace Msg {
   public class TaskStateChangeS2C {
     public const int Get12StrengthRewardFieldID = 1;
     public const int Get18StrengthRewardFieldID = 2;
+    public const int CompositionEquipMaxQualityFieldID = 3;
+    public const int UpgradeEquipMaxLvFieldID = 4;
     public bool Get12StrengthReward { get; set; }
     public bool Get18StrengthReward { get; set; }
+    public int CompositionEquipMaxQuality { get; set; }
+    public int UpgradeEquipMaxLv { get; set; }
 
     public TaskStateChangeS2C() {}
 
@@ -85,6 +89,12 @@ namespace Msg {
           case 16:
             instance.Get18StrengthReward = pb::ProtocolParser.ReadBool(stream);
             continue;
+          case 24:
+            instance.CompositionEquipMaxQuality = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 32:
+            instance.UpgradeEquipMaxLv = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -102,6 +112,10 @@ namespace Msg {
       pb::ProtocolParser.WriteBool(stream, instance.Get12StrengthReward);
       stream.WriteByte(16);
       pb::ProtocolParser.WriteBool(stream, instance.Get18StrengthReward);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CompositionEquipMaxQuality);
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.UpgradeEquipMaxLv);
     }
 
     public static byte[] SerializeToBytes(TaskStateChangeS2C instance) {

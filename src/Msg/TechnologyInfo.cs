@@ -11,6 +11,10 @@ namespace Msg {
 
   [global::System.Serializable]
   public class TechnologyInfo {
+    public const int MemberIdFieldID = 1;
+    public const int GroupIdFieldID = 2;
+    public int MemberId { get; set; }
+    public int GroupId { get; set; }
 
     public TechnologyInfo() {}
 
@@ -75,6 +79,12 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.MemberId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.GroupId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +98,10 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, TechnologyInfo instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MemberId);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.GroupId);
     }
 
     public static byte[] SerializeToBytes(TechnologyInfo instance) {

@@ -23,6 +23,7 @@ namespace TDStruct
         public float Time;
         public int Anger;
         public float Cdtime;
+        public string Des = string.Empty;
 
         public override void Init(Tuner.Data.Row row)
         {
@@ -44,6 +45,7 @@ namespace TDStruct
             Time = row.GetField(15).GetFloat();
             Anger = row.GetField(16).GetInt();
             Cdtime = row.GetField(17).GetFloat();
+            Des = row.GetField(18).GetString();
         }
     }
 }

@@ -27,24 +27,9 @@ namespace UnityEngine
             get { return true; }
         }
 
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
-        public static bool isLoadingLevel
-        {
-            get { return Host.IsPendingScene(); }
-        }
-
         public static string version
         {
             get { return "1.0"; }
-        }
-
-        public static string dataPath
-        {
-            get { return Folder(""); }
         }
 
         public static string persistentDataPath
@@ -56,15 +41,6 @@ namespace UnityEngine
         {
             get { return Folder("streaming"); }
         }
-
-        public static string temporaryCachePath
-        {
-            get { return Folder("cache"); }
-        }
-
-        public static int targetFrameRate { get; set; } = 30;
-
-        public static bool runInBackground { get; set; }
 
         private static string Folder(string sub)
         {
@@ -96,16 +72,7 @@ namespace UnityEngine
             Debug.s_Handler = handler;
         }
 
-        public static void RegisterLogCallbackThreaded(LogCallback handler)
-        {
-            Debug.s_Handler = handler;
-        }
-
         public static void CaptureScreenshot(string filename)
-        {
-        }
-
-        public static void CaptureScreenshot(string filename, int superSize)
         {
         }
 
@@ -133,12 +100,6 @@ namespace UnityEngine
         public static AsyncOperation LoadLevelAsync(string name)
         {
             LoadLevel(name);
-            return new AsyncOperation { m_IsDone = () => !Host.IsPendingScene() };
-        }
-
-        public static AsyncOperation LoadLevelAsync(int index)
-        {
-            LoadLevel(index);
             return new AsyncOperation { m_IsDone = () => !Host.IsPendingScene() };
         }
     }

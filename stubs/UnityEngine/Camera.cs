@@ -19,7 +19,7 @@ namespace UnityEngine
             {
                 foreach (Camera c in allCameras)
                 {
-                    if (c.CompareTag("MainCamera"))
+                    if (c.gameObject.tag == "MainCamera")
                     {
                         return c;
                     }

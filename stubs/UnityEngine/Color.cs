@@ -29,28 +29,9 @@ namespace UnityEngine
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
         public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
         public static Color yellow { get { return new Color(1f, 0.921568632f, 0.0156862754f, 1f); } }
-        public static Color cyan { get { return new Color(0f, 1f, 1f, 1f); } }
-        public static Color magenta { get { return new Color(1f, 0f, 1f, 1f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
         public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
         public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
-
-        public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
-
-        public float maxColorComponent { get { return Math.Max(Math.Max(r, g), b); } }
-
-        public float this[int index]
-        {
-            get { return index == 0 ? r : index == 1 ? g : index == 2 ? b : index == 3 ? a : throw new IndexOutOfRangeException("Invalid Color index!"); }
-            set
-            {
-                if (index == 0) r = value;
-                else if (index == 1) g = value;
-                else if (index == 2) b = value;
-                else if (index == 3) a = value;
-                else throw new IndexOutOfRangeException("Invalid Color index!");
-            }
-        }
 
         public static Color Lerp(Color a, Color b, float t)
         {
@@ -120,11 +101,6 @@ namespace UnityEngine
         private static byte ToByte(float f)
         {
             return (byte)Math.Round(Mathf.Clamp01(f) * 255f);
-        }
-
-        public static Color32 Lerp(Color32 a, Color32 b, float t)
-        {
-            return Color.Lerp(a, b, t);
         }
 
         public override string ToString()

@@ -144,14 +144,5 @@ namespace UnityEngine
         {
             get { return m_IsDone == null || m_IsDone(); }
         }
-
-        public float progress
-        {
-            get { return isDone ? 1f : 0f; }
-        }
-
-        public bool allowSceneActivation { get; set; } = true;
-
-        public int priority { get; set; }
     }
 }

@@ -59,12 +59,7 @@ namespace UnityEngine
             get { return m_ActiveSelf; }
         }
 
-        public bool active
-        {
-            get { return activeInHierarchy; }
-            set { SetActive(value); }
-        }
-
+        /// <summary>Active itself and under active parents; a prefab template (asset root) never is.</summary>
         public bool activeInHierarchy
         {
             get
@@ -93,20 +88,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetActiveRecursively(bool state)
-        {
-            foreach (Transform t in m_Transform.m_Children.ToArray())
-            {
-                t.gameObject.SetActiveRecursively(state);
-            }
-            SetActive(state);
-        }
-
-        public bool CompareTag(string value)
-        {
-            return tag == value;
-        }
-
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));
@@ -120,12 +101,9 @@ namespace UnityEngine
             }
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (Type t in new Type[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                if (GetComponent(req.m_Type) == null)
                 {
-                    if (t != null && GetComponent(t) == null)
-                    {
-                        AddComponent(t);
-                    }
+                    AddComponent(req.m_Type);
                 }
             }
             Component c = (Component)Activator.CreateInstance(componentType, true);
@@ -133,12 +111,6 @@ namespace UnityEngine
             m_Components.Add(c);
             LifeCycle.ComponentAdded(c);
             return c;
-        }
-
-        public Component AddComponent(string className)
-        {
-            Type t = TypeFinder.Find(className);
-            return t == null ? null : AddComponent(t);
         }
 
         public T GetComponent<T>()
@@ -173,20 +145,14 @@ namespace UnityEngine
         public T[] GetComponents<T>()
         {
             List<T> list = new List<T>();
-            GetComponents(list);
-            return list.ToArray();
-        }
-
-        public void GetComponents<T>(List<T> results)
-        {
-            results.Clear();
             foreach (Component c in m_Components)
             {
                 if (c is T && !c.m_Destroyed)
                 {
-                    results.Add((T)(object)c);
+                    list.Add((T)(object)c);
                 }
             }
+            return list.ToArray();
         }
 
         public Component[] GetComponents(Type type)
@@ -282,40 +248,6 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public T GetComponentInParent<T>()
-        {
-            return (T)(object)GetComponentInParent(typeof(T));
-        }
-
-        public Component GetComponentInParent(Type type)
-        {
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                if (t.gameObject.activeInHierarchy)
-                {
-                    Component c = t.gameObject.GetComponent(type);
-                    if (c != null)
-                    {
-                        return c;
-                    }
-                }
-            }
-            return null;
-        }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            List<T> list = new List<T>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                if (includeInactive || t.gameObject.activeInHierarchy)
-                {
-                    list.AddRange(t.gameObject.GetComponents<T>());
-                }
-            }
-            return list.ToArray();
-        }
-
         public void SendMessage(string methodName)
         {
             SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
@@ -337,24 +269,6 @@ namespace UnityEngine
             {
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
             }
-        }
-
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool any = false;
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                any |= LifeCycle.Send(t.gameObject, methodName, value);
-            }
-            if (!any && options == SendMessageOptions.RequireReceiver)
-            {
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-            }
-        }
-
-        public void SendMessageUpwards(string methodName, SendMessageOptions options)
-        {
-            SendMessageUpwards(methodName, null, options);
         }
 
         public void BroadcastMessage(string methodName)
@@ -446,30 +360,6 @@ namespace UnityEngine
                 }
             }
             return null;
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            return FindWithTag(tag);
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> list = new List<GameObject>();
-            foreach (Transform t in FindObjectsOfType<Transform>())
-            {
-                if (t.gameObject.tag == tag && t.gameObject.activeInHierarchy)
-                {
-                    list.Add(t.gameObject);
-                }
-            }
-            return list.ToArray();
         }
     }
 

@@ -52,9 +52,7 @@ namespace UnityEngine
             }
             Application.loadedLevelName = name;
             Application.loadedLevel = s_SceneOrder.IndexOf(name);
-            Time.LevelLoadTime = Time.time;
             build();
-            LifeCycle.SendToAll("OnLevelWasLoaded", Application.loadedLevel);
         }
 
         internal static bool HasScene(string name)

@@ -32,7 +32,7 @@ namespace UnityEngine
 
         internal static void AddRoot(GameObject go)
         {
-            if (!go.m_IsAsset && !s_Roots.Contains(go))
+            if (!go.m_IsAsset && IndexOf(s_Roots, go) < 0)
             {
                 s_Roots.Add(go);
             }
@@ -40,7 +40,22 @@ namespace UnityEngine
 
         internal static void RemoveRoot(GameObject go)
         {
-            s_Roots.Remove(go);
+            Remove(s_Roots, go);
+        }
+
+        /// <summary>Index by reference: Object's == treats every destroyed object as equal to null.</summary>
+        internal static int IndexOf<T>(List<T> list, T item) where T : class
+        {
+            return list.FindIndex(x => ReferenceEquals(x, item));
+        }
+
+        internal static void Remove<T>(List<T> list, T item) where T : class
+        {
+            int i = IndexOf(list, item);
+            if (i >= 0)
+            {
+                list.RemoveAt(i);
+            }
         }
 
         internal static void Collect(GameObject go, Type type, List<Object> found)
@@ -279,10 +294,10 @@ namespace UnityEngine
                 DestroyTree(go);
                 if (parent != null)
                 {
-                    parent.m_Children.Remove(go.transform);
+                    Remove(parent.m_Children, go.transform);
                 }
                 go.transform.m_Parent = null;
-                s_Roots.Remove(go);
+                Remove(s_Roots, go);
                 return;
             }
             Component c = obj as Component;
@@ -296,7 +311,7 @@ namespace UnityEngine
                 DestroyComponent(c);
                 if (c.gameObject != null)
                 {
-                    c.gameObject.m_Components.Remove(c);
+                    Remove(c.gameObject.m_Components, c);
                 }
                 return;
             }
@@ -332,7 +347,7 @@ namespace UnityEngine
                 }
                 StopCoroutines(b, x => true);
                 CancelInvoke(b, null);
-                s_Behaviours.Remove(b);
+                Remove(s_Behaviours, b);
             }
             c.m_Destroyed = true;
         }

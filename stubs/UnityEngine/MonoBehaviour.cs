@@ -10,16 +10,9 @@ namespace UnityEngine
         internal bool m_Started;
         internal bool m_OnEnableCalled;
 
-        public bool useGUILayout { get; set; }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return LifeCycle.StartCoroutine(this, routine, null);
-        }
-
-        public Coroutine StartCoroutine_Auto(IEnumerator routine)
-        {
-            return StartCoroutine(routine);
         }
 
         public Coroutine StartCoroutine(string methodName)
@@ -87,11 +80,6 @@ namespace UnityEngine
         public bool IsInvoking(string methodName)
         {
             return LifeCycle.IsInvoking(this, methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 }

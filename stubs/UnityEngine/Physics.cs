@@ -30,11 +30,6 @@ namespace UnityEngine
         {
             return m_Origin + m_Direction * distance;
         }
-
-        public override string ToString()
-        {
-            return "Origin: " + m_Origin + ", Dir: " + m_Direction;
-        }
     }
 
     public struct RaycastHit
@@ -47,11 +42,6 @@ namespace UnityEngine
         public Transform transform
         {
             get { return collider == null ? null : collider.transform; }
-        }
-
-        public Rigidbody rigidbody
-        {
-            get { return collider == null ? null : collider.GetComponent<Rigidbody>(); }
         }
     }
 
@@ -105,15 +95,6 @@ namespace UnityEngine
             return 8 + i;
         }
 
-        public static string LayerToName(int layer)
-        {
-            if (layer >= 0 && layer < s_Names.Length)
-            {
-                return s_Names[layer];
-            }
-            return layer >= 8 && layer - 8 < s_Extra.Count ? s_Extra[layer - 8] : "";
-        }
-
         public static int GetMask(params string[] layerNames)
         {
             int mask = 0;
@@ -132,8 +113,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
-
         /// <summary>Distance along the ray to this collider, or a negative number when it misses.</summary>
         internal virtual float Intersect(Ray ray, out Vector3 normal)
         {
@@ -215,51 +194,16 @@ namespace UnityEngine
         }
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public float radius { get; set; } = 0.5f;
-    }
-
     public class MeshCollider : Collider
     {
-        public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
-    }
-
-    public class Rigidbody : Component
-    {
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
-        public float mass { get; set; } = 1f;
     }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-        public const int IgnoreRaycastLayer = 4;
-
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers);
-        }
-
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-        {
-            return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers);
-        }
-
-        public static bool Raycast(Ray ray, float maxDistance)
-        {
-            RaycastHit hit;
-            return Raycast(ray, out hit, maxDistance, DefaultRaycastLayers);
-        }
-
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
-        {
-            return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
         }
 
         /// <summary>The nearest enabled, active collider on a layer in the mask that the ray hits.</summary>
@@ -283,11 +227,6 @@ namespace UnityEngine
             }
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits.ToArray();
-        }
-
-        public static RaycastHit[] RaycastAll(Ray ray)
-        {
-            return RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers);
         }
     }
 }

@@ -36,10 +36,6 @@ namespace UnityEngine
         {
             return false;
         }
-
-        public static void Vibrate()
-        {
-        }
     }
 
     public enum FullScreenMovieControlMode
@@ -126,31 +122,9 @@ namespace UnityEngine
             return Blank<T>();
         }
 
-        public void CallStatic(string methodName, params object[] args)
-        {
-        }
-
-        public T CallStatic<T>(string methodName, params object[] args)
-        {
-            return Blank<T>();
-        }
-
-        public T Get<T>(string fieldName)
-        {
-            return Blank<T>();
-        }
-
         public T GetStatic<T>(string fieldName)
         {
             return Blank<T>();
-        }
-
-        public void Set<T>(string fieldName, T val)
-        {
-        }
-
-        public void SetStatic<T>(string fieldName, T val)
-        {
         }
 
         internal static T Blank<T>()

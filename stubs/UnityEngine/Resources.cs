@@ -68,18 +68,9 @@ namespace UnityEngine
             return result;
         }
 
-        public static Object[] LoadAll(string path)
-        {
-            return new Object[0];
-        }
-
         public static AsyncOperation UnloadUnusedAssets()
         {
             return new AsyncOperation();
-        }
-
-        public static void UnloadAsset(Object assetToUnload)
-        {
         }
 
         internal static void ClearCache()
@@ -117,7 +108,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Builds an inactive template tree from a view: one object per line, two spaces of indent per
-        /// level, "name" or "name: Comp1, Comp2(field=value, ...)"; '#' starts a comment line.
+        /// level, "name" or "name: Comp1, Comp2(field=value, ...)"; a name in quotes keeps its spaces; '#' starts a comment line.
         /// </summary>
         private static GameObject BuildView(string file, string path)
         {
@@ -136,6 +127,10 @@ namespace UnityEngine
                 int depth = (line.Length - trimmed.Length) / 2;
                 int colon = trimmed.IndexOf(':');
                 string name = (colon < 0 ? trimmed : trimmed.Substring(0, colon)).Trim();
+                if (name.Length > 1 && name[0] == '"' && name[name.Length - 1] == '"')
+                {
+                    name = name.Substring(1, name.Length - 2);
+                }
                 GameObject go = new GameObject(name, true);
                 if (root == null)
                 {

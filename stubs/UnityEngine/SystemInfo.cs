@@ -19,31 +19,6 @@ namespace UnityEngine
             get { return "PC"; }
         }
 
-        public static string deviceName
-        {
-            get { return Environment.MachineName; }
-        }
-
-        public static DeviceType deviceType
-        {
-            get { return DeviceType.Desktop; }
-        }
-
-        public static int systemMemorySize
-        {
-            get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); }
-        }
-
-        public static int processorCount
-        {
-            get { return Environment.ProcessorCount; }
-        }
-
-        public static string graphicsDeviceName
-        {
-            get { return "Null Device"; }
-        }
-
         /// <summary>A stable hex id for this machine and user, as Unity gives one per device.</summary>
         public static string deviceUniqueIdentifier
         {
@@ -57,13 +32,5 @@ namespace UnityEngine
                 return s_DeviceId;
             }
         }
-    }
-
-    public enum DeviceType
-    {
-        Unknown = 0,
-        Handheld = 1,
-        Console = 2,
-        Desktop = 3
     }
 }

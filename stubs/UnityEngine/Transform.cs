@@ -45,7 +45,7 @@ namespace UnityEngine
             Vector3 ws = lossyScale;
             if (m_Parent != null)
             {
-                m_Parent.m_Children.Remove(this);
+                LifeCycle.Remove(m_Parent.m_Children, this);
             }
             else
             {
@@ -174,7 +174,7 @@ namespace UnityEngine
 
         public int GetSiblingIndex()
         {
-            return m_Parent == null ? LifeCycle.s_Roots.IndexOf(gameObject) : m_Parent.m_Children.IndexOf(this);
+            return m_Parent == null ? LifeCycle.IndexOf(LifeCycle.s_Roots, gameObject) : LifeCycle.IndexOf(m_Parent.m_Children, this);
         }
 
         public void SetSiblingIndex(int index)
@@ -184,7 +184,7 @@ namespace UnityEngine
                 return;
             }
             List<Transform> list = m_Parent.m_Children;
-            list.Remove(this);
+            LifeCycle.Remove(list, this);
             list.Insert(Mathf.Clamp(index, 0, list.Count), this);
         }
 
@@ -238,6 +238,12 @@ namespace UnityEngine
         public Vector3 lossyScale
         {
             get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
+        }
+
+        public Vector3 right
+        {
+            get { return rotation * Vector3.right; }
+            set { rotation = Quaternion.FromToRotation(Vector3.right, value); }
         }
 
         public Vector3 forward

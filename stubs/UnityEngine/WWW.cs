@@ -34,27 +34,10 @@ namespace UnityEngine
         {
         }
 
-        public WWW(string url, byte[] postData, Hashtable headers) : this(url, postData, ToDictionary(headers))
-        {
-        }
-
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             m_Url = url;
             Task.Run(() => Fetch(url, postData, headers));
-        }
-
-        private static Dictionary<string, string> ToDictionary(Hashtable headers)
-        {
-            Dictionary<string, string> d = new Dictionary<string, string>();
-            if (headers != null)
-            {
-                foreach (DictionaryEntry e in headers)
-                {
-                    d[e.Key.ToString()] = e.Value == null ? "" : e.Value.ToString();
-                }
-            }
-            return d;
         }
 
         private async Task Fetch(string url, byte[] postData, Dictionary<string, string> headers)
@@ -188,11 +171,6 @@ namespace UnityEngine
             }
         }
 
-        public float uploadProgress
-        {
-            get { return m_IsDone || m_Received > 0 ? 1f : 0f; }
-        }
-
         public Dictionary<string, string> responseHeaders
         {
             get { return m_ResponseHeaders; }
@@ -231,19 +209,9 @@ namespace UnityEngine
             return new WWW(url);
         }
 
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc)
-        {
-            return new WWW(url);
-        }
-
         public static string EscapeURL(string s)
         {
             return Uri.EscapeDataString(s).Replace("%20", "+");
-        }
-
-        public static string UnEscapeURL(string s)
-        {
-            return Uri.UnescapeDataString(s.Replace('+', ' '));
         }
     }
 
@@ -264,11 +232,6 @@ namespace UnityEngine
                 m_Body.Append('&');
             }
             m_Body.Append(WWW.EscapeURL(fieldName)).Append('=').Append(WWW.EscapeURL(value ?? ""));
-        }
-
-        public void AddField(string fieldName, int i)
-        {
-            AddField(fieldName, i.ToString());
         }
 
         public Dictionary<string, string> headers

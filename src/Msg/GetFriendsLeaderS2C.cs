@@ -10,56 +10,58 @@ using pb = global::SilentOrbit.ProtocolBuffers;
 namespace Msg {
 
   [global::System.Serializable]
-  public class PlayerCrossDressInfo {
+  public class GetFriendsLeaderS2C {
+    public const int ErrCodeFieldID = 1;
+    public int ErrCode { get; set; }
 
-    public PlayerCrossDressInfo() {}
+    public GetFriendsLeaderS2C() {}
 
-    public static PlayerCrossDressInfo Deserialize(Stream stream) {
-      PlayerCrossDressInfo instance = new PlayerCrossDressInfo();
+    public static GetFriendsLeaderS2C Deserialize(Stream stream) {
+      GetFriendsLeaderS2C instance = new GetFriendsLeaderS2C();
       Deserialize(stream, instance);
       return instance;
     }
 
-    public static PlayerCrossDressInfo DeserializeLengthDelimited(Stream stream) {
-      PlayerCrossDressInfo instance = new PlayerCrossDressInfo();
+    public static GetFriendsLeaderS2C DeserializeLengthDelimited(Stream stream) {
+      GetFriendsLeaderS2C instance = new GetFriendsLeaderS2C();
       DeserializeLengthDelimited(stream, instance);
       return instance;
     }
 
-    public static PlayerCrossDressInfo DeserializeLength(Stream stream, int length) {
-      PlayerCrossDressInfo instance = new PlayerCrossDressInfo();
+    public static GetFriendsLeaderS2C DeserializeLength(Stream stream, int length) {
+      GetFriendsLeaderS2C instance = new GetFriendsLeaderS2C();
       DeserializeLength(stream, length, instance);
       return instance;
     }
 
-    public static PlayerCrossDressInfo Deserialize(byte[] buffer) {
-      PlayerCrossDressInfo instance = new PlayerCrossDressInfo();
+    public static GetFriendsLeaderS2C Deserialize(byte[] buffer) {
+      GetFriendsLeaderS2C instance = new GetFriendsLeaderS2C();
       using (var ms = new MemoryStream(buffer))
         Deserialize(ms, instance);
       return instance;
     }
 
-    public static PlayerCrossDressInfo Deserialize(byte[] buffer, PlayerCrossDressInfo instance) {
+    public static GetFriendsLeaderS2C Deserialize(byte[] buffer, GetFriendsLeaderS2C instance) {
       using (var ms = new MemoryStream(buffer))
         Deserialize(ms, instance);
       return instance;
     }
 
-    public static PlayerCrossDressInfo Deserialize(Stream stream, PlayerCrossDressInfo instance) {
+    public static GetFriendsLeaderS2C Deserialize(Stream stream, GetFriendsLeaderS2C instance) {
       return Read(stream, instance, -1);
     }
 
-    public static PlayerCrossDressInfo DeserializeLengthDelimited(Stream stream, PlayerCrossDressInfo instance) {
+    public static GetFriendsLeaderS2C DeserializeLengthDelimited(Stream stream, GetFriendsLeaderS2C instance) {
       long limit = pb::ProtocolParser.ReadUInt32(stream);
       limit += stream.Position;
       return Read(stream, instance, limit);
     }
 
-    public static PlayerCrossDressInfo DeserializeLength(Stream stream, int length, PlayerCrossDressInfo instance) {
+    public static GetFriendsLeaderS2C DeserializeLength(Stream stream, int length, GetFriendsLeaderS2C instance) {
       return Read(stream, instance, stream.Position + length);
     }
 
-    static PlayerCrossDressInfo Read(Stream stream, PlayerCrossDressInfo instance, long limit) {
+    static GetFriendsLeaderS2C Read(Stream stream, GetFriendsLeaderS2C instance, long limit) {
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -75,6 +77,9 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -87,10 +92,12 @@ namespace Msg {
       return instance;
     }
 
-    public static void Serialize(Stream stream, PlayerCrossDressInfo instance) {
+    public static void Serialize(Stream stream, GetFriendsLeaderS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
     }
 
-    public static byte[] SerializeToBytes(PlayerCrossDressInfo instance) {
+    public static byte[] SerializeToBytes(GetFriendsLeaderS2C instance) {
       using (var ms = new MemoryStream())
       {
         Serialize(ms, instance);

@@ -1,0 +1,7 @@
+/// <summary>
+/// The main-city buttons whose sprite ActivityDataMgr.GetActivitySpriteName chooses.
+/// </summary>
+public enum ActivitySpriteEnum
+{
+    Build_Activity,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The tier of an advance level, from LeaderDataMgr.GetAdvanceQualityAndLevel.
+/// </summary>
+public enum AdvanceQuality
+{
+    QualityIron,
+    QualitySliver,
+    QualityGold,
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// The Azkaban channel's login, payment and role report. No channel SDK runs here: the calls are
+/// only logged, a login gets no answer and an order stays unpaid.
+/// </summary>
+public class AzkabanSDKManager : MonoBehaviour
+{
+    public void Login()
+    {
+        Debug.Log("AzkabanSDKManager Login: no answer");
+    }
+
+    public void Pay(string orderId, string productName, string productDes, string price, string productId, string currencyName, string productCount, string payload, RechargeData data)
+    {
+        Debug.Log("AzkabanSDKManager Pay " + orderId + " " + productId + " " + price + " unpaid");
+    }
+
+    public void SaveRoleInfo(string type)
+    {
+        Debug.Log("AzkabanSDKManager SaveRoleInfo " + type);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The object that the Azkaban channel SDK sends its messages to.
+/// </summary>
+public class AzkabanSdkMangerFrame : MonoBehaviour
+{
+}

@@ -1,0 +1,16 @@
+/// <summary>
+/// Paths of the effect asset bundles in the resource package.
+/// </summary>
+public static class EffectConfig
+{
+    /// <summary>
+    /// The login screen's cloud effect, used when the DressingPage row names none.
+    /// </summary>
+    public static string m_Login_ = "/assets/effect/eff_ui_login_yun.assetbundle";
+
+    /// <summary>
+    /// The glow on the main city's card-pack buttons (01) and on its first-recharge button (02).
+    /// </summary>
+    public static string m_rechargeBuff01 = "/assets/effect/eff_ui_rechargebuff_01.assetbundle";
+    public static string m_rechargeBuff02 = "/assets/effect/eff_ui_rechargebuff_02.assetbundle";
+}

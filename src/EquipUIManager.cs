@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// The equipment screen. Not brought in yet: only the entry that the main city's code opens it by;
+/// its view is not shipped, so opening it stops at the missing view.
+/// </summary>
+public class EquipUIManager : MonoBehaviour, IJumper
+{
+    public enum EquipShowPanel
+    {
+        EIntensifyPanel,
+    }
+
+    public enum EquipShowTypeTab
+    {
+        EAll,
+    }
+
+    public void Init(EquipShowPanel panel, EquipShowTypeTab tab, IntoEquipUIData data)
+    {
+    }
+
+    public void CallWhenJump()
+    {
+        Destroy(gameObject);
+    }
+}

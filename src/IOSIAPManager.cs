@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// The app store purchase. No store runs here: the product list stays empty and every purchase
+/// ends cancelled.
+/// </summary>
+public static class IOSIAPManager
+{
+    /// <summary>
+    /// The recharge item of the purchase under way.
+    /// </summary>
+    public static RechargeData mRecharge;
+
+    public static void RequestProductData()
+    {
+        Debug.Log("IOSIAPManager RequestProductData: no store");
+    }
+
+    public static void PurchaseProduct(string productId)
+    {
+        Debug.Log("IOSIAPManager PurchaseProduct " + productId + " cancelled");
+        mRecharge = null;
+    }
+}

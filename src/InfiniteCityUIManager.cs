@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// The infinite city screen. Not brought in yet: only the entry that JumpTo opens it by; its view
+/// is not shipped, so opening it stops at the missing view.
+/// </summary>
+public class InfiniteCityUIManager : MonoBehaviour, IJumper
+{
+    public void CallWhenJump()
+    {
+        Destroy(gameObject);
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Opens the activity entrance on an activity.
+/// </summary>
+public class JumpActivityData
+{
+    public EActivityType ActivityType { get; set; }
+}

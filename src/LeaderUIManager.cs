@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The leader details screen. Not brought in yet: only the entry that the main city's code opens it
+/// by; its view is not shipped, so opening it stops at the missing view.
+/// </summary>
+public class LeaderUIManager : MonoBehaviour, IJumper
+{
+    public enum LeaderUIType
+    {
+        enDetails,
+    }
+
+    public void Init(int curIndex, List<Msg.LeaderInfo> leaders, LeaderUIType uiType)
+    {
+    }
+
+    public void CallWhenJump()
+    {
+        Destroy(gameObject);
+    }
+}

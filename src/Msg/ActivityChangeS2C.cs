@@ -1,0 +1,122 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class ActivityChangeS2C {
+    public const int ActivityFieldID = 1;
+    public List<Activity> Activity { get; set; }
+
+    public ActivityChangeS2C() {}
+
+    public static ActivityChangeS2C Deserialize(Stream stream) {
+      ActivityChangeS2C instance = new ActivityChangeS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static ActivityChangeS2C DeserializeLengthDelimited(Stream stream) {
+      ActivityChangeS2C instance = new ActivityChangeS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static ActivityChangeS2C DeserializeLength(Stream stream, int length) {
+      ActivityChangeS2C instance = new ActivityChangeS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static ActivityChangeS2C Deserialize(byte[] buffer) {
+      ActivityChangeS2C instance = new ActivityChangeS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ActivityChangeS2C Deserialize(byte[] buffer, ActivityChangeS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ActivityChangeS2C Deserialize(Stream stream, ActivityChangeS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static ActivityChangeS2C DeserializeLengthDelimited(Stream stream, ActivityChangeS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static ActivityChangeS2C DeserializeLength(Stream stream, int length, ActivityChangeS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static ActivityChangeS2C Read(Stream stream, ActivityChangeS2C instance, long limit) {
+      if (instance.Activity == null)
+        instance.Activity = new List<Activity>();
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 10:
+            instance.Activity.Add(Msg.Activity.DeserializeLengthDelimited(stream));
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, ActivityChangeS2C instance) {
+      if (instance.Activity != null) {
+        foreach (var element in instance.Activity) {
+          stream.WriteByte(10);
+          using (var msElement = new MemoryStream()) {
+            Msg.Activity.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(ActivityChangeS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,138 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class ApplicantLeaguePushS2C {
+    public const int PlayerleagueInfoFieldID = 1;
+    public const int LeagueInfoFieldID = 2;
+    public PlayerLeagueInfo PlayerleagueInfo { get; set; }
+    public LeagueInfo LeagueInfo { get; set; }
+
+    public ApplicantLeaguePushS2C() {}
+
+    public static ApplicantLeaguePushS2C Deserialize(Stream stream) {
+      ApplicantLeaguePushS2C instance = new ApplicantLeaguePushS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static ApplicantLeaguePushS2C DeserializeLengthDelimited(Stream stream) {
+      ApplicantLeaguePushS2C instance = new ApplicantLeaguePushS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static ApplicantLeaguePushS2C DeserializeLength(Stream stream, int length) {
+      ApplicantLeaguePushS2C instance = new ApplicantLeaguePushS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static ApplicantLeaguePushS2C Deserialize(byte[] buffer) {
+      ApplicantLeaguePushS2C instance = new ApplicantLeaguePushS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ApplicantLeaguePushS2C Deserialize(byte[] buffer, ApplicantLeaguePushS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ApplicantLeaguePushS2C Deserialize(Stream stream, ApplicantLeaguePushS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static ApplicantLeaguePushS2C DeserializeLengthDelimited(Stream stream, ApplicantLeaguePushS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static ApplicantLeaguePushS2C DeserializeLength(Stream stream, int length, ApplicantLeaguePushS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static ApplicantLeaguePushS2C Read(Stream stream, ApplicantLeaguePushS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 10:
+            if (instance.PlayerleagueInfo == null)
+              instance.PlayerleagueInfo = Msg.PlayerLeagueInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.PlayerLeagueInfo.DeserializeLengthDelimited(stream, instance.PlayerleagueInfo);
+            continue;
+          case 18:
+            if (instance.LeagueInfo == null)
+              instance.LeagueInfo = Msg.LeagueInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.LeagueInfo.DeserializeLengthDelimited(stream, instance.LeagueInfo);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, ApplicantLeaguePushS2C instance) {
+      if (instance.PlayerleagueInfo != null) {
+        stream.WriteByte(10);
+        using (var msField = new MemoryStream()) {
+          Msg.PlayerLeagueInfo.Serialize(msField, instance.PlayerleagueInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      if (instance.LeagueInfo != null) {
+        stream.WriteByte(18);
+        using (var msField = new MemoryStream()) {
+          Msg.LeagueInfo.Serialize(msField, instance.LeagueInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(ApplicantLeaguePushS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,152 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class CreateLeagueS2C {
+    public const int ErrCodeFieldID = 1;
+    public const int PlayerleagueInfoFieldID = 2;
+    public const int LeagueInfoFieldID = 3;
+    public const int CurMoneyFieldID = 4;
+    public int ErrCode { get; set; }
+    public PlayerLeagueInfo PlayerleagueInfo { get; set; }
+    public LeagueInfo LeagueInfo { get; set; }
+    public int CurMoney { get; set; }
+
+    public CreateLeagueS2C() {}
+
+    public static CreateLeagueS2C Deserialize(Stream stream) {
+      CreateLeagueS2C instance = new CreateLeagueS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static CreateLeagueS2C DeserializeLengthDelimited(Stream stream) {
+      CreateLeagueS2C instance = new CreateLeagueS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static CreateLeagueS2C DeserializeLength(Stream stream, int length) {
+      CreateLeagueS2C instance = new CreateLeagueS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static CreateLeagueS2C Deserialize(byte[] buffer) {
+      CreateLeagueS2C instance = new CreateLeagueS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static CreateLeagueS2C Deserialize(byte[] buffer, CreateLeagueS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static CreateLeagueS2C Deserialize(Stream stream, CreateLeagueS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static CreateLeagueS2C DeserializeLengthDelimited(Stream stream, CreateLeagueS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static CreateLeagueS2C DeserializeLength(Stream stream, int length, CreateLeagueS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static CreateLeagueS2C Read(Stream stream, CreateLeagueS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            if (instance.PlayerleagueInfo == null)
+              instance.PlayerleagueInfo = Msg.PlayerLeagueInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.PlayerLeagueInfo.DeserializeLengthDelimited(stream, instance.PlayerleagueInfo);
+            continue;
+          case 26:
+            if (instance.LeagueInfo == null)
+              instance.LeagueInfo = Msg.LeagueInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.LeagueInfo.DeserializeLengthDelimited(stream, instance.LeagueInfo);
+            continue;
+          case 32:
+            instance.CurMoney = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, CreateLeagueS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      if (instance.PlayerleagueInfo != null) {
+        stream.WriteByte(18);
+        using (var msField = new MemoryStream()) {
+          Msg.PlayerLeagueInfo.Serialize(msField, instance.PlayerleagueInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      if (instance.LeagueInfo != null) {
+        stream.WriteByte(26);
+        using (var msField = new MemoryStream()) {
+          Msg.LeagueInfo.Serialize(msField, instance.LeagueInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CurMoney);
+    }
+
+    public static byte[] SerializeToBytes(CreateLeagueS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,111 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class DailyFriendPointChangeS2C {
+    public const int DailyFriendPointFieldID = 1;
+    public int DailyFriendPoint { get; set; }
+
+    public DailyFriendPointChangeS2C() {}
+
+    public static DailyFriendPointChangeS2C Deserialize(Stream stream) {
+      DailyFriendPointChangeS2C instance = new DailyFriendPointChangeS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static DailyFriendPointChangeS2C DeserializeLengthDelimited(Stream stream) {
+      DailyFriendPointChangeS2C instance = new DailyFriendPointChangeS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static DailyFriendPointChangeS2C DeserializeLength(Stream stream, int length) {
+      DailyFriendPointChangeS2C instance = new DailyFriendPointChangeS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static DailyFriendPointChangeS2C Deserialize(byte[] buffer) {
+      DailyFriendPointChangeS2C instance = new DailyFriendPointChangeS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static DailyFriendPointChangeS2C Deserialize(byte[] buffer, DailyFriendPointChangeS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static DailyFriendPointChangeS2C Deserialize(Stream stream, DailyFriendPointChangeS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static DailyFriendPointChangeS2C DeserializeLengthDelimited(Stream stream, DailyFriendPointChangeS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static DailyFriendPointChangeS2C DeserializeLength(Stream stream, int length, DailyFriendPointChangeS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static DailyFriendPointChangeS2C Read(Stream stream, DailyFriendPointChangeS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.DailyFriendPoint = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, DailyFriendPointChangeS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DailyFriendPoint);
+    }
+
+    public static byte[] SerializeToBytes(DailyFriendPointChangeS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

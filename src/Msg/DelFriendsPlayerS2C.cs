@@ -1,0 +1,129 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class DelFriendsPlayerS2C {
+    public const int ErrCodeFieldID = 1;
+    public const int FriendFieldID = 2;
+    public int ErrCode { get; set; }
+    public List<Friend> Friend { get; set; }
+
+    public DelFriendsPlayerS2C() {}
+
+    public static DelFriendsPlayerS2C Deserialize(Stream stream) {
+      DelFriendsPlayerS2C instance = new DelFriendsPlayerS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static DelFriendsPlayerS2C DeserializeLengthDelimited(Stream stream) {
+      DelFriendsPlayerS2C instance = new DelFriendsPlayerS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static DelFriendsPlayerS2C DeserializeLength(Stream stream, int length) {
+      DelFriendsPlayerS2C instance = new DelFriendsPlayerS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static DelFriendsPlayerS2C Deserialize(byte[] buffer) {
+      DelFriendsPlayerS2C instance = new DelFriendsPlayerS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static DelFriendsPlayerS2C Deserialize(byte[] buffer, DelFriendsPlayerS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static DelFriendsPlayerS2C Deserialize(Stream stream, DelFriendsPlayerS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static DelFriendsPlayerS2C DeserializeLengthDelimited(Stream stream, DelFriendsPlayerS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static DelFriendsPlayerS2C DeserializeLength(Stream stream, int length, DelFriendsPlayerS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static DelFriendsPlayerS2C Read(Stream stream, DelFriendsPlayerS2C instance, long limit) {
+      if (instance.Friend == null)
+        instance.Friend = new List<Friend>();
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            instance.Friend.Add(Msg.Friend.DeserializeLengthDelimited(stream));
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, DelFriendsPlayerS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      if (instance.Friend != null) {
+        foreach (var element in instance.Friend) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.Friend.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(DelFriendsPlayerS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

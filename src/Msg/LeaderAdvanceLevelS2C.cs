@@ -1,0 +1,118 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class LeaderAdvanceLevelS2C {
+    public const int LevelFieldID = 1;
+    public const int ExpFieldID = 2;
+    public int Level { get; set; }
+    public int Exp { get; set; }
+
+    public LeaderAdvanceLevelS2C() {}
+
+    public static LeaderAdvanceLevelS2C Deserialize(Stream stream) {
+      LeaderAdvanceLevelS2C instance = new LeaderAdvanceLevelS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static LeaderAdvanceLevelS2C DeserializeLengthDelimited(Stream stream) {
+      LeaderAdvanceLevelS2C instance = new LeaderAdvanceLevelS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static LeaderAdvanceLevelS2C DeserializeLength(Stream stream, int length) {
+      LeaderAdvanceLevelS2C instance = new LeaderAdvanceLevelS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static LeaderAdvanceLevelS2C Deserialize(byte[] buffer) {
+      LeaderAdvanceLevelS2C instance = new LeaderAdvanceLevelS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static LeaderAdvanceLevelS2C Deserialize(byte[] buffer, LeaderAdvanceLevelS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static LeaderAdvanceLevelS2C Deserialize(Stream stream, LeaderAdvanceLevelS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static LeaderAdvanceLevelS2C DeserializeLengthDelimited(Stream stream, LeaderAdvanceLevelS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static LeaderAdvanceLevelS2C DeserializeLength(Stream stream, int length, LeaderAdvanceLevelS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static LeaderAdvanceLevelS2C Read(Stream stream, LeaderAdvanceLevelS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.Level = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.Exp = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, LeaderAdvanceLevelS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Level);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Exp);
+    }
+
+    public static byte[] SerializeToBytes(LeaderAdvanceLevelS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,122 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class PushBroadPlayerBonusByOnceS2C {
+    public const int GiveStrengthFieldID = 1;
+    public List<GiveStrength> GiveStrength { get; set; }
+
+    public PushBroadPlayerBonusByOnceS2C() {}
+
+    public static PushBroadPlayerBonusByOnceS2C Deserialize(Stream stream) {
+      PushBroadPlayerBonusByOnceS2C instance = new PushBroadPlayerBonusByOnceS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C DeserializeLengthDelimited(Stream stream) {
+      PushBroadPlayerBonusByOnceS2C instance = new PushBroadPlayerBonusByOnceS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C DeserializeLength(Stream stream, int length) {
+      PushBroadPlayerBonusByOnceS2C instance = new PushBroadPlayerBonusByOnceS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C Deserialize(byte[] buffer) {
+      PushBroadPlayerBonusByOnceS2C instance = new PushBroadPlayerBonusByOnceS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C Deserialize(byte[] buffer, PushBroadPlayerBonusByOnceS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C Deserialize(Stream stream, PushBroadPlayerBonusByOnceS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C DeserializeLengthDelimited(Stream stream, PushBroadPlayerBonusByOnceS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static PushBroadPlayerBonusByOnceS2C DeserializeLength(Stream stream, int length, PushBroadPlayerBonusByOnceS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static PushBroadPlayerBonusByOnceS2C Read(Stream stream, PushBroadPlayerBonusByOnceS2C instance, long limit) {
+      if (instance.GiveStrength == null)
+        instance.GiveStrength = new List<GiveStrength>();
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 10:
+            instance.GiveStrength.Add(Msg.GiveStrength.DeserializeLengthDelimited(stream));
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, PushBroadPlayerBonusByOnceS2C instance) {
+      if (instance.GiveStrength != null) {
+        foreach (var element in instance.GiveStrength) {
+          stream.WriteByte(10);
+          using (var msElement = new MemoryStream()) {
+            Msg.GiveStrength.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(PushBroadPlayerBonusByOnceS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

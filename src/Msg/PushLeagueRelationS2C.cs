@@ -1,0 +1,121 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class PushLeagueRelationS2C {
+    public const int LeagueInfoFieldID = 1;
+    public LeagueInfo LeagueInfo { get; set; }
+
+    public PushLeagueRelationS2C() {}
+
+    public static PushLeagueRelationS2C Deserialize(Stream stream) {
+      PushLeagueRelationS2C instance = new PushLeagueRelationS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static PushLeagueRelationS2C DeserializeLengthDelimited(Stream stream) {
+      PushLeagueRelationS2C instance = new PushLeagueRelationS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static PushLeagueRelationS2C DeserializeLength(Stream stream, int length) {
+      PushLeagueRelationS2C instance = new PushLeagueRelationS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static PushLeagueRelationS2C Deserialize(byte[] buffer) {
+      PushLeagueRelationS2C instance = new PushLeagueRelationS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static PushLeagueRelationS2C Deserialize(byte[] buffer, PushLeagueRelationS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static PushLeagueRelationS2C Deserialize(Stream stream, PushLeagueRelationS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static PushLeagueRelationS2C DeserializeLengthDelimited(Stream stream, PushLeagueRelationS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static PushLeagueRelationS2C DeserializeLength(Stream stream, int length, PushLeagueRelationS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static PushLeagueRelationS2C Read(Stream stream, PushLeagueRelationS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 10:
+            if (instance.LeagueInfo == null)
+              instance.LeagueInfo = Msg.LeagueInfo.DeserializeLengthDelimited(stream);
+            else
+              Msg.LeagueInfo.DeserializeLengthDelimited(stream, instance.LeagueInfo);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, PushLeagueRelationS2C instance) {
+      if (instance.LeagueInfo != null) {
+        stream.WriteByte(10);
+        using (var msField = new MemoryStream()) {
+          Msg.LeagueInfo.Serialize(msField, instance.LeagueInfo);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(PushLeagueRelationS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,145 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using pb = global::SilentOrbit.ProtocolBuffers;
+
+namespace Msg {
+
+  [global::System.Serializable]
+  public class ShopExchangeS2C {
+    public const int ErrCodeFieldID = 1;
+    public const int ShopFieldID = 2;
+    public const int RewardFieldID = 3;
+    public int ErrCode { get; set; }
+    public Shop Shop { get; set; }
+    public Reward Reward { get; set; }
+
+    public ShopExchangeS2C() {}
+
+    public static ShopExchangeS2C Deserialize(Stream stream) {
+      ShopExchangeS2C instance = new ShopExchangeS2C();
+      Deserialize(stream, instance);
+      return instance;
+    }
+
+    public static ShopExchangeS2C DeserializeLengthDelimited(Stream stream) {
+      ShopExchangeS2C instance = new ShopExchangeS2C();
+      DeserializeLengthDelimited(stream, instance);
+      return instance;
+    }
+
+    public static ShopExchangeS2C DeserializeLength(Stream stream, int length) {
+      ShopExchangeS2C instance = new ShopExchangeS2C();
+      DeserializeLength(stream, length, instance);
+      return instance;
+    }
+
+    public static ShopExchangeS2C Deserialize(byte[] buffer) {
+      ShopExchangeS2C instance = new ShopExchangeS2C();
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ShopExchangeS2C Deserialize(byte[] buffer, ShopExchangeS2C instance) {
+      using (var ms = new MemoryStream(buffer))
+        Deserialize(ms, instance);
+      return instance;
+    }
+
+    public static ShopExchangeS2C Deserialize(Stream stream, ShopExchangeS2C instance) {
+      return Read(stream, instance, -1);
+    }
+
+    public static ShopExchangeS2C DeserializeLengthDelimited(Stream stream, ShopExchangeS2C instance) {
+      long limit = pb::ProtocolParser.ReadUInt32(stream);
+      limit += stream.Position;
+      return Read(stream, instance, limit);
+    }
+
+    public static ShopExchangeS2C DeserializeLength(Stream stream, int length, ShopExchangeS2C instance) {
+      return Read(stream, instance, stream.Position + length);
+    }
+
+    static ShopExchangeS2C Read(Stream stream, ShopExchangeS2C instance, long limit) {
+      while (true)
+      {
+        if (limit >= 0 && stream.Position >= limit)
+        {
+          if (stream.Position == limit)
+            break;
+          throw new InvalidOperationException("Read past max limit");
+        }
+        int keyByte = stream.ReadByte();
+        if (keyByte == -1) {
+          if (limit >= 0)
+            throw new EndOfStreamException();
+          break;
+        }
+        switch (keyByte) {
+          case 8:
+            instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            if (instance.Shop == null)
+              instance.Shop = Msg.Shop.DeserializeLengthDelimited(stream);
+            else
+              Msg.Shop.DeserializeLengthDelimited(stream, instance.Shop);
+            continue;
+          case 26:
+            if (instance.Reward == null)
+              instance.Reward = Msg.Reward.DeserializeLengthDelimited(stream);
+            else
+              Msg.Reward.DeserializeLengthDelimited(stream, instance.Reward);
+            continue;
+          default: {
+            var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
+            if (key.Field == 0)
+              throw new Exception("Invalid field id: 0, something went wrong in the stream");
+            pb::ProtocolParser.SkipKey(stream, key);
+            continue;
+          }
+        }
+      }
+      return instance;
+    }
+
+    public static void Serialize(Stream stream, ShopExchangeS2C instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      if (instance.Shop != null) {
+        stream.WriteByte(18);
+        using (var msField = new MemoryStream()) {
+          Msg.Shop.Serialize(msField, instance.Shop);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      if (instance.Reward != null) {
+        stream.WriteByte(26);
+        using (var msField = new MemoryStream()) {
+          Msg.Reward.Serialize(msField, instance.Reward);
+          var length = (uint)msField.Length;
+          pb::ProtocolParser.WriteUInt32(stream, length);
+          stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+    }
+
+    public static byte[] SerializeToBytes(ShopExchangeS2C instance) {
+      using (var ms = new MemoryStream())
+      {
+        Serialize(ms, instance);
+        return ms.ToArray();
+      }
+    }
+  }
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,6 @@
+/// <summary>
+/// Raid dungeon chapters. DataPool creates it; no member is called yet.
+/// </summary>
+public class RaidDungeonsChapterData
+{
+}

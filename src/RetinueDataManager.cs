@@ -1,0 +1,6 @@
+/// <summary>
+/// Retinue data. DataPool creates it; no member is called yet.
+/// </summary>
+public class RetinueDataManager
+{
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// The spirit animal summon screen. Not brought in yet: only the component that JumpTo adds to
+/// the ui/SpiritAnimal/SpiritAnimalSummonUI view; the view is not shipped.
+/// </summary>
+public class SpiritAnimalSummonUI : MonoBehaviour
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The user of a channel SDK's login answer.
+/// </summary>
+public class UserInfoJson
+{
+    public string uid = string.Empty;
+}
