@@ -21,7 +21,7 @@ namespace Player
         {
             { "FirstScene", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "DownloadAsset: DownloadAsset" } },
             { "UpdateScene", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "CheckUpdateNew: CheckUpdateNew" } },
-            { "ChoseLanguage", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera" } },
+            { "ChoseLanguage", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "ChoseLanguage: ChoseLanguage" } },
             { "Login", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "StartUp: StartUp" } },
         };
 
@@ -101,6 +101,8 @@ namespace Player
             Host.ResourcesRoot = Path.GetFullPath(Option("resources", FindResources()));
             Host.DataPath = Path.GetFullPath(Option("data", "run"));
             Directory.CreateDirectory(Host.DataPath);
+            CommonUseConfig.m_apiHost = Option("api-host", "127.0.0.1:8090");
+            CommonUseConfig.m_sdkType = (ESdkType)Enum.Parse(typeof(ESdkType), Option("sdk", "enDevelopment"));
             foreach (KeyValuePair<string, string[]> scene in Scenes)
             {
                 string[] roots = scene.Value;

@@ -20,4 +20,12 @@ public class AzkabanSDKManager : MonoBehaviour
     {
         Debug.Log("AzkabanSDKManager SaveRoleInfo " + type);
     }
+
+    /// <summary>
+    /// The channel's price text of the product; with no channel SDK there is none.
+    /// </summary>
+    public string GetCurrencyFormat(string productId)
+    {
+        return string.Empty;
+    }
 }

@@ -17,4 +17,12 @@ public static class CheckAnniversaryActivityRemind
     {
         return false;
     }
+
+    /// <summary>
+    /// Badge of the draw tab's record button.
+    /// </summary>
+    public static bool CheckActivityThreeRemind()
+    {
+        return false;
+    }
 }

@@ -397,6 +397,11 @@ public enum EGuide
     /// EGuideMax is 53, one past the last step (52). Steps start at 1, so no step uses 0.
     /// </summary>
     EGuideMax = 53,//最大新手引导节点
+
+    /// <summary>
+    /// The leader list's fragment tab, a weak-guide step.
+    /// </summary>
+    ELeaderListDebrisList = (int)EWeakBootStep.enLeaderDebrisTab,
 }
 
 public enum EEditBoxType

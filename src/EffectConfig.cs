@@ -13,4 +13,15 @@ public static class EffectConfig
     /// </summary>
     public static string m_rechargeBuff01 = "/assets/effect/eff_ui_rechargebuff_01.assetbundle";
     public static string m_rechargeBuff02 = "/assets/effect/eff_ui_rechargebuff_02.assetbundle";
+
+    /// <summary>
+    /// The burst on a hero card made from fragments, and its variant for quality 5 heroes.
+    /// </summary>
+    public static string m_CardSynthesis = "/assets/effect/eff_ui_card_synthesis.assetbundle";
+    public static string m_LGCardSynthesis = "/assets/effect/eff_ui_card_synthesis_lg.assetbundle";
+
+    /// <summary>
+    /// The flash on a soul item's frame when it levels up.
+    /// </summary>
+    public static string mUpEffect = "/assets/effect/eff_ui_godsoul_levelup.assetbundle";
 }

@@ -11,22 +11,107 @@ public class GlobalWarDataMgr
     /// </summary>
     public Dictionary<int, Msg.SimpleCountryWarWorldCity> m_serverWorldCityDic = new Dictionary<int, Msg.SimpleCountryWarWorldCity>();
 
+    /// <summary>
+    /// The players of the player's group by Uid, and player cities by "uid_cityId".
+    /// </summary>
+    public Dictionary<int, Msg.SimpleCountryWarPlayer> m_serverPlayerDic = new Dictionary<int, Msg.SimpleCountryWarPlayer>();
+    public Dictionary<string, Msg.SimpleCountryWarCity> m_serverCityDic = new Dictionary<string, Msg.SimpleCountryWarCity>();
+
+    Msg.GetCountryWarPlayerInfoS2C m_countryWarInfo;
     Msg.CountryWarPlayer m_countryWarPlayer;
     GlobalWarInfoHelper m_infoHelper;
+    GlobalWarFormationDataMgr m_formationDataMgr;
+    GlobalWarCityDataMgr m_cityDataMgr;
+    GlobalWarCollectionDataMgr m_collectionData;
     bool m_isInitEnd;
 
     public void Init()
     {
+        m_countryWarInfo = null;
         m_countryWarPlayer = null;
         m_infoHelper = new GlobalWarInfoHelper();
+        m_formationDataMgr = new GlobalWarFormationDataMgr();
+        m_cityDataMgr = new GlobalWarCityDataMgr();
+        m_collectionData = new GlobalWarCollectionDataMgr();
+        m_serverPlayerDic.Clear();
+        m_serverCityDic.Clear();
         m_serverWorldCityDic.Clear();
         m_isInitEnd = false;
     }
 
     public void SetInitData(Msg.GetCountryWarPlayerInfoS2C msg)
     {
+        m_countryWarInfo = msg;
         m_countryWarPlayer = msg.CountryWarPlayer;
+        m_serverPlayerDic.Clear();
+        foreach (Msg.SimpleCountryWarPlayer player in msg.GroupPlayers)
+        {
+            m_serverPlayerDic[player.Uid] = player;
+        }
+        if (m_countryWarPlayer != null)
+        {
+            m_formationDataMgr.SetSelfFormations(m_countryWarPlayer.Formations);
+            m_collectionData.SetData(m_countryWarPlayer.CollectPoints);
+        }
+        // The player's own cities are those of the player's entry among the group's players.
+        Msg.SimpleCountryWarPlayer self = GetSimplePlayerInfo(SingletonMgr.GetDataPool().PlayerInfo.Uid);
+        m_cityDataMgr.SetSelfCitys(self != null ? self.OwnerCitys : new List<Msg.SimpleCountryWarCity>());
         m_isInitEnd = true;
+    }
+
+    /// <summary>
+    /// The last country-war info reply, null until it arrives.
+    /// </summary>
+    public Msg.GetCountryWarPlayerInfoS2C GetCountryWarInfo()
+    {
+        return m_countryWarInfo;
+    }
+
+    /// <summary>
+    /// Null for a player who is not in the player's group.
+    /// </summary>
+    public Msg.SimpleCountryWarPlayer GetSimplePlayerInfo(int uid)
+    {
+        Msg.SimpleCountryWarPlayer player = null;
+        m_serverPlayerDic.TryGetValue(uid, out player);
+        return player;
+    }
+
+    /// <summary>
+    /// A player has fallen while another league controls him.
+    /// </summary>
+    public bool IsFall(int uid)
+    {
+        Msg.SimpleCountryWarPlayer player = GetSimplePlayerInfo(uid);
+        return player != null && player.ControlMeLeagueId != 0;
+    }
+
+    public GlobalWarFormationDataMgr GetFormationDataMgr()
+    {
+        return m_formationDataMgr;
+    }
+
+    public GlobalWarCityDataMgr GetCityDataMgr()
+    {
+        return m_cityDataMgr;
+    }
+
+    public GlobalWarCollectionDataMgr GetCollectionData()
+    {
+        return m_collectionData;
+    }
+
+    /// <summary>
+    /// The points the player has marked, as a list; null until the player's country-war info has
+    /// arrived.
+    /// </summary>
+    public List<Msg.CountryWarPlayerCollectPoint> GetCountryWarCollectPoint()
+    {
+        if (m_countryWarPlayer == null)
+        {
+            return null;
+        }
+        return new List<Msg.CountryWarPlayerCollectPoint>(m_collectionData.GetAllData().Values);
     }
 
     /// <summary>

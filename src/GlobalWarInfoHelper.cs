@@ -14,4 +14,13 @@ public class GlobalWarInfoHelper
     {
         return m_atkSelfFormationList;
     }
+
+    /// <summary>
+    /// The level of a marked point. Map cells have no level of their own yet (GlobalWarCell.GetLevel
+    /// is 1 for every cell), so every point is level 1.
+    /// </summary>
+    public int GetLevel(Msg.CountryWarPlayerCollectPoint point)
+    {
+        return 1;
+    }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The player's god souls (SoulCalibur), matched by Id.
 /// </summary>
-public class GodSoulDataMgr
+public partial class GodSoulDataMgr
 {
     public List<Msg.SoulCalibur> m_SoulCaliburInfos = new List<Msg.SoulCalibur>();
 

@@ -21,4 +21,12 @@ public static class IOSIAPManager
         Debug.Log("IOSIAPManager PurchaseProduct " + productId + " cancelled");
         mRecharge = null;
     }
+
+    /// <summary>
+    /// The store's price text of the product; with no product list there is none.
+    /// </summary>
+    public static string GetCurrencyFormat(string productId)
+    {
+        return string.Empty;
+    }
 }

@@ -21,4 +21,27 @@ public class LeagueDataMgr
         }
         return m_PlayerLeagueInfo.LeagueId;
     }
+
+    /// <summary>
+    /// Whether the player's league title holds a league power. The table of powers by title is not
+    /// part of this build, so the owner holds every power and the other titles none.
+    /// </summary>
+    public static bool CheckPower(LeaguePowerType power)
+    {
+        LeagueDataMgr leagueDataMgr = SingletonMgr.GetDataPool().m_leagueDataMgr;
+        return leagueDataMgr.GetLeagueId() != 0 && leagueDataMgr.m_PlayerLeagueInfo.LeagueTitle == Msg.LeagueTitleEnum.owner;
+    }
+
+    /// <summary>
+    /// The leagues the player's league has made friends or enemies of, from its league info.
+    /// </summary>
+    public bool IsFriendLeague(int leagueId)
+    {
+        return m_LeagueInfo != null && m_LeagueInfo.FriendLeagueIds.Contains(leagueId);
+    }
+
+    public bool IsEnemyLeague(int leagueId)
+    {
+        return m_LeagueInfo != null && m_LeagueInfo.EnemyLeagueIds.Contains(leagueId);
+    }
 }

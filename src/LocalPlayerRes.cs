@@ -166,4 +166,23 @@ public class LocalPlayerRes
         }
         m_FunctionsItemList.Add(item);
     }
+
+    /// <summary>
+    /// A cost carries what was spent: its Money and each material's Num are taken off.
+    /// </summary>
+    public void OnAnalysisCost(Msg.Cost cost)
+    {
+        if (cost == null)
+        {
+            return;
+        }
+        Money -= cost.Money;
+        if (cost.Materials != null)
+        {
+            for (int i = 0; i < cost.Materials.Count; i++)
+            {
+                AddMaterial(new Msg.Material { Id = cost.Materials[i].Id, Num = -cost.Materials[i].Num });
+            }
+        }
+    }
 }

@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using Tuner.Event;
 using Tuner.Data;
-using Tuner.Util;
 using TDStruct;
 
 

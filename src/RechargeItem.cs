@@ -4,7 +4,6 @@ using Tuner.Event;
 using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
 using Msg;
-using Tuner.Util;
 using TDStruct;
 
 /// <summary>

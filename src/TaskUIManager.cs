@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Tuner.Data;
-using Tuner.Util;
 using TDStruct;
 using Tuner.Event;
 

@@ -1,8 +1,8 @@
 /// <summary>
-/// Weak-guide events named after their guide resource rather than an EWeakBootStep step; the
-/// number in the name is the event id, so it never meets a step's small number.
+/// Weak-guide steps registered by id (WeakBootUIManager). ResLvl162002 points at the first hero of
+/// the hero list, the step EWeakBootStep.enLeaderBtn1st.
 /// </summary>
 public static class UIGuideEvent
 {
-    public const int ResLvl162002 = 162002;
+    public const int ResLvl162002 = (int)EWeakBootStep.enLeaderBtn1st;
 }

@@ -11,6 +11,10 @@ namespace Msg {
 
   [global::System.Serializable]
   public class Cost {
+    public const int MoneyFieldID = 1;
+    public const int MaterialsFieldID = 2;
+    public int Money { get; set; }
+    public List<Material> Materials { get; set; }
 
     public Cost() {}
 
@@ -60,6 +64,8 @@ namespace Msg {
     }
 
     static Cost Read(Stream stream, Cost instance, long limit) {
+      if (instance.Materials == null)
+        instance.Materials = new List<Material>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -75,6 +81,12 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.Money = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 18:
+            instance.Materials.Add(Msg.Material.DeserializeLengthDelimited(stream));
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +100,19 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, Cost instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Money);
+      if (instance.Materials != null) {
+        foreach (var element in instance.Materials) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.Material.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(Cost instance) {

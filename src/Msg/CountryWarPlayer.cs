@@ -14,9 +14,19 @@ namespace Msg {
     public const int ControlMeLeagueIdFieldID = 1;
     public const int CountryWarPlayerFightScoreRankInfoFieldID = 2;
     public const int CountryWarFightScoreFieldID = 3;
+    public const int CountryWarPowerScoreFieldID = 4;
+    public const int MarchingNumFieldID = 5;
+    public const int LastCalcMarchingTimeFieldID = 6;
+    public const int FormationsFieldID = 7;
+    public const int CollectPointsFieldID = 8;
     public int ControlMeLeagueId { get; set; }
     public CountryWarPlayerFightScoreRankInfo CountryWarPlayerFightScoreRankInfo { get; set; }
     public int CountryWarFightScore { get; set; }
+    public int CountryWarPowerScore { get; set; }
+    public int MarchingNum { get; set; }
+    public long LastCalcMarchingTime { get; set; }
+    public List<CountryWarSimpleFormation> Formations { get; set; }
+    public List<CountryWarPlayerCollectPoint> CollectPoints { get; set; }
 
     public CountryWarPlayer() {}
 
@@ -66,6 +76,10 @@ namespace Msg {
     }
 
     static CountryWarPlayer Read(Stream stream, CountryWarPlayer instance, long limit) {
+      if (instance.Formations == null)
+        instance.Formations = new List<CountryWarSimpleFormation>();
+      if (instance.CollectPoints == null)
+        instance.CollectPoints = new List<CountryWarPlayerCollectPoint>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -93,6 +107,21 @@ namespace Msg {
           case 24:
             instance.CountryWarFightScore = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 32:
+            instance.CountryWarPowerScore = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 40:
+            instance.MarchingNum = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 48:
+            instance.LastCalcMarchingTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 58:
+            instance.Formations.Add(Msg.CountryWarSimpleFormation.DeserializeLengthDelimited(stream));
+            continue;
+          case 66:
+            instance.CollectPoints.Add(Msg.CountryWarPlayerCollectPoint.DeserializeLengthDelimited(stream));
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -119,6 +148,34 @@ namespace Msg {
       }
       stream.WriteByte(24);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountryWarFightScore);
+      stream.WriteByte(32);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CountryWarPowerScore);
+      stream.WriteByte(40);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MarchingNum);
+      stream.WriteByte(48);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.LastCalcMarchingTime);
+      if (instance.Formations != null) {
+        foreach (var element in instance.Formations) {
+          stream.WriteByte(58);
+          using (var msElement = new MemoryStream()) {
+            Msg.CountryWarSimpleFormation.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      if (instance.CollectPoints != null) {
+        foreach (var element in instance.CollectPoints) {
+          stream.WriteByte(66);
+          using (var msElement = new MemoryStream()) {
+            Msg.CountryWarPlayerCollectPoint.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(CountryWarPlayer instance) {

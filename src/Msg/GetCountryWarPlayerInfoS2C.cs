@@ -14,9 +14,11 @@ namespace Msg {
     public const int ErrCodeFieldID = 1;
     public const int CountryWarPlayerFieldID = 2;
     public const int GroupPlayersFieldID = 3;
+    public const int StanObjsFieldID = 4;
     public int ErrCode { get; set; }
     public CountryWarPlayer CountryWarPlayer { get; set; }
     public List<SimpleCountryWarPlayer> GroupPlayers { get; set; }
+    public List<StanObj> StanObjs { get; set; }
 
     public GetCountryWarPlayerInfoS2C() {}
 
@@ -68,6 +70,8 @@ namespace Msg {
     static GetCountryWarPlayerInfoS2C Read(Stream stream, GetCountryWarPlayerInfoS2C instance, long limit) {
       if (instance.GroupPlayers == null)
         instance.GroupPlayers = new List<SimpleCountryWarPlayer>();
+      if (instance.StanObjs == null)
+        instance.StanObjs = new List<StanObj>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -94,6 +98,9 @@ namespace Msg {
             continue;
           case 26:
             instance.GroupPlayers.Add(Msg.SimpleCountryWarPlayer.DeserializeLengthDelimited(stream));
+            continue;
+          case 34:
+            instance.StanObjs.Add(Msg.StanObj.DeserializeLengthDelimited(stream));
             continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -124,6 +131,17 @@ namespace Msg {
           stream.WriteByte(26);
           using (var msElement = new MemoryStream()) {
             Msg.SimpleCountryWarPlayer.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      if (instance.StanObjs != null) {
+        foreach (var element in instance.StanObjs) {
+          stream.WriteByte(34);
+          using (var msElement = new MemoryStream()) {
+            Msg.StanObj.Serialize(msElement, element);
             var length = (uint)msElement.Length;
             pb::ProtocolParser.WriteUInt32(stream, length);
             stream.Write(msElement.GetBuffer(), 0, (int)length);

@@ -16,11 +16,15 @@ namespace Msg {
     public const int LastUpdateLeagueTimeFieldID = 3;
     public const int LeagueImpeachmentFieldID = 4;
     public const int LeagueWarInfoFieldID = 5;
+    public const int FriendLeagueIdsFieldID = 6;
+    public const int EnemyLeagueIdsFieldID = 7;
     public string LeagueName { get; set; }
     public List<LeagueApplicant> LeagueApplicants { get; set; }
     public long LastUpdateLeagueTime { get; set; }
     public LeagueImpeachment LeagueImpeachment { get; set; }
     public LeagueWarInfo LeagueWarInfo { get; set; }
+    public List<int> FriendLeagueIds { get; set; }
+    public List<int> EnemyLeagueIds { get; set; }
 
     public LeagueInfo() {}
 
@@ -72,6 +76,10 @@ namespace Msg {
     static LeagueInfo Read(Stream stream, LeagueInfo instance, long limit) {
       if (instance.LeagueApplicants == null)
         instance.LeagueApplicants = new List<LeagueApplicant>();
+      if (instance.FriendLeagueIds == null)
+        instance.FriendLeagueIds = new List<int>();
+      if (instance.EnemyLeagueIds == null)
+        instance.EnemyLeagueIds = new List<int>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -107,6 +115,12 @@ namespace Msg {
               instance.LeagueWarInfo = Msg.LeagueWarInfo.DeserializeLengthDelimited(stream);
             else
               Msg.LeagueWarInfo.DeserializeLengthDelimited(stream, instance.LeagueWarInfo);
+            continue;
+          case 48:
+            instance.FriendLeagueIds.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+            continue;
+          case 56:
+            instance.EnemyLeagueIds.Add((int)pb::ProtocolParser.ReadUInt64(stream));
             continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -154,6 +168,18 @@ namespace Msg {
           var length = (uint)msField.Length;
           pb::ProtocolParser.WriteUInt32(stream, length);
           stream.Write(msField.GetBuffer(), 0, (int)length);
+        }
+      }
+      if (instance.FriendLeagueIds != null) {
+        foreach (var element in instance.FriendLeagueIds) {
+          stream.WriteByte(48);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.EnemyLeagueIds != null) {
+        foreach (var element in instance.EnemyLeagueIds) {
+          stream.WriteByte(56);
+          pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
         }
       }
     }

@@ -18,6 +18,8 @@ namespace Msg {
     public const int CityLevelFieldID = 5;
     public const int DurabilityFieldID = 6;
     public const int MaxDurabilityFieldID = 7;
+    public const int UpgradeBeginTimeFieldID = 8;
+    public const int UpgradeEndTimeFieldID = 9;
     public int CenterPointId { get; set; }
     public int Uid { get; set; }
     public CountryWarCityTypeEnum CityType { get; set; }
@@ -25,6 +27,8 @@ namespace Msg {
     public int CityLevel { get; set; }
     public int Durability { get; set; }
     public int MaxDurability { get; set; }
+    public long UpgradeBeginTime { get; set; }
+    public long UpgradeEndTime { get; set; }
 
     public SimpleCountryWarCity() {}
 
@@ -110,6 +114,12 @@ namespace Msg {
           case 56:
             instance.MaxDurability = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 64:
+            instance.UpgradeBeginTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 72:
+            instance.UpgradeEndTime = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -139,6 +149,10 @@ namespace Msg {
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Durability);
       stream.WriteByte(56);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MaxDurability);
+      stream.WriteByte(64);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.UpgradeBeginTime);
+      stream.WriteByte(72);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.UpgradeEndTime);
     }
 
     public static byte[] SerializeToBytes(SimpleCountryWarCity instance) {

@@ -12,6 +12,10 @@ namespace TDStruct
         public int Condition;
         public int Condition_id;
         public int Condition_num;
+        /// <summary>
+        /// The screen the mission's go button opens, as an EUIType value.
+        /// </summary>
+        public int Goto;
 
         public override void Init(Tuner.Data.Row row)
         {
@@ -22,6 +26,7 @@ namespace TDStruct
             Condition = row.GetField(4).GetInt();
             Condition_id = row.GetField(5).GetInt();
             Condition_num = row.GetField(6).GetInt();
+            Goto = row.GetField(7).GetInt();
         }
     }
 }

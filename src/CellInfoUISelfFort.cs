@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// The info panel of the player's own fort. Not brought in yet: only the entry points that the
+/// global war screen calls.
+/// </summary>
+public class CellInfoUISelfFort : MonoBehaviour
+{
+    public void Init(GlobalWarCell cellInfo, GlobalWarUiMgr uiMgr)
+    {
+    }
+}

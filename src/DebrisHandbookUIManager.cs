@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// The preview of the hero a fragment row makes (its leader row and whether the hero is owned),
+/// opened by tapping the row's icon; the panel itself comes in with its own issue.
+/// </summary>
+public class DebrisHandbookUIManager : MonoBehaviour
+{
+    public void Init(TDStruct.leader leader, bool hasLeader)
+    {
+    }
+}

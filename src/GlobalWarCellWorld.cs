@@ -1,0 +1,216 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The world map under the global war screen: what stands on its cells. Each kind of piece comes
+/// from a pool of its own view under ui/GlobalWar/CellWorld/ and stands at its cell's 2d position.
+/// The map's ground (cells, textures, areas) is art that is not part of this build, so its tables
+/// start empty. Server point ids number the map row by row, MAP_WIDTH points a row.
+/// </summary>
+public class GlobalWarCellWorld : MonoBehaviour
+{
+    public const int MAP_WIDTH = 1000;
+    private const string PIECE_PATH = "ui/GlobalWar/CellWorld/";
+
+    public GlobalWarModule m_globalWarModule;
+
+    /// <summary>
+    /// The texture name of each tile type, and the area and resource tile type of each point id.
+    /// </summary>
+    public Dictionary<int, string> m_tileTypeToTextureDic = new Dictionary<int, string>();
+    public int[] m_posToAreaArray = new int[MAP_WIDTH * MAP_WIDTH];
+    public int[] m_posToResTypeArray = new int[MAP_WIDTH * MAP_WIDTH];
+
+    GlobalWarItemPool<GlobalWarBigGrass> m_grassPool = new GlobalWarItemPool<GlobalWarBigGrass>();
+    GlobalWarItemPool<GlobalWarEarth> m_earthPool = new GlobalWarItemPool<GlobalWarEarth>();
+    GlobalWarItemPool<GlobalWarHill> m_hillPool = new GlobalWarItemPool<GlobalWarHill>();
+    GlobalWarItemPool<GlobalWarRes> m_resPool = new GlobalWarItemPool<GlobalWarRes>();
+    GlobalWarItemPool<GlobalWarTree> m_treePool = new GlobalWarItemPool<GlobalWarTree>();
+    GlobalWarItemPool<GlobalWarBox> m_boxPool = new GlobalWarItemPool<GlobalWarBox>();
+    GlobalWarItemPool<GlobalWarSideUp> m_sideUpPool = new GlobalWarItemPool<GlobalWarSideUp>();
+    GlobalWarItemPool<GlobalWarSideDown> m_sideDownPool = new GlobalWarItemPool<GlobalWarSideDown>();
+    GlobalWarItemPool<GlobalWarCity> m_cityPool = new GlobalWarItemPool<GlobalWarCity>();
+    GlobalWarItemPool<GlobalWarCityWall> m_cityWallPool = new GlobalWarItemPool<GlobalWarCityWall>();
+    GlobalWarItemPool<GlobalWarWorldCity> m_worldCityPool = new GlobalWarItemPool<GlobalWarWorldCity>();
+    GlobalWarItemPool<GlobalWarWorldCityWall> m_worldCityWallPool = new GlobalWarItemPool<GlobalWarWorldCityWall>();
+    GlobalWarItemPool<GlobalWarFlag> m_flagPool = new GlobalWarItemPool<GlobalWarFlag>();
+
+    public void Init(GlobalWarModule globalWarModule)
+    {
+        m_globalWarModule = globalWarModule;
+    }
+
+    public GlobalWarModule GetModule()
+    {
+        return m_globalWarModule;
+    }
+
+    /// <summary>
+    /// Example: with MAP_WIDTH 1000, point 2005 is x 5, y 2.
+    /// </summary>
+    public static Vector2ixy ConvertServerIdToLogicPos(int serverId)
+    {
+        return new Vector2ixy(serverId % MAP_WIDTH, serverId / MAP_WIDTH);
+    }
+
+    public static string ConvertGeographyTypeToString(CellGeographyType geographyType)
+    {
+        switch (geographyType)
+        {
+            case CellGeographyType.Water:
+                return MultiLanguageUtil.ConvertLanguage("水域");
+            case CellGeographyType.Mount:
+                return MultiLanguageUtil.ConvertLanguage("山地");
+            default:
+                return MultiLanguageUtil.ConvertLanguage("平原");
+        }
+    }
+
+    /// <summary>
+    /// Whether one of the 8 cells around the point, diagonals included, is the player's own.
+    /// </summary>
+    public bool IsNear8CellHasSelf(int serverId)
+    {
+        Vector2ixy pos = ConvertServerIdToLogicPos(serverId);
+        int selfUid = SingletonMgr.GetDataPool().PlayerInfo.Uid;
+        foreach (GlobalWarCell cell in GetComponentsInChildren<GlobalWarCell>())
+        {
+            int dx = Mathf.Abs(cell.m_logicPos.m_x - pos.m_x);
+            int dy = Mathf.Abs(cell.m_logicPos.m_y - pos.m_y);
+            if (dx <= 1 && dy <= 1 && (dx != 0 || dy != 0) && cell.GetPlayerUId() == selfUid)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Would ask the server again for the points of the shown area. No area query is among the
+    /// messages of this build, so the cells keep what they show.
+    /// </summary>
+    public void LoadAreaData()
+    {
+    }
+
+    public void CreateGiveUpBar(Vector3 pos2d, long totalTime, long timeValue)
+    {
+        CreateTimeBar("giveUpBar", pos2d, totalTime, timeValue);
+    }
+
+    public void CreateCityCreateOrUpgradeBar(Vector3 pos2d, long totalTime, long timeValue)
+    {
+        CreateTimeBar("createOrUpgradeBar", pos2d, totalTime, timeValue);
+    }
+
+    /// <summary>
+    /// The bar shows the part of totalTime gone by and goes away when the timeValue ms left are over.
+    /// </summary>
+    private void CreateTimeBar(string view, Vector3 pos2d, long totalTime, long timeValue)
+    {
+        GameObject bar = UITools.InstantiateGameObject(PIECE_PATH + view, transform);
+        bar.transform.localPosition = pos2d;
+        bar.GetComponent<UISlider>().value = totalTime > 0 ? 1.0f - (float)timeValue / totalTime : 1.0f;
+        Destroy(bar, Mathf.Max(0, timeValue) / 1000.0f);
+    }
+
+    public GlobalWarBigGrass CreateReuseBigGrass(string texture, Vector3 pos2d, int depth, Vector2ixy logicPos)
+    {
+        GlobalWarBigGrass grass = m_grassPool.GetNew(PIECE_PATH + "bigGrass", transform);
+        grass.SetData(texture, pos2d, depth, logicPos);
+        return grass;
+    }
+
+    public GlobalWarEarth CreateReuseBigEarth(string texture, GlobalWarCell cellInfo)
+    {
+        GlobalWarEarth earth = m_earthPool.GetNew(PIECE_PATH + "earth", transform);
+        earth.SetData(texture, cellInfo);
+        return earth;
+    }
+
+    public GlobalWarHill CreateReuseHill(string texture, Vector3 pos2d, int depth, Vector2ixy logicPos)
+    {
+        GlobalWarHill hill = m_hillPool.GetNew(PIECE_PATH + "hill", transform);
+        hill.SetData(this, texture, pos2d, depth, logicPos);
+        return hill;
+    }
+
+    public GlobalWarRes CreateRes(Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarRes res = m_resPool.GetNew(PIECE_PATH + "res", transform);
+        res.SetData(this, pos2d, cellInfo);
+        return res;
+    }
+
+    public GlobalWarTree CreateTree(Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarTree tree = m_treePool.GetNew(PIECE_PATH + "tree", transform);
+        tree.SetData(this, pos2d, cellInfo);
+        return tree;
+    }
+
+    public GlobalWarBox CreatBox(Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarBox box = m_boxPool.GetNew(PIECE_PATH + "box", transform);
+        box.SetData(pos2d, cellInfo);
+        return box;
+    }
+
+    public GlobalWarSideUp CreateSideUp(Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarSideUp side = m_sideUpPool.GetNew(PIECE_PATH + "sideUp", transform);
+        side.SetData(this, pos2d, cellInfo);
+        return side;
+    }
+
+    public GlobalWarSideDown CreateSideDown(Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarSideDown side = m_sideDownPool.GetNew(PIECE_PATH + "sideDown", transform);
+        side.SetData(this, pos2d, cellInfo);
+        return side;
+    }
+
+    public GlobalWarCity CreateReuseCity(Msg.SimpleCountryWarCity cityMsg, Vector3 pos2d, bool isFall, GlobalWarCell cellInfo)
+    {
+        GlobalWarCity city = m_cityPool.GetNew(PIECE_PATH + "city", transform);
+        city.SetData(cityMsg, pos2d, isFall, cellInfo);
+        return city;
+    }
+
+    public GlobalWarCityWall CreateReuseCityWall(Msg.CountryWarMapPoint pointMsg, Msg.SimpleCountryWarCity cityMsg, Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarCityWall wall = m_cityWallPool.GetNew(PIECE_PATH + "cityWall", transform);
+        wall.SetData(cityMsg, pos2d, cellInfo);
+        return wall;
+    }
+
+    public GlobalWarWorldCity CreateReuseWorldCity(Msg.SimpleCountryWarWorldCity worldCityMsg, Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarWorldCity worldCity = m_worldCityPool.GetNew(PIECE_PATH + "worldCity", transform);
+        worldCity.SetData(this, worldCityMsg, pos2d, cellInfo);
+        return worldCity;
+    }
+
+    public GlobalWarWorldCityWall CreateReuseWorldCityWall(Msg.CountryWarMapPoint pointMsg, Msg.SimpleCountryWarWorldCity worldCityMsg, Vector3 pos2d, GlobalWarCell cellInfo)
+    {
+        GlobalWarWorldCityWall wall = m_worldCityWallPool.GetNew(PIECE_PATH + "worldCityWall", transform);
+        wall.SetData(this, pointMsg, worldCityMsg, pos2d, cellInfo);
+        return wall;
+    }
+
+    public GlobalWarFlag CreateFlag(Vector3 pos2d, bool isBig, GlobalWarCell cellInfo, int type)
+    {
+        GlobalWarFlag flag = m_flagPool.GetNew(PIECE_PATH + "flag", transform);
+        flag.SetData(this, pos2d, isBig, cellInfo, type);
+        return flag;
+    }
+
+    /// <summary>
+    /// Marks a cell the player has collected.
+    /// </summary>
+    public void CreateCollection(GlobalWarCell cellInfo)
+    {
+        GameObject mark = UITools.InstantiateGameObject(PIECE_PATH + "collection", transform);
+        mark.transform.localPosition = cellInfo.m_pos2d;
+    }
+}

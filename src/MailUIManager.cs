@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// The mail screen. Not brought in yet: only the entry that the main city's code opens it by; its
+/// view is not shipped, so opening it stops at the missing view.
+/// </summary>
+public class MailUIManager : MonoBehaviour, IJumper
+{
+    public void Init(GlobalWarUiMgr globalWarUiMgr)
+    {
+    }
+
+    public void CallWhenJump()
+    {
+        Destroy(gameObject);
+    }
+}

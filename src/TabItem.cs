@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// One tab of the events screen. Clicking it makes it the screen's selected tab, which shows its
+/// panel and hides the one before. An event tab shows the template panel cloned for it; the growth
+/// fund tab (11) and the Facebook tab (12) load their own panel. The special-task tab (0) and the
+/// other fixed tabs (5 invite, 9 Twitter, 10 web page, 13, 99 hero stars, 1011 invite friends) have
+/// no panel in this build and only light up.
+/// </summary>
+public class TabItem : MonoBehaviour
+{
+    private OperatingActivityUIMgr m_Mgr;
+    private GameObject m_Panel;
+    private GameObject m_Select;
+    private GameObject m_Reminder;
+
+    public void Init(List<Msg.SpecialTaskState> specialTaskList, OperatingActivityUIMgr mgr, int type)
+    {
+        Bind(mgr, null);
+    }
+
+    public void Init(Msg.ActivityClassification data, OperatingActivityUIMgr mgr, GameObject panel, int template)
+    {
+        Bind(mgr, panel);
+    }
+
+    public void Init(OperatingActivityUIMgr mgr, int type)
+    {
+        GameObject panel = null;
+        switch (type)
+        {
+            case 11:
+                panel = UITools.InstantiateGameObject("ui/OperatingActivity/TypeFinanceUI", mgr.transform);
+                panel.AddComponent<TypeFinanceUI>().Init(this);
+                break;
+            case 12:
+                panel = UITools.InstantiateGameObject("ui/OperatingActivity/TypeFaceBookUI", mgr.transform);
+                panel.AddComponent<TypeFaceBookUI>().Init(this);
+                break;
+        }
+        Bind(mgr, panel);
+    }
+
+    /// <summary>
+    /// Every tab starts unselected with its panel hidden; the screen selects one afterwards.
+    /// </summary>
+    void Bind(OperatingActivityUIMgr mgr, GameObject panel)
+    {
+        m_Mgr = mgr;
+        m_Panel = panel;
+        m_Select = GUtil.FindGameObjectInChildren("Select", transform);
+        m_Reminder = GUtil.FindGameObjectInChildren("Reminder", transform);
+        gameObject.AddNoReapeatComponent<UIEventTrigger>().onClick.Add(new EventDelegate(OnClick));
+        SetSelect(false);
+    }
+
+    public void SetSelect(bool select)
+    {
+        m_Select.SetActive(select);
+        if (m_Panel != null)
+        {
+            m_Panel.SetActive(select);
+        }
+    }
+
+    public void SetReminder(bool show)
+    {
+        m_Reminder.SetActive(show);
+    }
+
+    /// <summary>
+    /// The screen's first tab is opened as if clicked.
+    /// </summary>
+    public void FirstClick()
+    {
+        OnClick();
+    }
+
+    void OnClick()
+    {
+        m_Mgr.SelectTab(this);
+    }
+}
