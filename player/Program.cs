@@ -150,6 +150,7 @@ namespace Player
         public static Type FindType(string name)
         {
             Assembly.Load("Game");
+            Assembly.Load("NGUI");
             return AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(a => a.GetTypes())
                 .FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t));

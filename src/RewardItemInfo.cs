@@ -7,9 +7,10 @@ public class RewardItemInfo : MonoBehaviour
 {
     /// <summary>
     /// showNum is false for an icon that stands for no quantity, such as a leader. The other three
-    /// flags are false at every call in the project, and the icon has nothing they would turn on.
+    /// flags are false or left out at every call in the project, and the icon has nothing they
+    /// would turn on.
     /// </summary>
-    public void Init(IconData data, bool showNum, bool flag2, bool flag3, bool flag4)
+    public void Init(IconData data, bool showNum, bool flag2 = false, bool flag3 = false, bool flag4 = false)
     {
         UILabel num = GUtil.FindGameObjectInChildren("Num", transform).GetComponent<UILabel>();
         num.text = data.Num.ToString();
