@@ -67,6 +67,48 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ServerAppliesCommandsAndTheRepliesUpdateDataPool()
+        {
+            ServerHost server = Boot();
+            try
+            {
+                Msg.PlayerLoginS2C login = null;
+                Msg.PlayerLoginGetInfoS2C info = null;
+                EventMgr events = SingletonMgr.GetEventMgr();
+                events.addEventCallBack((int)Msg.CmdEnum.PlayerLogin, (id, value) => login = Msg.PlayerLoginS2C.Deserialize(value as byte[]));
+                events.addEventCallBack((int)Msg.CmdEnum.PlayerLoginGetInfoNoPush, (id, value) => info = Msg.PlayerLoginGetInfoS2C.Deserialize(value as byte[]));
+                Send((int)Msg.CmdEnum.PlayerLogin, s => Msg.PlayerLogin.Serialize(s, new Msg.PlayerLogin { PlatformUserId = "net-test", ServerId = 1 }));
+                Assert.True(RunUntil(() => login != null), "no login reply");
+                DataPool pool = SingletonMgr.GetDataPool();
+                pool.PlayerInfo.Uid = login.Uid;
+                pool.m_token = login.Token;
+                Send((int)Msg.CmdEnum.PlayerLoginGetInfoNoPush, s => { });
+                Assert.True(RunUntil(() => info != null), "no get-info reply");
+                XlsTableMgr.m_tableCacheList.Clear();
+                XlsTableMgr.m_tableCacheDic.Clear();
+                StartUp.LoadTables();
+                pool.Init(info);
+
+                // 40 of the 45 fragments 2002 make leader 1002.
+                Send((int)Msg.CmdEnum.CompositionLeader, s => Msg.CompositionLeader.Serialize(s, new Msg.CompositionLeader { LeaderTypeId = 1002 }));
+                Assert.True(RunUntil(() => pool.m_leaderDataMgr.GetMsgLeaderInfo(1002).Id == 1002), "no leader 1002");
+                Assert.Equal(5, pool.PlayerRes.GetDebrisNum(2002));
+
+                // Soul 1 eats soul 2 for one level-1 card cost of coin and the blue soul's experience.
+                int coin = pool.PlayerRes.Coin;
+                Msg.UpgrageSoulCalibur upgrade = new Msg.UpgrageSoulCalibur { Id = 1, EatSoulCaliburIds = new List<int> { 2 } };
+                Send((int)Msg.CmdEnum.UpgrageSoulCalibur, s => Msg.UpgrageSoulCalibur.Serialize(s, upgrade));
+                Assert.True(RunUntil(() => pool.m_godSoulDataMgr.GetGodSoul(2) == null && pool.PlayerRes.Coin != coin), "soul 2 not eaten");
+                Assert.Equal(60, pool.m_godSoulDataMgr.GetGodSoul(1).Exp);
+                Assert.Equal(coin - 500, pool.PlayerRes.Coin);
+            }
+            finally
+            {
+                End(server);
+            }
+        }
+
+        [Fact]
         public void ErrorRetsPopAReminderUnderUIRootThatQuitsOnConfirm()
         {
             ServerHost server = Boot();
