@@ -25,6 +25,13 @@ namespace UnityEngine
             get { return LifeCycle.s_Roots.AsReadOnly(); }
         }
 
+        /// <summary>The app goes to the background (false) or comes back (true): the scripts get OnApplicationPause and OnApplicationFocus.</summary>
+        public static void SetFocus(bool hasFocus)
+        {
+            LifeCycle.SendToAll("OnApplicationPause", !hasFocus);
+            LifeCycle.SendToAll("OnApplicationFocus", hasFocus);
+        }
+
         public static void RegisterScene(string name, Action build)
         {
             if (!s_Scenes.ContainsKey(name))

@@ -305,6 +305,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PushesHeldInTheBackgroundArriveWhenTheGameComesBack()
+        {
+            m_world.EnsureCity();
+            bool wentOut = false;
+            Tuner.Event.EventCallBack onOut = (id, value) => wentOut = true;
+            SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.ClientGameOut, onOut);
+            Host.SetFocus(false);
+            Assert.True(BootWorld.RunUntil(() => wentOut), "no ClientGameOut reply");
+            SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.ClientGameOut, onOut);
+            lock (m_world.Stand.Sync)
+            {
+                m_world.Stand.Game.Push((int)ServerResponseMsgType.MSG_ServerResponsePlayerRes, Servers.GameServer.Bytes(s => Msg.PlayerRes.Serialize(s, new Msg.PlayerRes { Coin = 777 })));
+            }
+            Host.SetFocus(true);
+            // ClientGameIn's reply carries the held push; LoginLogic sends it on to its handler.
+            Assert.True(BootWorld.RunUntil(() => SingletonMgr.GetDataPool().PlayerRes.Coin == 777), "held push not handled");
+        }
+
+        [Fact]
         public void KickPushShowsTheLoginElsewhereAndQuits()
         {
             m_world.EnsureCity();
