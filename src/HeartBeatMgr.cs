@@ -9,6 +9,7 @@ public class HeartBeatMgr
 {
     private long m_serverTime = -1;
     private float m_receivedAt;
+    private DateTime m_day;
 
     /// <summary>
     /// Takes the server's time in ms, as sent at login.
@@ -17,6 +18,25 @@ public class HeartBeatMgr
     {
         m_serverTime = serverTime;
         m_receivedAt = Time.realtimeSinceStartup;
+        m_day = TimeUtil.ConvertTimeToDateTime(serverTime).Date;
+    }
+
+    /// <summary>
+    /// Called each frame: once the server's clock passes into a new day, EventAnotherDayBegin goes
+    /// out so that LoginLogic fetches the new day's player data.
+    /// </summary>
+    public void CheckDayChange()
+    {
+        if (m_serverTime < 0)
+        {
+            return;
+        }
+        DateTime day = TimeUtil.ConvertTimeToDateTime(GetServerTime()).Date;
+        if (day != m_day)
+        {
+            m_day = day;
+            SingletonMgr.GetEventMgr().DispatchEvent((int)EventID.EventAnotherDayBegin, null);
+        }
     }
 
     /// <summary>

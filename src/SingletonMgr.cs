@@ -52,6 +52,8 @@ public class SingletonMgr : MonoBehaviour
     void Update()
     {
         m_httpClient.OnUpdate();
+        m_loginLogic.OnUpdate();
+        m_heartBeatMgr.CheckDayChange();
     }
 
     /// <summary>Starts a fresh DataPool for the next login.</summary>

@@ -324,6 +324,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ANewServerDayReloadsThePlayer()
+        {
+            m_world.EnsureCity();
+            bool reloaded = false;
+            Tuner.Event.EventCallBack onEnd = (id, value) => reloaded = true;
+            SingletonMgr.GetEventMgr().addEventCallBack((int)EventID.EventAnotherDayEnd, onEnd);
+            HeartBeatMgr clock = SingletonMgr.GetHeartBeatMgr();
+            DateTime tomorrow = TimeUtil.ConvertTimeToDateTime(clock.GetServerTime()).Date.AddDays(1);
+            clock.RefreshServerTime(TimeUtil.GetTimeZoneServerTime(tomorrow.Year, tomorrow.Month, tomorrow.Day, 0, 0, 0) - 100);
+            Assert.True(BootWorld.RunUntil(() => reloaded), "no reload at the day change");
+            SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)EventID.EventAnotherDayEnd, onEnd);
+        }
+
+        [Fact]
         public void KickPushShowsTheLoginElsewhereAndQuits()
         {
             m_world.EnsureCity();
