@@ -17,4 +17,12 @@ public static class GameObjectExt
         }
         return component;
     }
+
+    /// <summary>
+    /// Sets the object's world position, like CameraExt.ChangePos for cameras.
+    /// </summary>
+    public static void ChangePos(this GameObject go, Vector3 pos)
+    {
+        go.transform.position = pos;
+    }
 }

@@ -86,6 +86,102 @@ public class GlobalWarCellWorld : MonoBehaviour
     }
 
     /// <summary>
+    /// The shown cells within range cells of the point, diagonals included; the point's own cell is
+    /// among them only when withCenter.
+    /// </summary>
+    private List<GlobalWarCell> GetNearCells(int serverId, int range, bool withCenter)
+    {
+        Vector2ixy pos = ConvertServerIdToLogicPos(serverId);
+        List<GlobalWarCell> cells = new List<GlobalWarCell>();
+        foreach (GlobalWarCell cell in GetComponentsInChildren<GlobalWarCell>())
+        {
+            int dx = Mathf.Abs(cell.m_logicPos.m_x - pos.m_x);
+            int dy = Mathf.Abs(cell.m_logicPos.m_y - pos.m_y);
+            if (dx <= range && dy <= range && (withCenter || dx != 0 || dy != 0))
+            {
+                cells.Add(cell);
+            }
+        }
+        return cells;
+    }
+
+    /// <summary>
+    /// How many of the 8 cells around the point hold a main or branch city; 0 allows a fort there.
+    /// </summary>
+    public int GetNear8CellMainCityOrBranchCity(int serverId)
+    {
+        int count = 0;
+        foreach (GlobalWarCell cell in GetNearCells(serverId, 1, false))
+        {
+            GlobalWarCityTypeEnum cityType = cell.GetCityType();
+            if (cityType == GlobalWarCityTypeEnum.MainCity || cityType == GlobalWarCityTypeEnum.BranchCity)
+            {
+                count++;
+            }
+        }
+        return count;
+    }
+
+    public bool IsNear8CellHasTree(int serverId)
+    {
+        foreach (GlobalWarCell cell in GetNearCells(serverId, 1, false))
+        {
+            if (cell.GetCellType() == Msg.CountryWarObjTypeEnum.tree)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Whether all 8 cells around the point are shown and the player's own.
+    /// </summary>
+    public bool IsNear8AllSelf(int serverId)
+    {
+        int selfUid = SingletonMgr.GetDataPool().PlayerInfo.Uid;
+        int count = 0;
+        foreach (GlobalWarCell cell in GetNearCells(serverId, 1, false))
+        {
+            if (cell.GetPlayerUId() != selfUid)
+            {
+                return false;
+            }
+            count++;
+        }
+        return count == 8;
+    }
+
+    public bool IsNear8CellHasSelfFort(int serverId)
+    {
+        int selfUid = SingletonMgr.GetDataPool().PlayerInfo.Uid;
+        foreach (GlobalWarCell cell in GetNearCells(serverId, 1, false))
+        {
+            if (cell.GetPlayerUId() == selfUid && cell.GetCityType() == GlobalWarCityTypeEnum.Fort)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Whether a player's or a world city stands in the 5 by 5 cells centred on the point.
+    /// </summary>
+    public bool IsNear25CellHasCity(int serverId)
+    {
+        foreach (GlobalWarCell cell in GetNearCells(serverId, 2, true))
+        {
+            Msg.CountryWarObjTypeEnum type = cell.GetCellType();
+            if (type == Msg.CountryWarObjTypeEnum.playerCity || type == Msg.CountryWarObjTypeEnum.worldCity)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
     /// Would ask the server again for the points of the shown area. No area query is among the
     /// messages of this build, so the cells keep what they show.
     /// </summary>

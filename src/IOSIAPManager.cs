@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -10,6 +11,11 @@ public static class IOSIAPManager
     /// The recharge item of the purchase under way.
     /// </summary>
     public static RechargeData mRecharge;
+
+    /// <summary>
+    /// The store's product list; it stays empty with no store.
+    /// </summary>
+    public static List<StoreKitProduct> m_Products = new List<StoreKitProduct>();
 
     public static void RequestProductData()
     {

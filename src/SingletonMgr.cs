@@ -34,6 +34,7 @@ public class SingletonMgr : MonoBehaviour
     static TestBattleHelper m_testBattleHelper = new TestBattleHelper();
     static OperationgActivityManager m_operationgActivityManager;
     static LoadManager m_loadManager = new LoadManager();
+    static GetPlayInfo m_getPlayInfo = new GetPlayInfo();
 
     void Awake()
     {
@@ -208,5 +209,10 @@ public class SingletonMgr : MonoBehaviour
     public static LoadManager GetLoadManager()
     {
         return m_loadManager;
+    }
+
+    public static GetPlayInfo GetGetPlayInfo()
+    {
+        return m_getPlayInfo;
     }
 }

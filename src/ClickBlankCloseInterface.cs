@@ -1,0 +1,7 @@
+/// <summary>
+/// A panel told when the blank area around it is clicked.
+/// </summary>
+public interface ClickBlankCloseInterface
+{
+    void ClickBlankCallback();
+}
