@@ -13,20 +13,7 @@ public static class GUtil
     /// </summary>
     public static GameObject FindGameObjectInChildren(string name, Transform parent)
     {
-        for (int i = 0; i < parent.childCount; i++)
-        {
-            Transform child = parent.GetChild(i);
-            if (child.name == name)
-            {
-                return child.gameObject;
-            }
-            GameObject found = FindGameObjectInChildren(name, child);
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
+        return FrameUtil.FindGameObjectInChildren(name, parent);
     }
 
     /// <summary>
@@ -54,15 +41,7 @@ public static class GUtil
     /// </summary>
     public static GameObject InstancePrefab(string path)
     {
-        GameObject prefab = Resources.Load<GameObject>(path);
-        if (prefab == null)
-        {
-            Debug.LogError("InstancePrefab no view " + path);
-            return null;
-        }
-        GameObject go = UnityEngine.Object.Instantiate(prefab) as GameObject;
-        go.name = prefab.name;
-        return go;
+        return FrameUtil._InstantiateGameObject(path, null, false, false);
     }
 
     /// <summary>
