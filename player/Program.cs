@@ -1,5 +1,5 @@
 // The start: does the Unity host's part. It registers the scenes, opens the first one, runs frames
-// about 30 times a second and takes wait/click/type/dump/quit lines from stdin or a file.
+// about 30 times a second and takes wait/click/type/active/cmd/dump/quit lines from stdin or a file.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -157,7 +157,7 @@ namespace Player
         }
 
         /// <summary>Finds an active object by its path from a root, e.g. "UIRoot/login/okButton".</summary>
-        public static GameObject Find(string path)
+        public static GameObject Find(string path, bool hidden = false)
         {
             string[] names = path.Split('/');
             GameObject root = Host.Roots.LastOrDefault(r => r != null && r.name == names[0] && r.activeSelf);
@@ -166,7 +166,7 @@ namespace Player
                 return root;
             }
             Transform child = root.transform.Find(string.Join("/", names, 1, names.Length - 1));
-            return child != null && child.gameObject.activeInHierarchy ? child.gameObject : null;
+            return child != null && (hidden || child.gameObject.activeInHierarchy) ? child.gameObject : null;
         }
 
         public static bool Execute(string line, ref int waitFrames)
@@ -202,6 +202,22 @@ namespace Player
                     {
                         input.value = words.Length > 2 ? words[2] : string.Empty;
                     }
+                    break;
+                case "active":
+                    // As the editor's inspector does: shows an object that the code hid.
+                    GameObject shown = Find(words[1], true);
+                    if (shown == null)
+                    {
+                        Console.WriteLine("no object " + words[1]);
+                    }
+                    else
+                    {
+                        shown.SetActive(true);
+                    }
+                    break;
+                case "cmd":
+                    // As the editor's console does: a debug command for CmdUiMgr.
+                    Console.WriteLine("cmd " + CmdUiMgr.ProcessSecretCmd(line.Trim().Length > 3 ? line.Trim().Substring(4) : string.Empty));
                     break;
                 case "dump":
                     Dump(Console.Out);

@@ -170,7 +170,10 @@ namespace Servers
                 case Msg.CmdEnum.TakeGrowthReward:
                     return Commands.TakeGrowthReward(m_host, Msg.TakeGrowthReward.Deserialize(body));
                 default:
-                    return null;
+                    Msg.CmdEnum command = (Msg.CmdEnum)cmd;
+                    return HeroCommands.Apply(m_host, command, body) ?? RewardCommands.Apply(m_host, command, body)
+                        ?? FestivalCommands.Apply(m_host, command, body) ?? GlobalWarCommands.Apply(m_host, command, body)
+                        ?? CityCommands.Apply(m_host, command, body);
             }
         }
 
