@@ -23,9 +23,17 @@ namespace Game.Tests
         readonly StandInState m_seed = ServerHost.FromDefaults().State;
         readonly List<string> m_dirs = new List<string>();
 
-        public BootWorld()
+        readonly int m_port;
+
+        public BootWorld() : this(Port)
         {
-            Stand.Start(Port);
+        }
+
+        /// <summary>A world on another port, for a fixture of its own.</summary>
+        protected BootWorld(int port)
+        {
+            m_port = port;
+            Stand.Start(port);
         }
 
         public string NewDataDir()
@@ -56,7 +64,7 @@ namespace Game.Tests
             CommonUseConfig.m_playPlatform = string.Empty;
             XlsTableMgr.m_tableCacheList.Clear();
             XlsTableMgr.m_tableCacheDic.Clear();
-            Program.Options["api-host"] = "127.0.0.1:" + Port;
+            Program.Options["api-host"] = "127.0.0.1:" + m_port;
             Program.Options["data"] = dataDir;
             Program.Setup();
             Host.LoadScene("FirstScene");
