@@ -75,6 +75,7 @@ public class LeaderListMainUI : MonoBehaviour, IJumper
         lbl_Sort = GUtil.FindGameObjectInChildren("lbl_Sort", this.transform).GetComponent<UILabel>();
 
         m_Sort = GUtil.FindGameObjectInChildren("Sort", this.transform);
+        GUtil.FindGameObjectInChildren("godSoulButton", this.transform).AddComponent<UIEventTrigger>().onClick.Add(new EventDelegate(OnClickGodSoul));
         SingletonMgr.GetJumpTo().RegisterJumper(this);
 
     }
@@ -136,6 +137,11 @@ public class LeaderListMainUI : MonoBehaviour, IJumper
             m_leaderDebrisControl.SetData();
             m_Sort.SetActive(false);
         }
+    }
+    /// <summary>God souls are worn by leaders, so their screen opens from the leader list.</summary>
+    void OnClickGodSoul()
+    {
+        SingletonMgr.GetJumpTo().ActivateUI(EUIType.enGodSoul);
     }
     /// <summary>
     /// Backs out of the screen first, then drops this jumper, then reports the close-button guide

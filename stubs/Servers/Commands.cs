@@ -196,6 +196,8 @@ namespace Servers
             leader.AwakeLeaderId = type;
             leader.LeaderLevel = 1;
             leader.Star = 1;
+            leader.AdvancedLv = 1;
+            leader.AtkFormationProp = new Msg.LeaderAtkProp();
             return leader;
         }
     }

@@ -8,9 +8,28 @@ namespace Servers
         {
             switch (cmd)
             {
+                case Msg.CmdEnum.SoulCaliburProtect:
+                    return SoulCaliburProtect(host, Msg.SoulCaliburProtect.Deserialize(body));
                 default:
                     return null;
             }
+        }
+
+        /// <summary>Type 1 locks the player's god soul and type 2 unlocks it; a locked soul cannot be eaten.</summary>
+        private static byte[] SoulCaliburProtect(ServerHost host, Msg.SoulCaliburProtect request)
+        {
+            Msg.SoulCalibur soul = host.Player.Info.SoulCaliburInfos.Find(s => s.Id == request.SoulCaliburId);
+            Msg.SoulCaliburProtectS2C s2c = new Msg.SoulCaliburProtectS2C();
+            if (soul == null)
+            {
+                s2c.ErrCode = GameServer.CannotDo;
+            }
+            else
+            {
+                soul.IsProtect = request.Type == 1;
+                s2c.SoulCaliburInfo = soul;
+            }
+            return GameServer.Bytes(s => Msg.SoulCaliburProtectS2C.Serialize(s, s2c));
         }
     }
 }
