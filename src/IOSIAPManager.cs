@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The app store purchase. No store runs here: the product list stays empty and every purchase
-/// ends cancelled.
+/// ends cancelled, which the store's listener reports as event 20002.
 /// </summary>
 public static class IOSIAPManager
 {
@@ -26,6 +26,7 @@ public static class IOSIAPManager
     {
         Debug.Log("IOSIAPManager PurchaseProduct " + productId + " cancelled");
         mRecharge = null;
+        SingletonMgr.GetEventMgr().DispatchEvent(20002, null);
     }
 
     /// <summary>

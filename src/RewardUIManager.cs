@@ -55,6 +55,7 @@ public class RewardUIManager : CMonoBehaviour, IJumper
     private int m_AnchieveentNum;  //成就可领取数
 
     private int m_GetExp = 0;
+    private int m_GetId;
     private List<IconData> m_GetList;
 
     private ERewardType m_CurrentType = ERewardType.enTask;
@@ -246,6 +247,7 @@ public class RewardUIManager : CMonoBehaviour, IJumper
     {
         m_GetExp = exp;
         m_GetList = list;
+        m_GetId = id;
 
         CommitTask _task = new CommitTask();
         _task.TaskId = id;
@@ -271,6 +273,7 @@ public class RewardUIManager : CMonoBehaviour, IJumper
         switch (m_CurrentType)
         {
             case ERewardType.enTask:
+                SingletonMgr.GetDataPool().m_taskDataMgr.CompletedTargetTask.Add(m_GetId);
                 m_CompletedTargetTaskList = SingletonMgr.GetDataPool().m_taskDataMgr.CompletedTargetTask;
                 m_TaskUI_go.GetComponent<TaskUIManager>().Init(m_CompletedTargetTaskList, this);
                 break;

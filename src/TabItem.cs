@@ -4,9 +4,10 @@ using UnityEngine;
 /// <summary>
 /// One tab of the events screen. Clicking it makes it the screen's selected tab, which shows its
 /// panel and hides the one before. An event tab shows the template panel cloned for it; the growth
-/// fund tab (11) and the Facebook tab (12) load their own panel. The special-task tab (0) and the
-/// other fixed tabs (5 invite, 9 Twitter, 10 web page, 13, 99 hero stars, 1011 invite friends) have
-/// no panel in this build and only light up.
+/// fund tab (11), the Facebook tab (12) and the month card tab (13, under the same switch as
+/// Facebook) load their own panel. The special-task tab (0) and the other fixed tabs (5 invite,
+/// 9 Twitter, 10 web page, 99 hero stars, 1011 invite friends) have no panel in this build and only
+/// light up.
 /// </summary>
 public class TabItem : MonoBehaviour
 {
@@ -37,6 +38,10 @@ public class TabItem : MonoBehaviour
             case 12:
                 panel = UITools.InstantiateGameObject("ui/OperatingActivity/TypeFaceBookUI", mgr.transform);
                 panel.AddComponent<TypeFaceBookUI>().Init(this);
+                break;
+            case 13:
+                panel = UITools.InstantiateGameObject("ui/Reward/DailyItem", mgr.transform);
+                panel.AddComponent<MonthCard>().Init();
                 break;
         }
         Bind(mgr, panel);

@@ -35,15 +35,15 @@ namespace Servers
 
         /// <summary>
         /// A growth reward (GrowthReward row by level, then its reward row) once per level, from that
-        /// level on. Its Reward carries the new totals, as DataPool.SetMsgReward sets them; a
-        /// resource push follows.
+        /// level on, to a player who holds the fund. Its Reward carries the new totals, as
+        /// DataPool.SetMsgReward sets them; a resource push follows.
         /// </summary>
         public static byte[] TakeGrowthReward(ServerHost host, Msg.TakeGrowthReward request)
         {
             PlayerState player = host.Player;
             TableFile growth = TableFile.Load(host.DataDir, "GrowthReward");
             Msg.TakeGrowthRewardS2C s2c = new Msg.TakeGrowthRewardS2C();
-            if (!growth.Has(request.TakedLevel) || player.Info.PlayerInfo.TakedGrowthRewardLevel.Contains(request.TakedLevel) || player.Info.PlayerInfo.Level < request.TakedLevel)
+            if (player.Info.PlayerInfo.GrowthThingId == 0 || !growth.Has(request.TakedLevel) || player.Info.PlayerInfo.TakedGrowthRewardLevel.Contains(request.TakedLevel) || player.Info.PlayerInfo.Level < request.TakedLevel)
             {
                 s2c.ErrCode = GameServer.CannotDo;
             }

@@ -61,5 +61,21 @@ namespace Servers
             }
             return value;
         }
+
+        /// <summary>A '|'-separated list of ints; empty for a missing row, column or cell.</summary>
+        public List<int> GetIntList(int id, string column)
+        {
+            string[] cells;
+            int index = m_columns.IndexOf(column);
+            List<int> list = new List<int>();
+            if (index >= 0 && m_rows.TryGetValue(id, out cells) && index < cells.Length)
+            {
+                foreach (string cell in cells[index].Split(new[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
+                {
+                    list.Add(int.Parse(cell));
+                }
+            }
+            return list;
+        }
     }
 }
