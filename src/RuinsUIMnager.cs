@@ -43,7 +43,9 @@ public class RuinsUIMnager : MonoBehaviour, IJumper
         int count = TDRoot.getTable("silver_field").GetStruct<TDStruct.silver_field>(SingletonMgr.GetDataPool().m_mineInfo.Layer).field_num;
         for (int i = 0; i < count; i++)
         {
-            m_Slots.Add(UITools.InstantiateGameObject(m_Slot, m_Grid.transform).AddComponent<RuinsMineItem>());
+            GameObject slot = UITools.InstantiateGameObject(m_Slot, m_Grid.transform);
+            slot.name = "RuinsMineItem" + i;
+            m_Slots.Add(slot.AddComponent<RuinsMineItem>());
         }
         m_Slot.SetActive(false);
         m_Grid.Reposition();
@@ -56,14 +58,20 @@ public class RuinsUIMnager : MonoBehaviour, IJumper
     }
 
     /// <summary>
-    /// A slot already holding its item keeps it; the others take what the mine's reward map says.
+    /// A slot already holding its item keeps it; the others take what the mine's reward map says, a
+    /// dug slot holding one of its item.
     /// </summary>
     void Refresh()
     {
         for (int i = 0; i < m_Slots.Count; i++)
         {
             Msg.ProtoHashInt2Int dug = SingletonMgr.GetDataPool().m_mineInfo.RewardMap.Find(r => r.Key == i);
-            IconData item = dug == null ? null : new IconData(TDRoot.getTable("items").GetStruct<TDStruct.items>(dug.Value));
+            IconData item = null;
+            if (dug != null)
+            {
+                item = new IconData(TDRoot.getTable("items").GetStruct<TDStruct.items>(dug.Value));
+                item.Num = 1;
+            }
             m_Slots[i].Init(i, MineSprite, OnMine, item);
         }
     }
@@ -85,6 +93,7 @@ public class RuinsUIMnager : MonoBehaviour, IJumper
     void OnReviewClick()
     {
         GameObject review = UITools.InstantiateGameObject(m_Review, transform);
+        review.name = "Review";
         review.SetActive(true);
         review.AddComponent<RuinsReviewUI>();
     }

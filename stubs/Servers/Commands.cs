@@ -36,7 +36,7 @@ namespace Servers
         /// <summary>
         /// A growth reward (GrowthReward row by level, then its reward row) once per level, from that
         /// level on, to a player who holds the fund. Its Reward carries the new totals, as
-        /// DataPool.SetMsgReward sets them; a resource push follows.
+        /// DataPool.SetMsgReward sets them; a resource push and the fund's change push follow.
         /// </summary>
         public static byte[] TakeGrowthReward(ServerHost host, Msg.TakeGrowthReward request)
         {
@@ -52,6 +52,10 @@ namespace Servers
                 player.Info.PlayerInfo.TakedGrowthRewardLevel.Add(request.TakedLevel);
                 s2c.Reward = AddReward(host, growth.GetInt(request.TakedLevel, "rewardID"));
                 host.Game.PushPlayerRes();
+                Msg.GrowthRewardInfoChangeS2CPush change = new Msg.GrowthRewardInfoChangeS2CPush();
+                change.GrowthThingId = player.Info.PlayerInfo.GrowthThingId;
+                change.TakedGrowthRewardLevel = player.Info.PlayerInfo.TakedGrowthRewardLevel;
+                host.Game.Push((int)ServerResponseMsgType.MSG_GrowthRewardInfoChange_S2C_Push, GameServer.Bytes(s => Msg.GrowthRewardInfoChangeS2CPush.Serialize(s, change)));
             }
             return GameServer.Bytes(s => Msg.TakeGrowthRewardS2C.Serialize(s, s2c));
         }
