@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The daily tab of the reward screen: the free dinner row. The client holds
-/// only the ids of today's done daily tasks (TaskDataMgr.CompletedDailyTask) and no daily task
-/// table, so no task rows are listed.
+/// The daily tab of the reward screen: the free dinner row. The client holds only the ids of
+/// today's done daily tasks (TaskDataMgr.CompletedDailyTask) and no daily task table, so no task
+/// rows are listed.
 /// </summary>
 public class DailyActivityUIManager : CMonoBehaviour
 {

@@ -15,7 +15,6 @@ namespace Servers
         /// <summary>What the login reply has no member for: the month's sign-ins and the order ids handed out.</summary>
         private class Extra
         {
-            public int SignMonth;
             public int SignCount;
             public DateTime LastSign;
             public int LastOrderId;
@@ -104,9 +103,8 @@ namespace Servers
         {
             Extra extra = s_extra.GetOrCreateValue(host.Player);
             DateTime today = DateTime.UtcNow.Date;
-            if (extra.SignMonth != today.Month || extra.LastSign.Year != today.Year)
+            if (extra.LastSign.Year != today.Year || extra.LastSign.Month != today.Month)
             {
-                extra.SignMonth = today.Month;
                 extra.SignCount = 0;
             }
             TableFile signs = TableFile.Load(host.DataDir, "Sign_reward");
