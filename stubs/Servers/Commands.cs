@@ -35,15 +35,15 @@ namespace Servers
 
         /// <summary>
         /// A growth reward (GrowthReward row by level, then its reward row) once per level, from that
-        /// level on. Its Reward carries the new totals, as DataPool.SetMsgReward sets them; a
-        /// resource push follows.
+        /// level on, to a player who holds the fund. Its Reward carries the new totals, as
+        /// DataPool.SetMsgReward sets them; a resource push and the fund's change push follow.
         /// </summary>
         public static byte[] TakeGrowthReward(ServerHost host, Msg.TakeGrowthReward request)
         {
             PlayerState player = host.Player;
             TableFile growth = TableFile.Load(host.DataDir, "GrowthReward");
             Msg.TakeGrowthRewardS2C s2c = new Msg.TakeGrowthRewardS2C();
-            if (!growth.Has(request.TakedLevel) || player.Info.PlayerInfo.TakedGrowthRewardLevel.Contains(request.TakedLevel) || player.Info.PlayerInfo.Level < request.TakedLevel)
+            if (player.Info.PlayerInfo.GrowthThingId == 0 || !growth.Has(request.TakedLevel) || player.Info.PlayerInfo.TakedGrowthRewardLevel.Contains(request.TakedLevel) || player.Info.PlayerInfo.Level < request.TakedLevel)
             {
                 s2c.ErrCode = GameServer.CannotDo;
             }
@@ -52,6 +52,10 @@ namespace Servers
                 player.Info.PlayerInfo.TakedGrowthRewardLevel.Add(request.TakedLevel);
                 s2c.Reward = AddReward(host, growth.GetInt(request.TakedLevel, "rewardID"));
                 host.Game.PushPlayerRes();
+                Msg.GrowthRewardInfoChangeS2CPush change = new Msg.GrowthRewardInfoChangeS2CPush();
+                change.GrowthThingId = player.Info.PlayerInfo.GrowthThingId;
+                change.TakedGrowthRewardLevel = player.Info.PlayerInfo.TakedGrowthRewardLevel;
+                host.Game.Push((int)ServerResponseMsgType.MSG_GrowthRewardInfoChange_S2C_Push, GameServer.Bytes(s => Msg.GrowthRewardInfoChangeS2CPush.Serialize(s, change)));
             }
             return GameServer.Bytes(s => Msg.TakeGrowthRewardS2C.Serialize(s, s2c));
         }
