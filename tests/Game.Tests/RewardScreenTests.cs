@@ -131,6 +131,12 @@ namespace Game.Tests
         [Fact]
         public void GrowthFundPaysItsLevelOnceAndTheRowTurnsTaken()
         {
+            // The fund is bought by a recharge, which the stand-ins never pay: this test's own call holds it.
+            lock (m_world.Stand.Sync)
+            {
+                Info.PlayerInfo.GrowthThingId = 140001;
+            }
+            SingletonMgr.GetDataPool().PlayerInfo.m_GrowthThingId = 140001;
             int money = SingletonMgr.GetDataPool().PlayerRes.Money;
             string row = Notice + "/TypeFinanceUI/ScrollView/ConditionTabel/ConditionActivityItem/GetBtn";
             Click("UIRoot/BuildMainUI/RightTop/NewActivityButton");
