@@ -24,6 +24,8 @@ namespace Game.Tests
         readonly List<string> m_dirs = new List<string>();
 
         readonly int m_port;
+        /// <summary>The world whose stand-in the running client talks to.</summary>
+        static BootWorld s_booted;
 
         public BootWorld() : this(Port)
         {
@@ -47,6 +49,7 @@ namespace Game.Tests
         public void NewRun(string dataDir)
         {
             Restore();
+            s_booted = this;
             Host.Reset();
             // The managers are statics: a run after another would keep its listeners and procedure.
             foreach (FieldInfo field in typeof(SingletonMgr).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -95,7 +98,7 @@ namespace Game.Tests
         public void EnsureCity()
         {
             Restore();
-            if (Program.Find(Coin) == null)
+            if (Program.Find(Coin) == null || s_booted != this)
             {
                 NewRun(NewDataDir());
                 Assert.True(Login("boot-tester"));
