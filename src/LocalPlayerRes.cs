@@ -185,4 +185,13 @@ public class LocalPlayerRes
             }
         }
     }
+
+    /// <summary>
+    /// The strength cap that the overview shows after the strength: default_value row 3's value.
+    /// </summary>
+    public int GetMaxStrenth()
+    {
+        TDStruct.default_value row = Tuner.Data.TDRoot.getTable("default_value").GetStruct<TDStruct.default_value>(3);
+        return row == null ? 0 : row.value;
+    }
 }
