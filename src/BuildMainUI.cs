@@ -1005,6 +1005,7 @@ public class BuildMainUI : MonoBehaviour
     private void InitLeftArea()
     {
         m_LeftTop_go = GUtil.FindGameObjectInChildren("PlayerInfoUI", this.transform);
+        m_LeftTop_go.AddComponent<UIEventTrigger>().onClick.Add(new EventDelegate(OnPlayerInfoClick));
         m_netPvpButton = GUtil.FindGameObjectInChildren("netPvpButton", this.transform).GetComponent<UIButton>();
         UIEventTrigger m_netPvptrigger = m_netPvpButton.gameObject.AddComponent<UIEventTrigger>();
         EventDelegate ed = new EventDelegate(new EventDelegate.Callback(ClickNetPvp));
@@ -3030,6 +3031,12 @@ public class BuildMainUI : MonoBehaviour
     private void OnADSClick()
     {
         SingletonMgr.GetPop().PopFreeStrenth();
+    }
+
+    private void OnPlayerInfoClick()
+    {
+        GameObject go = UITools.InstantiateGameObject("ui/build/MainPandectUI", this.transform, true, true);
+        go.AddComponent<MainPandectUIMgr>().Init();
     }
 
     private void OnLogClick()

@@ -39,6 +39,7 @@ public class FrameUtil : MonoBehaviour
         if (s_sdkSpecialBase == null)
         {
             s_sdkSpecialBase = SDKSpecialBase.AddSDKSpecialGo(GetFrameGo());
+            s_sdkSpecialBase.RegisterLogCallback(LogPanel.HandleLog);
         }
         return s_sdkSpecialBase;
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The infinite city screen. Not brought in yet: only the entry that JumpTo opens it by; its view
-/// is not shipped, so opening it stops at the missing view.
+/// is the root object alone.
 /// </summary>
 public class InfiniteCityUIManager : MonoBehaviour, IJumper
 {

@@ -52,8 +52,9 @@ namespace UnityEngine
                         m_Bytes = File.ReadAllBytes(path);
                         m_Received = m_Length = m_Bytes.Length;
                     }
-                    else
+                    else if (!path.EndsWith(".assetbundle", StringComparison.OrdinalIgnoreCase))
                     {
+                        // Art is not shipped: a missing bundle reads empty and loads as a blank placeholder.
                         m_Error = "Couldn't open file " + path;
                     }
                     return;
