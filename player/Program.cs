@@ -23,6 +23,12 @@ namespace Player
             { "UpdateScene", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "CheckUpdateNew: CheckUpdateNew" } },
             { "ChoseLanguage", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "ChoseLanguage: ChoseLanguage" } },
             { "Login", new[] { "UIRoot: UIRoot, UIPanel", "UIRoot/UICamera: Camera, UICamera", "StartUp: StartUp" } },
+            // Developer scenes, each its one component; StartUpLoadDll puts the loaded script on "startUpLoader".
+            { "FPS", new[] { "FPS: FPS" } },
+            { "EffectABShow", new[] { "EffectABShow: EffectABShow" } },
+            { "EffectABShow9", new[] { "EffectABShow9: EffectABShow9" } },
+            { "AdidAndVid", new[] { "AdidAndVid: AdidAndVid" } },
+            { "StartUpLoadDll", new[] { "startUpLoader: StartUpLoadDll" } },
         };
 
         public static Dictionary<string, string> Options = new Dictionary<string, string>();
@@ -236,6 +242,10 @@ namespace Player
             foreach (GameObject root in Host.Roots.ToList())
             {
                 Dump(writer, root.transform, 0);
+            }
+            foreach (string drawn in Host.GuiDrawn)
+            {
+                writer.WriteLine("OnGUI " + drawn);
             }
         }
 

@@ -45,5 +45,6 @@ public class FPS : MonoBehaviour
 
     void OnGUI()
     {
+        GUI.Label(new Rect(0, 0, 300, 120), fps);
     }
 }

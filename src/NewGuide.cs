@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The first new-player guide (account creation). Not brought in yet: only the entry that the main
-/// city's code opens it by; its view is not shipped, so opening it stops at the missing view.
+/// The first new-player guide (account creation). Not brought in yet: only the entry that the login
+/// code opens it by; its view is the root object alone.
 /// </summary>
 public class NewGuide : MonoBehaviour
 {

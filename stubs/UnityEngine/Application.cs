@@ -37,9 +37,10 @@ namespace UnityEngine
             get { return Folder("persistent"); }
         }
 
+        /// <summary>The package's read-only StreamingAssets, shipped beside the views as Resources/StreamingAssets.</summary>
         public static string streamingAssetsPath
         {
-            get { return Folder("streaming"); }
+            get { return Path.Combine(Host.ResourcesRoot, "StreamingAssets").Replace('\\', '/'); }
         }
 
         private static string Folder(string sub)

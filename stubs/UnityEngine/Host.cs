@@ -14,11 +14,17 @@ namespace UnityEngine
         /// <summary>Folder holding the Resources/ text views and tables.</summary>
         public static string ResourcesRoot { get; set; } = Path.Combine(Directory.GetCurrentDirectory(), "Resources");
 
-        /// <summary>Folder used for persistentDataPath, the PlayerPrefs file and streamingAssetsPath (sub-folders).</summary>
+        /// <summary>Folder used for persistentDataPath and the PlayerPrefs file.</summary>
         public static string DataPath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-host-data");
 
         /// <summary>Set by Application.Quit.</summary>
         public static bool QuitRequested { get; set; }
+
+        /// <summary>What the scripts' OnGUI drew in the last frame, one line per label or button.</summary>
+        public static IList<string> GuiDrawn
+        {
+            get { return GUI.s_Drawn.AsReadOnly(); }
+        }
 
         public static IList<GameObject> Roots
         {

@@ -501,6 +501,14 @@ namespace UnityEngine
                     Message(b, "LateUpdate");
                 }
             }
+            GUI.s_Drawn.Clear();
+            foreach (MonoBehaviour b in s_Behaviours.ToArray())
+            {
+                if (b.m_Started && b.isActiveAndEnabled)
+                {
+                    Message(b, "OnGUI");
+                }
+            }
             StepCoroutines(true);
             foreach (DestroyEntry e in s_Destroys.ToArray())
             {

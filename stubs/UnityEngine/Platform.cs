@@ -1,16 +1,22 @@
 // Stand-in for Unity's device services (GUI immediate mode, Handheld, Network, Caching, Profiler, the Android Java bridge): plain stand-ins with nothing behind them.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    /// <summary>Draws nothing: the labels and buttons of the last OnGUI pass are kept as lines for the host's dump; no button is ever pressed.</summary>
     public static class GUI
     {
+        internal static readonly List<string> s_Drawn = new List<string>();
+
         public static void Label(Rect position, string text)
         {
+            s_Drawn.Add("label \"" + text + "\"");
         }
 
         public static bool Button(Rect position, string text)
         {
+            s_Drawn.Add("button \"" + text + "\"");
             return false;
         }
 
@@ -109,12 +115,17 @@ namespace UnityEngine
     /// <summary>No Java VM here: calls do nothing and answer the type's default ("" for strings).</summary>
     public class AndroidJavaObject : IDisposable
     {
+        private readonly string m_ClassName;
+
         public AndroidJavaObject(string className, params object[] args)
         {
+            m_ClassName = className;
         }
 
+        /// <summary>Logs the call, as the Java side would receive it.</summary>
         public void Call(string methodName, params object[] args)
         {
+            Debug.Log("AndroidJavaObject " + m_ClassName + "." + methodName + "(" + string.Join(", ", args) + ")");
         }
 
         public T Call<T>(string methodName, params object[] args)
@@ -124,6 +135,10 @@ namespace UnityEngine
 
         public T GetStatic<T>(string fieldName)
         {
+            if (typeof(T) == typeof(AndroidJavaObject))
+            {
+                return (T)(object)new AndroidJavaObject(m_ClassName + "." + fieldName);
+            }
             return Blank<T>();
         }
 
