@@ -112,7 +112,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>No Java VM here: calls do nothing and answer the type's default ("" for strings).</summary>
+    /// <summary>No Java VM here: a call is only logged and answers the type's default ("" for strings).</summary>
     public class AndroidJavaObject : IDisposable
     {
         private readonly string m_ClassName;
