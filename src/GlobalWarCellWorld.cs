@@ -2,15 +2,26 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The world map under the global war screen: what stands on its cells. Each kind of piece comes
-/// from a pool of its own view under ui/GlobalWar/CellWorld/ and stands at its cell's 2d position.
-/// The map's ground (cells, textures, areas) is art that is not part of this build, so its tables
-/// start empty. Server point ids number the map row by row, MAP_WIDTH points a row.
+/// The world map under the global war screen: one cell for each map point of the player's
+/// country-war info, and what stands on it. Each kind of piece comes from a pool of its own view
+/// under ui/GlobalWar/CellWorld/ and stands at its cell's 2d position. The ground's texture and
+/// area tables are art that is not part of this build, so they start empty. Server point ids
+/// number the map row by row, MAP_WIDTH points a row; a cell is CELL_SIZE units square.
 /// </summary>
 public class GlobalWarCellWorld : MonoBehaviour
 {
     public const int MAP_WIDTH = 1000;
+    public const int CELL_SIZE = 100;
     private const string PIECE_PATH = "ui/GlobalWar/CellWorld/";
+
+    /// <summary>
+    /// The unit directions of the map's diagonals, from a cell to its right-bottom and right-top
+    /// neighbours.
+    /// </summary>
+    public static Vector3 m_vRightBottom = new Vector3(1, -1, 0).normalized;
+    public static Vector3 m_vRightTop = new Vector3(1, 1, 0).normalized;
+
+    private List<GlobalWarMovingArmy> m_armyList = new List<GlobalWarMovingArmy>();
 
     public GlobalWarModule m_globalWarModule;
 
@@ -35,9 +46,111 @@ public class GlobalWarCellWorld : MonoBehaviour
     GlobalWarItemPool<GlobalWarWorldCityWall> m_worldCityWallPool = new GlobalWarItemPool<GlobalWarWorldCityWall>();
     GlobalWarItemPool<GlobalWarFlag> m_flagPool = new GlobalWarItemPool<GlobalWarFlag>();
 
+    /// <summary>
+    /// Builds a cell for each map point, with the piece its kind and owner call for, then the
+    /// player's marks and a moving army for each of the player's formations. A click on a cell
+    /// opens its info panel, a click on an army its team panel.
+    /// </summary>
     public void Init(GlobalWarModule globalWarModule)
     {
         m_globalWarModule = globalWarModule;
+        GlobalWarDataMgr dataMgr = globalWarModule.GetGlobalWarDataMgr();
+        Dictionary<int, GlobalWarCell> cells = new Dictionary<int, GlobalWarCell>();
+        foreach (Msg.CountryWarMapPoint point in dataMgr.GetCountryWarInfo().MapPoints)
+        {
+            GameObject cellGo = GUtil.InstancePrefab(PIECE_PATH + "cell");
+            cellGo.transform.parent = transform;
+            Vector2ixy logicPos = ConvertServerIdToLogicPos(point.Id);
+            cellGo.name = "cell" + logicPos.m_x + "_" + logicPos.m_y;
+            GlobalWarCell cell = cellGo.AddComponent<GlobalWarCell>();
+            cell.m_depthOffset = cells.Count;
+            cell.Init(this, 100);
+            cell.SetCell("grass", ConvertLogicPosTo2dPos(logicPos), 100, logicPos, point.Id);
+            cell.SetMapPoint(point);
+            SetPiece(cell, point, dataMgr);
+            cell.SetSide();
+            if (point.HasStayFormation)
+            {
+                cell.SetDefendFlag(true, point.Uid == SingletonMgr.GetDataPool().PlayerInfo.Uid ? 1 : 0);
+            }
+            cellGo.AddComponent<UIEventTrigger>().onClick.Add(new EventDelegate(() => m_globalWarModule.GetUIMgr().ClickCell(cell)));
+            cells[point.Id] = cell;
+        }
+        foreach (int pointId in dataMgr.GetCollectionData().GetAllData().Keys)
+        {
+            if (cells.ContainsKey(pointId))
+            {
+                cells[pointId].SetCollectionIcon();
+            }
+        }
+        foreach (GlobalWarFormationWrapper formation in dataMgr.GetFormationDataMgr().GetSelfFormationList())
+        {
+            GameObject armyGo = UITools.InstantiateGameObject(PIECE_PATH + "movingArmy", transform);
+            armyGo.name = "army" + formation.m_formationMsg.FormationId;
+            GlobalWarMovingArmy army = armyGo.AddComponent<GlobalWarMovingArmy>();
+            army.SetData(this, formation.m_formationMsg, true);
+            GUtil.FindGameObjectInChildren("army", armyGo.transform).AddComponent<UIEventTrigger>().onClick.Add(new EventDelegate(army.OnClickArmy));
+            m_armyList.Add(army);
+        }
+    }
+
+    private void SetPiece(GlobalWarCell cell, Msg.CountryWarMapPoint point, GlobalWarDataMgr dataMgr)
+    {
+        switch (point.ObjType)
+        {
+            case Msg.CountryWarObjTypeEnum.res:
+                m_posToResTypeArray[point.Id] = point.ResId;
+                CountryWarRes res = new CountryWarRes();
+                res.m_resType = point.ResId;
+                cell.SetRes(res);
+                break;
+            case Msg.CountryWarObjTypeEnum.tree:
+                m_posToResTypeArray[point.Id] = point.ResId;
+                cell.SetTree(new CountryWarTree());
+                break;
+            case Msg.CountryWarObjTypeEnum.playerCity:
+                Msg.SimpleCountryWarCity city;
+                if (dataMgr.m_serverCityDic.TryGetValue(point.Uid + "_" + point.PlayerCityId, out city))
+                {
+                    cell.SetCity(city);
+                }
+                break;
+            case Msg.CountryWarObjTypeEnum.playerCitySide:
+                cell.SetCityWall();
+                break;
+            case Msg.CountryWarObjTypeEnum.worldCity:
+                Msg.SimpleCountryWarWorldCity worldCity;
+                if (dataMgr.m_serverWorldCityDic.TryGetValue(point.WorldCityId, out worldCity))
+                {
+                    cell.SetWorldCity(worldCity);
+                }
+                break;
+            case Msg.CountryWarObjTypeEnum.worldCitySide:
+                cell.SetWorldCityWall();
+                break;
+            default:
+                if (cell.IsBoxCell(cell))
+                {
+                    cell.SetBox();
+                }
+                break;
+        }
+    }
+
+    void Update()
+    {
+        foreach (GlobalWarMovingArmy army in m_armyList)
+        {
+            army.OnUpdate(Time.deltaTime);
+        }
+    }
+
+    /// <summary>
+    /// Example: logic (3, 2) stands at (300, -200): x to the right, y downwards.
+    /// </summary>
+    public Vector3 ConvertLogicPosTo2dPos(Vector2ixy logicPos)
+    {
+        return new Vector3(logicPos.m_x * CELL_SIZE, -logicPos.m_y * CELL_SIZE, 0);
     }
 
     public GlobalWarModule GetModule()

@@ -44,9 +44,20 @@ public class GlobalWarDataMgr
         m_countryWarInfo = msg;
         m_countryWarPlayer = msg.CountryWarPlayer;
         m_serverPlayerDic.Clear();
+        m_serverCityDic.Clear();
+        m_serverWorldCityDic.Clear();
         foreach (Msg.SimpleCountryWarPlayer player in msg.GroupPlayers)
         {
             m_serverPlayerDic[player.Uid] = player;
+            // A player city is named by its centre point, as its map points' PlayerCityId names it.
+            foreach (Msg.SimpleCountryWarCity city in player.OwnerCitys)
+            {
+                m_serverCityDic[player.Uid + "_" + city.CenterPointId] = city;
+            }
+        }
+        foreach (Msg.SimpleCountryWarWorldCity worldCity in msg.WorldCitys)
+        {
+            m_serverWorldCityDic[worldCity.Id] = worldCity;
         }
         if (m_countryWarPlayer != null)
         {

@@ -21,6 +21,14 @@ public class GlobalWarFormationDataMgr
         return m_selfFormationList;
     }
 
+    /// <summary>
+    /// Null when the player has no formation with that id.
+    /// </summary>
+    public GlobalWarFormationWrapper GetSelfFormation(int formationId)
+    {
+        return m_selfFormationList.Find(f => f.m_formationMsg.FormationId == formationId);
+    }
+
     public int GetSelfFormationCount()
     {
         return m_selfFormationList.Count;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One of the player's own formations on the world map. State 3 is a march to a target, 4 the
-/// way back and 5 a move between own cells. A formation on the road covers the grid distance
+/// One of the player's own formations on the world map. State 1 is idle, 2 defending a cell or a
+/// world city, 3 a march to a target, 4 the way back and 5 a move (schedule) between own cells. A formation on the road covers the grid distance
 /// from its begin point to its end point at Speed cells a minute, counted from BeginTime.
 /// </summary>
 public class GlobalWarFormationWrapper
@@ -31,9 +31,106 @@ public class GlobalWarFormationWrapper
         return SingletonMgr.GetHeartBeatMgr().GetServerTime() >= formationMsg.BeginTime + roadTime;
     }
 
+    /// <summary>
+    /// True once the formation stands at its end point.
+    /// </summary>
+    public static bool IsArriving(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return IsReturnEnd(formationMsg);
+    }
+
+    public static float GetFormationSpeedByMinute(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.Speed;
+    }
+
+    public static bool IsIdleState(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.State == 1;
+    }
+
+    public static bool IsDefendState(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.State == 2;
+    }
+
+    public static bool IsMarchState(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.State == 3;
+    }
+
+    public static bool IsReturnState(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.State == 4;
+    }
+
+    public static bool IsScheduleState(Msg.CountryWarSimpleFormation formationMsg)
+    {
+        return formationMsg.State == 5;
+    }
+
     public bool IsMarchState()
     {
-        return m_formationMsg.State == 3;
+        return IsMarchState(m_formationMsg);
+    }
+
+    public bool IsDefendState()
+    {
+        return IsDefendState(m_formationMsg);
+    }
+
+    public bool IsReturnState()
+    {
+        return IsReturnState(m_formationMsg);
+    }
+
+    public bool IsScheduleState()
+    {
+        return IsScheduleState(m_formationMsg);
+    }
+
+    public int GetMainLeaderId()
+    {
+        return m_formationMsg.MainLeaderId;
+    }
+
+    public int GetTotalPerson()
+    {
+        return m_formationMsg.Person;
+    }
+
+    /// <summary>
+    /// The state's name, as the map's army shows it.
+    /// </summary>
+    public string GetStateDes()
+    {
+        switch (m_formationMsg.State)
+        {
+            case 1:
+                return MultiLanguageUtil.ConvertLanguage("闲置");
+            case 2:
+                return MultiLanguageUtil.ConvertLanguage("驻守");
+            case 3:
+                return MultiLanguageUtil.ConvertLanguage("出征");
+            case 4:
+                return MultiLanguageUtil.ConvertLanguage("返回");
+            case 5:
+                return MultiLanguageUtil.ConvertLanguage("调度");
+            default:
+                return MultiLanguageUtil.ConvertLanguage("不明");
+        }
+    }
+
+    /// <summary>
+    /// A march is red, the other moves yellow and a team at rest green.
+    /// </summary>
+    public Color GetStateColor()
+    {
+        if (IsMarchState())
+        {
+            return Color.red;
+        }
+        return IsShowTeamBar() ? Color.yellow : Color.green;
     }
 
     /// <summary>

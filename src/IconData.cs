@@ -23,4 +23,13 @@ public class IconData
         Type = item.type;
         Name = item.name;
     }
+
+    /// <summary>
+    /// A leader the player owns, shown as its card.
+    /// </summary>
+    public IconData(Msg.LeaderInfo leader)
+    {
+        Type = (int)EItemType.enCard;
+        Name = Tuner.Data.TDRoot.getTable("leader").GetStruct<TDStruct.leader>(leader.Id).LeaderName;
+    }
 }

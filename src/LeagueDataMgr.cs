@@ -23,6 +23,18 @@ public class LeagueDataMgr
     }
 
     /// <summary>
+    /// The world city whose title the league gave the player; 0 for none or no league.
+    /// </summary>
+    public int GetDisTitleWorldCityId()
+    {
+        if (m_PlayerLeagueInfo == null)
+        {
+            return 0;
+        }
+        return m_PlayerLeagueInfo.DisTitleWorldCityId;
+    }
+
+    /// <summary>
     /// Whether the player's league title holds a league power. The table of powers by title is not
     /// part of this build, so the owner holds every power and the other titles none.
     /// </summary>

@@ -21,6 +21,11 @@ namespace Msg {
     public const int BeginTimeFieldID = 8;
     public const int SpeedFieldID = 9;
     public const int StateFieldID = 10;
+    public const int DefendTypeFieldID = 11;
+    public const int DefendObjIdFieldID = 12;
+    public const int ScheduleCityIdFieldID = 13;
+    public const int MainLeaderIdFieldID = 14;
+    public const int PersonFieldID = 15;
     public int FormationId { get; set; }
     public int Uid { get; set; }
     public int LeagueId { get; set; }
@@ -31,6 +36,11 @@ namespace Msg {
     public long BeginTime { get; set; }
     public float Speed { get; set; }
     public int State { get; set; }
+    public int DefendType { get; set; }
+    public int DefendObjId { get; set; }
+    public long ScheduleCityId { get; set; }
+    public int MainLeaderId { get; set; }
+    public int Person { get; set; }
 
     public CountryWarSimpleFormation() {}
 
@@ -125,6 +135,21 @@ namespace Msg {
           case 80:
             instance.State = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 88:
+            instance.DefendType = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 96:
+            instance.DefendObjId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 104:
+            instance.ScheduleCityId = (long)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 112:
+            instance.MainLeaderId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 120:
+            instance.Person = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -158,6 +183,16 @@ namespace Msg {
       stream.Write(BitConverter.GetBytes(instance.Speed), 0, 4);
       stream.WriteByte(80);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.State);
+      stream.WriteByte(88);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DefendType);
+      stream.WriteByte(96);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DefendObjId);
+      stream.WriteByte(104);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ScheduleCityId);
+      stream.WriteByte(112);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.MainLeaderId);
+      stream.WriteByte(120);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Person);
     }
 
     public static byte[] SerializeToBytes(CountryWarSimpleFormation instance) {

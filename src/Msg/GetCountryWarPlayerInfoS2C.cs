@@ -15,10 +15,14 @@ namespace Msg {
     public const int CountryWarPlayerFieldID = 2;
     public const int GroupPlayersFieldID = 3;
     public const int StanObjsFieldID = 4;
+    public const int MapPointsFieldID = 5;
+    public const int WorldCitysFieldID = 6;
     public int ErrCode { get; set; }
     public CountryWarPlayer CountryWarPlayer { get; set; }
     public List<SimpleCountryWarPlayer> GroupPlayers { get; set; }
     public List<StanObj> StanObjs { get; set; }
+    public List<CountryWarMapPoint> MapPoints { get; set; }
+    public List<SimpleCountryWarWorldCity> WorldCitys { get; set; }
 
     public GetCountryWarPlayerInfoS2C() {}
 
@@ -72,6 +76,10 @@ namespace Msg {
         instance.GroupPlayers = new List<SimpleCountryWarPlayer>();
       if (instance.StanObjs == null)
         instance.StanObjs = new List<StanObj>();
+      if (instance.MapPoints == null)
+        instance.MapPoints = new List<CountryWarMapPoint>();
+      if (instance.WorldCitys == null)
+        instance.WorldCitys = new List<SimpleCountryWarWorldCity>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -101,6 +109,12 @@ namespace Msg {
             continue;
           case 34:
             instance.StanObjs.Add(Msg.StanObj.DeserializeLengthDelimited(stream));
+            continue;
+          case 42:
+            instance.MapPoints.Add(Msg.CountryWarMapPoint.DeserializeLengthDelimited(stream));
+            continue;
+          case 50:
+            instance.WorldCitys.Add(Msg.SimpleCountryWarWorldCity.DeserializeLengthDelimited(stream));
             continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -142,6 +156,28 @@ namespace Msg {
           stream.WriteByte(34);
           using (var msElement = new MemoryStream()) {
             Msg.StanObj.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      if (instance.MapPoints != null) {
+        foreach (var element in instance.MapPoints) {
+          stream.WriteByte(42);
+          using (var msElement = new MemoryStream()) {
+            Msg.CountryWarMapPoint.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
+      if (instance.WorldCitys != null) {
+        foreach (var element in instance.WorldCitys) {
+          stream.WriteByte(50);
+          using (var msElement = new MemoryStream()) {
+            Msg.SimpleCountryWarWorldCity.Serialize(msElement, element);
             var length = (uint)msElement.Length;
             pb::ProtocolParser.WriteUInt32(stream, length);
             stream.Write(msElement.GetBuffer(), 0, (int)length);

@@ -15,10 +15,12 @@ namespace Msg {
     public const int LeagueInvitesFieldID = 2;
     public const int LeagueTitleFieldID = 3;
     public const int UNameFieldID = 4;
+    public const int DisTitleWorldCityIdFieldID = 5;
     public int LeagueId { get; set; }
     public List<LeagueInvite> LeagueInvites { get; set; }
     public LeagueTitleEnum LeagueTitle { get; set; }
     public string UName { get; set; }
+    public int DisTitleWorldCityId { get; set; }
 
     public PlayerLeagueInfo() {}
 
@@ -97,6 +99,9 @@ namespace Msg {
           case 34:
             instance.UName = pb::ProtocolParser.ReadString(stream);
             continue;
+          case 40:
+            instance.DisTitleWorldCityId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -129,6 +134,8 @@ namespace Msg {
         stream.WriteByte(34);
         pb::ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.UName));
       }
+      stream.WriteByte(40);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DisTitleWorldCityId);
     }
 
     public static byte[] SerializeToBytes(PlayerLeagueInfo instance) {

@@ -21,6 +21,7 @@ namespace Msg {
     public const int IsOnlineFieldID = 8;
     public const int OfflineTimeFieldID = 9;
     public const int UNameFieldID = 10;
+    public const int DisTitleWorldCityIdFieldID = 11;
     public int UId { get; set; }
     public string SimpleUName { get; set; }
     public int ULevel { get; set; }
@@ -31,6 +32,7 @@ namespace Msg {
     public bool IsOnline { get; set; }
     public long OfflineTime { get; set; }
     public string UName { get; set; }
+    public int DisTitleWorldCityId { get; set; }
 
     public SimplePlayer() {}
 
@@ -125,6 +127,9 @@ namespace Msg {
           case 82:
             instance.UName = pb::ProtocolParser.ReadString(stream);
             continue;
+          case 88:
+            instance.DisTitleWorldCityId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -164,6 +169,8 @@ namespace Msg {
         stream.WriteByte(82);
         pb::ProtocolParser.WriteBytes(stream, Encoding.UTF8.GetBytes(instance.UName));
       }
+      stream.WriteByte(88);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.DisTitleWorldCityId);
     }
 
     public static byte[] SerializeToBytes(SimplePlayer instance) {
