@@ -575,9 +575,15 @@ static partial class ServerCallbackDataMgr
         IsReplyOk(Msg.LookLeagueS2C.Deserialize(value as byte[]).ErrCode);
     }
 
+    // 联盟成员列表: the league's members after a change to them.
     private static void LeagueMemberListCallback(int id, object value)
     {
-        IsReplyOk(Msg.LeagueMemberInfoS2C.Deserialize(value as byte[]).ErrCode);
+        Msg.LeagueMemberInfoS2C msg = Msg.LeagueMemberInfoS2C.Deserialize(value as byte[]);
+        Msg.LeagueInfo leagueInfo = SingletonMgr.GetDataPool().m_leagueDataMgr.m_LeagueInfo;
+        if (IsReplyOk(msg.ErrCode) && leagueInfo != null)
+        {
+            leagueInfo.Members = msg.SimplePlayerLeagueInfos;
+        }
     }
 
     private static void GetLeagueListCallback(int id, object value)

@@ -13,8 +13,10 @@ namespace Msg {
   public class CreateCity {
     public const int CityNameFieldID = 1;
     public const int CityTypeFieldID = 2;
+    public const int PointIdFieldID = 3;
     public string CityName { get; set; }
     public CountryWarCityTypeEnum CityType { get; set; }
+    public int PointId { get; set; }
 
     public CreateCity() {}
 
@@ -85,6 +87,9 @@ namespace Msg {
           case 16:
             instance.CityType = (Msg.CountryWarCityTypeEnum)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 24:
+            instance.PointId = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -104,6 +109,8 @@ namespace Msg {
       }
       stream.WriteByte(16);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.CityType);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.PointId);
     }
 
     public static byte[] SerializeToBytes(CreateCity instance) {

@@ -18,6 +18,7 @@ namespace Msg {
     public const int LeagueWarInfoFieldID = 5;
     public const int FriendLeagueIdsFieldID = 6;
     public const int EnemyLeagueIdsFieldID = 7;
+    public const int MembersFieldID = 8;
     public string LeagueName { get; set; }
     public List<LeagueApplicant> LeagueApplicants { get; set; }
     public long LastUpdateLeagueTime { get; set; }
@@ -25,6 +26,7 @@ namespace Msg {
     public LeagueWarInfo LeagueWarInfo { get; set; }
     public List<int> FriendLeagueIds { get; set; }
     public List<int> EnemyLeagueIds { get; set; }
+    public List<SimplePlayerLeagueInfo> Members { get; set; }
 
     public LeagueInfo() {}
 
@@ -80,6 +82,8 @@ namespace Msg {
         instance.FriendLeagueIds = new List<int>();
       if (instance.EnemyLeagueIds == null)
         instance.EnemyLeagueIds = new List<int>();
+      if (instance.Members == null)
+        instance.Members = new List<SimplePlayerLeagueInfo>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -121,6 +125,9 @@ namespace Msg {
             continue;
           case 56:
             instance.EnemyLeagueIds.Add((int)pb::ProtocolParser.ReadUInt64(stream));
+            continue;
+          case 66:
+            instance.Members.Add(Msg.SimplePlayerLeagueInfo.DeserializeLengthDelimited(stream));
             continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -180,6 +187,17 @@ namespace Msg {
         foreach (var element in instance.EnemyLeagueIds) {
           stream.WriteByte(56);
           pb::ProtocolParser.WriteUInt64(stream, (ulong)element);
+        }
+      }
+      if (instance.Members != null) {
+        foreach (var element in instance.Members) {
+          stream.WriteByte(66);
+          using (var msElement = new MemoryStream()) {
+            Msg.SimplePlayerLeagueInfo.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
         }
       }
     }

@@ -12,7 +12,9 @@ namespace Msg {
   [global::System.Serializable]
   public class LeagueMemberInfoS2C {
     public const int ErrCodeFieldID = 1;
+    public const int SimplePlayerLeagueInfosFieldID = 2;
     public int ErrCode { get; set; }
+    public List<SimplePlayerLeagueInfo> SimplePlayerLeagueInfos { get; set; }
 
     public LeagueMemberInfoS2C() {}
 
@@ -62,6 +64,8 @@ namespace Msg {
     }
 
     static LeagueMemberInfoS2C Read(Stream stream, LeagueMemberInfoS2C instance, long limit) {
+      if (instance.SimplePlayerLeagueInfos == null)
+        instance.SimplePlayerLeagueInfos = new List<SimplePlayerLeagueInfo>();
       while (true)
       {
         if (limit >= 0 && stream.Position >= limit)
@@ -80,6 +84,9 @@ namespace Msg {
           case 8:
             instance.ErrCode = (int)pb::ProtocolParser.ReadUInt64(stream);
             continue;
+          case 18:
+            instance.SimplePlayerLeagueInfos.Add(Msg.SimplePlayerLeagueInfo.DeserializeLengthDelimited(stream));
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -95,6 +102,17 @@ namespace Msg {
     public static void Serialize(Stream stream, LeagueMemberInfoS2C instance) {
       stream.WriteByte(8);
       pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.ErrCode);
+      if (instance.SimplePlayerLeagueInfos != null) {
+        foreach (var element in instance.SimplePlayerLeagueInfos) {
+          stream.WriteByte(18);
+          using (var msElement = new MemoryStream()) {
+            Msg.SimplePlayerLeagueInfo.Serialize(msElement, element);
+            var length = (uint)msElement.Length;
+            pb::ProtocolParser.WriteUInt32(stream, length);
+            stream.Write(msElement.GetBuffer(), 0, (int)length);
+          }
+        }
+      }
     }
 
     public static byte[] SerializeToBytes(LeagueMemberInfoS2C instance) {

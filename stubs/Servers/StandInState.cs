@@ -28,6 +28,7 @@ namespace Servers
         public List<RechargeData> rechargeItems = new List<RechargeData>();
         public List<ServerEntry> servers = new List<ServerEntry>();
         public PlayerState player = new PlayerState();
+        public GlobalWarState globalWar = new GlobalWarState();
 
         public static StandInState Load(string path)
         {
