@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The friends screen. Not brought in yet: only the entry that the main city's code opens it by;
-/// its view is not shipped, so opening it stops at the missing view.
+/// The friends screen. Only its add-friends page is part of this build: Init sets it up on the
+/// view's AddFriendsUI object, whatever page is asked for.
 /// </summary>
 public class FriendsUIManager : MonoBehaviour, IJumper
 {
@@ -13,6 +13,7 @@ public class FriendsUIManager : MonoBehaviour, IJumper
 
     public void Init(EFriends panel)
     {
+        GUtil.FindGameObjectInChildren("AddFriendsUI", transform).AddComponent<AddFriendsUI>().Init();
     }
 
     public void CallWhenJump()

@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The league member list. Its rows open the operation popup under it: the manager keeps the
+/// The league member list: a LeagueMemberItem and a country-war LeagueMemberCountryItem for each
+/// member of the player's league, from its league info. Its rows open the operation popup under it: the manager keeps the
 /// popup in obj_LeagueMemberOperation and shows its panel mask, and a click on the mask closes
 /// both. selectInfo is the member being appointed to a post.
 /// </summary>
@@ -22,6 +23,27 @@ public class LeagueMemberUIManager : CMonoBehaviour
     {
         obj_PanelMask = GUtil.FindGameObjectInChildren("PanelMask", transform);
         obj_PanelMask.GetComponent<UIEventTrigger>().onClick.Add(new EventDelegate(ClickClosePanelMask));
+    }
+
+    public void Init()
+    {
+        Msg.LeagueInfo league = SingletonMgr.GetDataPool().m_leagueDataMgr.m_LeagueInfo;
+        m_data = league != null ? league.Members : new List<Msg.SimplePlayerLeagueInfo>();
+        Transform grid = GUtil.FindGameObjectInChildren("Grid", transform).transform;
+        Transform countryGrid = GUtil.FindGameObjectInChildren("CountryGrid", transform).transform;
+        for (int i = 0; i < m_data.Count; i++)
+        {
+            UITools.InstantiateGameObject("ui/League/LeagueMemberItem", grid).AddComponent<LeagueMemberItem>().Init(m_data[i], i, this);
+            UITools.InstantiateGameObject("ui/League/LeagueMemberCountryItem", countryGrid).AddComponent<LeagueMemberCountryItem>().Init(m_data[i], i, this);
+        }
+        grid.GetComponent<UIGrid>().Reposition();
+        countryGrid.GetComponent<UIGrid>().Reposition();
+        GUtil.FindGameObjectInChildren("btn_Return", transform).GetComponent<UIEventTrigger>().onClick.Add(new EventDelegate(ClickReturn));
+    }
+
+    void ClickReturn()
+    {
+        SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild, null);
     }
 
     public void ClickOpenPanelMask()

@@ -25,6 +25,7 @@ public class SingletonMgr : MonoBehaviour
     static ProcedureMgr m_procedureMgr = new ProcedureMgr();
     static ProcedureBuild m_procedureBuild = new ProcedureBuild();
     static ProcedureGlobalWar m_procedureGlobalWar = new ProcedureGlobalWar();
+    static ProcedureLeague m_procedureLeague = new ProcedureLeague();
     static ModuleMgr m_moduleMgr = new ModuleMgr();
     static NewMemberGuideManager m_newMemberGuideManager = new NewMemberGuideManager();
     static NewMemberTriggerGuideManager m_newMemberTriggerGuideManager = new NewMemberTriggerGuideManager();
@@ -158,7 +159,7 @@ public class SingletonMgr : MonoBehaviour
 
     public static ProcedureBase GetProcedureLeague()
     {
-        return null;
+        return m_procedureLeague;
     }
 
     public static ProcedureBase GetProcedureLeaguePve()

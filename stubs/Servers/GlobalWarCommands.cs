@@ -14,6 +14,8 @@ namespace Servers
         public List<Msg.SysEvent> SysEvents = new List<Msg.SysEvent>();
         /// <summary>The other players of the server, for the friends' search and recommendations.</summary>
         public List<Msg.SimplePlayer> Players = new List<Msg.SimplePlayer>();
+        /// <summary>Set once the state has been made ready for the commands.</summary>
+        internal bool m_ready;
     }
 
     public static class GlobalWarCommands
@@ -72,8 +74,9 @@ namespace Servers
         private static GlobalWarState Map(ServerHost host)
         {
             GlobalWarState map = host.State.globalWar;
-            if (map.Info.MapPoints == null)
+            if (!map.m_ready)
             {
+                map.m_ready = true;
                 Msg.GetCountryWarPlayerInfoS2C info = map.Info;
                 map.Info = Msg.GetCountryWarPlayerInfoS2C.Deserialize(GameServer.Bytes(s => Msg.GetCountryWarPlayerInfoS2C.Serialize(s, info)));
                 long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
