@@ -9,8 +9,15 @@ public static class CheckWords
         return CheckBlackWords(name);
     }
 
+    /// <summary>
+    /// A player's name is never empty, so an empty one is refused before the blackword check.
+    /// </summary>
     public static string CheckPlayerName(string name)
     {
+        if (string.IsNullOrEmpty(name))
+        {
+            return MultiLanguageUtil.ConvertLanguage("名字不能为空");
+        }
         return CheckBlackWords(name);
     }
 

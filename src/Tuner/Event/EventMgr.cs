@@ -6,7 +6,8 @@ namespace Tuner.Event
     /// One table of listeners per event id. Client events and server messages (dispatched by the
     /// network layer under their command id) share it, so ids of different enums must not meet.
     /// Adding does not check for duplicates: a callback added twice is called twice, which is why
-    /// LoginLogic registers only on its first Connect.
+    /// LoginLogic registers only on its first Connect. A screen's listener goes with the screen:
+    /// one whose object has been destroyed is dropped instead of called.
     /// </summary>
     public class EventMgr
     {
@@ -51,7 +52,13 @@ namespace Tuner.Event
                 for (int i = 0; i < count; i++)
                 {
                     EventCallBack callBack = list[i];
-                    if (callBack != null)
+                    UnityEngine.Object owner = callBack == null ? null : callBack.Target as UnityEngine.Object;
+                    if (owner is not null && owner == null)
+                    {
+                        list[i] = null;
+                        m_blankedLists.Add(list);
+                    }
+                    else if (callBack != null)
                     {
                         callBack(id, value);
                     }
