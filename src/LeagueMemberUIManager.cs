@@ -33,8 +33,12 @@ public class LeagueMemberUIManager : CMonoBehaviour
         Transform countryGrid = GUtil.FindGameObjectInChildren("CountryGrid", transform).transform;
         for (int i = 0; i < m_data.Count; i++)
         {
-            UITools.InstantiateGameObject("ui/League/LeagueMemberItem", grid).AddComponent<LeagueMemberItem>().Init(m_data[i], i, this);
-            UITools.InstantiateGameObject("ui/League/LeagueMemberCountryItem", countryGrid).AddComponent<LeagueMemberCountryItem>().Init(m_data[i], i, this);
+            GameObject item = UITools.InstantiateGameObject("ui/League/LeagueMemberItem", grid);
+            item.name = "member" + m_data[i].SimplePlayer.UId;
+            item.AddComponent<LeagueMemberItem>().Init(m_data[i], i, this);
+            GameObject countryItem = UITools.InstantiateGameObject("ui/League/LeagueMemberCountryItem", countryGrid);
+            countryItem.name = "member" + m_data[i].SimplePlayer.UId;
+            countryItem.AddComponent<LeagueMemberCountryItem>().Init(m_data[i], i, this);
         }
         grid.GetComponent<UIGrid>().Reposition();
         countryGrid.GetComponent<UIGrid>().Reposition();
