@@ -1,6 +1,6 @@
 /// <summary>
-/// One recommended or searched player in the friends screen; its view is not shipped, so it only
-/// keeps the player it was made for.
+/// One recommended or searched player in the friends screen: it shows the player's name and keeps
+/// the player it was made for.
 /// </summary>
 public class SearchItem : CMonoBehaviour
 {
@@ -9,5 +9,6 @@ public class SearchItem : CMonoBehaviour
     public void Init(Msg.SimplePlayer data)
     {
         m_Data = data;
+        GUtil.FindGameObjectInChildren("lbl_Name", transform).GetComponent<UILabel>().text = data.UName;
     }
 }
