@@ -11,6 +11,12 @@ namespace Msg {
 
   [global::System.Serializable]
   public class StoreGoods {
+    public const int IdFieldID = 1;
+    public const int NumFieldID = 2;
+    public const int IsBuyFieldID = 3;
+    public int Id { get; set; }
+    public int Num { get; set; }
+    public bool IsBuy { get; set; }
 
     public StoreGoods() {}
 
@@ -75,6 +81,15 @@ namespace Msg {
           break;
         }
         switch (keyByte) {
+          case 8:
+            instance.Id = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 16:
+            instance.Num = (int)pb::ProtocolParser.ReadUInt64(stream);
+            continue;
+          case 24:
+            instance.IsBuy = pb::ProtocolParser.ReadBool(stream);
+            continue;
           default: {
             var key = pb::ProtocolParser.ReadKey((byte)keyByte, stream);
             if (key.Field == 0)
@@ -88,6 +103,12 @@ namespace Msg {
     }
 
     public static void Serialize(Stream stream, StoreGoods instance) {
+      stream.WriteByte(8);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Id);
+      stream.WriteByte(16);
+      pb::ProtocolParser.WriteUInt64(stream, (ulong)instance.Num);
+      stream.WriteByte(24);
+      pb::ProtocolParser.WriteBool(stream, instance.IsBuy);
     }
 
     public static byte[] SerializeToBytes(StoreGoods instance) {

@@ -35,6 +35,7 @@ namespace Servers
             // A protobuf round trip gives every list the file leaves out an empty one, as the client gets it.
             Msg.PlayerLoginGetInfoS2C info = state.player.Info;
             state.player.Info = Msg.PlayerLoginGetInfoS2C.Deserialize(GameServer.Bytes(s => Msg.PlayerLoginGetInfoS2C.Serialize(s, info)));
+            FestivalCommands.OpenToday(state.player.Info);
             return state;
         }
     }

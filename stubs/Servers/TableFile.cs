@@ -61,5 +61,18 @@ namespace Servers
             }
             return value;
         }
+
+        /// <summary>A '|'-separated list cell as ints; empty for a missing row, column or cell.</summary>
+        public List<int> GetIntList(int id, string column)
+        {
+            string[] cells;
+            int index = m_columns.IndexOf(column);
+            List<int> values = new List<int>();
+            if (index >= 0 && m_rows.TryGetValue(id, out cells) && index < cells.Length && cells[index].Length > 0)
+            {
+                values = new List<string>(cells[index].Split('|')).ConvertAll(int.Parse);
+            }
+            return values;
+        }
     }
 }
