@@ -1,17 +1,23 @@
 using UnityEngine;
 
 /// <summary>
-/// One box for sale (a reward_type 5 row) on the festival screen. Not brought in yet: only the
-/// entries that the screen fills and refreshes it by; its view (ui/FourSacrifices/ShopItem) is not
-/// shipped.
+/// One box (a reward_type 5 row) on the festival screen: its title and price, and how many of the
+/// login days that it asks for (reward_get) are taken.
 /// </summary>
 public class FourSacrificesBuyItem : MonoBehaviour
 {
+    private TDStruct.FestivalActivity m_data;
+    private UILabel m_progress;
+
     /// <summary>
     /// position counts the reward_type 5 rows from 1, in table order.
     /// </summary>
     public void SetData(TDStruct.FestivalActivity data, int position)
     {
+        m_data = data;
+        GUtil.FindGameObjectInChildren("Lbel", transform).GetComponent<UILabel>().text = data.titile;
+        GUtil.FindGameObjectInChildren("PriceLabel", transform).GetComponent<UILabel>().text = data.need_pay.ToString();
+        m_progress = GUtil.FindGameObjectInChildren("LimitLabel", transform).GetComponent<UILabel>();
     }
 
     /// <summary>
@@ -19,5 +25,8 @@ public class FourSacrificesBuyItem : MonoBehaviour
     /// </summary>
     public void UpdateData()
     {
+        Msg.FourSacrifices data = SingletonMgr.GetDataPool().m_fourSacrifices;
+        int taken = data == null ? 0 : data.LoginList.Count;
+        m_progress.text = Mathf.Min(taken, m_data.reward_get) + "/" + m_data.reward_get;
     }
 }
