@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// One reward box in the grid of the summoning event screens. Not brought in yet: only the entry
-/// that the screen fills it by; its view (ui/ChineseNewYear/BoxItem) is not shipped.
+/// One reward box in the grid of the summoning event screens: the draws it asks for, and a mark
+/// once it is opened.
 /// </summary>
 public class ChineseNewYearBoxItem : MonoBehaviour
 {
@@ -12,5 +12,8 @@ public class ChineseNewYearBoxItem : MonoBehaviour
     /// </summary>
     public void Init(TDStruct.KamikiBox_Sacrifice box, int index, List<Msg.KamikiBoxInfo> boxInfo)
     {
+        GUtil.FindGameObjectInChildren("Label", transform).GetComponent<UILabel>().text = string.Format(MultiLanguageUtil.ConvertLanguage("祈愿{0}次"), box.swearValue);
+        bool opened = boxInfo != null && boxInfo.Exists(b => b.PrimaryKeyId == box.id);
+        GUtil.FindGameObjectInChildren("Geted", transform).SetActive(opened);
     }
 }

@@ -1,13 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// The new-year card screen. Not brought in yet: only the entry that the main city's code opens it
-/// by; its view is not shipped, so opening it stops at the missing view.
+/// The shell that the new-year entries open: it holds the hero sacrifice summon screen
+/// (ui/ChineseNewYear/HeroSacrificeUIManager) of the swear type that it is opened with.
 /// </summary>
 public class ChineseNewYearUIManager : MonoBehaviour, IJumper
 {
     public void Init(int swearType)
     {
+        GameObject go = UITools.InstantiateGameObject("ui/ChineseNewYear/HeroSacrificeUIManager", transform, true, true);
+        go.AddComponent<HeroSacrificeUIManager>().Init(swearType);
     }
 
     public void CallWhenJump()

@@ -13,6 +13,7 @@ public class FourSacrificesItem : MonoBehaviour
     {
         m_name = GUtil.FindGameObjectInChildren("Lbel", transform).GetComponent<UILabel>();
         m_geted = GUtil.FindGameObjectInChildren("Geted", transform);
+        m_geted.SetActive(false);
     }
 
     public void SetData(TDStruct.FestivalActivity data)
