@@ -14,6 +14,8 @@ public class AnniversaryActivityTabItem : CMonoBehaviour
     {
         mMgr = mgr;
         mIndex = index;
+        // Named by index, so that each tab has a path of its own.
+        name = "TabItem" + index;
         gameObject.AddComponent<UIEventTrigger>().onClick.Add(new EventDelegate(ClickMe));
     }
 
