@@ -1,0 +1,239 @@
+using System.IO;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class FestivalWorld : BootWorld
+    {
+        public FestivalWorld() : base(18200)
+        {
+        }
+    }
+
+    /// <summary>Issue 10: the festival screens from the main city, and the costs and limits their commands rest on.</summary>
+    [Collection("world")]
+    public class FestivalScreenTests : IClassFixture<FestivalWorld>
+    {
+        const string Four = "UIRoot/FourSacrifices";
+        const string Hero = "UIRoot/ChineseNewYearUIManager/HeroSacrificeUIManager";
+        const string Ann = "UIRoot/AnniversaryActivityUI";
+
+        readonly FestivalWorld m_world;
+
+        public FestivalScreenTests(FestivalWorld world)
+        {
+            m_world = world;
+            m_world.EnsureCity();
+        }
+
+        static void Click(string path)
+        {
+            int wait = 0;
+            Program.Execute("click " + path, ref wait);
+            Host.RunFrame();
+        }
+
+        static bool Shows(string path)
+        {
+            return BootWorld.RunUntil(() => Program.Find(path) != null, 600);
+        }
+
+        /// <summary>True once a prompt starting with the text shows under UIRoot.</summary>
+        static bool Prompted(string text)
+        {
+            return BootWorld.RunUntil(() =>
+            {
+                foreach (Transform child in Program.Find("UIRoot").transform)
+                {
+                    if (child.name == "PopPrompt" && GUtil.FindGameObjectInChildren("content", child).GetComponent<UILabel>().text.StartsWith(text))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }, 600);
+        }
+
+        static void Close(string path)
+        {
+            Click(path);
+            BootWorld.RunUntil(() => Program.Find(path) == null, 30);
+        }
+
+        int Money
+        {
+            get
+            {
+                lock (m_world.Stand.Sync)
+                {
+                    return m_world.Stand.Player.Info.PlayerRes.Money;
+                }
+            }
+            set
+            {
+                lock (m_world.Stand.Sync)
+                {
+                    m_world.Stand.Player.Info.PlayerRes.Money = value;
+                }
+                SingletonMgr.GetDataPool().PlayerRes.Money = value;
+            }
+        }
+
+        /// <summary>Opening the festival takes today's login day; a shop goods is bought for its FestivalMall price.</summary>
+        [Fact]
+        public void FestivalTakesTheDayAndBuysInTheShop()
+        {
+            Money = 680;
+            Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
+            Assert.True(Shows(Four + "/DayGrid/DayItem/Geted"));
+            lock (m_world.Stand.Sync)
+            {
+                Assert.Single(m_world.Stand.Player.Info.FourSacrifices.LoginList);
+            }
+            Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem"));
+            int money = Money;
+            Click(Four + "/ShopContainer/ShopGrid/CenteShopItem/BuyBtn");
+            Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem/Sold"));
+            Assert.Equal(money - 30, Money);
+            Assert.Equal((money - 30).ToString(), BootWorld.Text("UIRoot/BuildMainUI/TopPos/moneyPos/money/num"));
+            while (Program.Find("UIRoot/PopGetAwards") != null)
+            {
+                Close("UIRoot/PopGetAwards/okBtn");
+            }
+            Close(Four + "/BackBtn");
+        }
+
+        /// <summary>The stand-in refuses a goods the player can't pay for: it stays unsold and the gold stays.</summary>
+        [Fact]
+        public void ShopRefusesGoodsThePlayerCannotPayFor()
+        {
+            Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
+            Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem"));
+            Money = 10;
+            GameObject jade = Program.Find(Four + "/ShopContainer/ShopGrid").transform.GetChild(2).gameObject;
+            GUtil.FindGameObjectInChildren("BuyBtn", jade.transform).SendMessage("OnClick");
+            Assert.True(Prompted("服务器逻辑错误"));
+            Assert.False(GUtil.FindGameObjectInChildren("Sold", jade.transform).activeSelf);
+            Assert.Equal(10, Money);
+            Close(Four + "/BackBtn");
+        }
+
+        /// <summary>A summon costs its gold, shows the cards drawn and counts toward the special box, which then opens.</summary>
+        [Fact]
+        public void SummonDrawsCardsAndTheBoxOpens()
+        {
+            string effect = Path.Combine(Program.Options["data"], "streaming", "assets", "effect", "EFF_ck_wawatou_01.assetbundle");
+            Directory.CreateDirectory(Path.GetDirectoryName(effect));
+            File.WriteAllBytes(effect, new byte[0]);
+            Money = 680;
+            Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
+            Assert.True(Shows(Hero + "/btn_Once"));
+            Click(Hero + "/btn_Once");
+            Click("UIRoot/PopWindow/yesBtn");
+            Assert.True(Shows(Hero + "/SupplicationCardUI/Grid/card0"));
+            Assert.Equal(580, Money);
+            Assert.Equal("可领1次", BootWorld.Text(Hero + "/SpecialBox/SpecialProgress"));
+
+            Click(Hero + "/SpecialBox/SpecialBoxGetBtn");
+            Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Hero + "/SpecialBox/SpecialProgress") == "可领0次"));
+            Assert.True(Shows("UIRoot/PopGetAwards/Grid/award0"));
+            Close("UIRoot/PopGetAwards/okBtn");
+            Close(Hero + "/BackBtn");
+        }
+
+        /// <summary>Without the gold of a summon the screen asks to recharge instead, and nothing is sent.</summary>
+        [Fact]
+        public void SummonWithoutTheCostIsRefused()
+        {
+            Money = 50;
+            Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
+            Assert.True(Shows(Hero + "/btn_Once"));
+            Click(Hero + "/btn_Once");
+            Assert.Equal("当前判金不足，是否前往充值？", BootWorld.Pop("PopWindow", "noBtn"));
+            Assert.Equal(50, Money);
+            Close(Hero + "/BackBtn");
+        }
+
+        /// <summary>The first round of the day is free: the cards lie face down and the round runs.</summary>
+        [Fact]
+        public void CardGuessStartsARound()
+        {
+            lock (m_world.Stand.Sync)
+            {
+                m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand = false;
+                m_world.Stand.Player.Info.Anniversary.GuessCard.GuessCardTimes = 0;
+            }
+            SingletonMgr.GetDataPool().mGuessCardList.IsBrand = false;
+            SingletonMgr.GetDataPool().mGuessCardList.GuessCardTimes = 0;
+            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            Assert.True(Shows(Ann + "/Tab1Info/Startbtn"));
+            Click(Ann + "/Tab1Info/Startbtn");
+            Assert.True(Shows(Ann + "/AnniversaryActivityPop/Des"));
+            Assert.Equal("游戏进行中，点击手札进行翻牌~", BootWorld.Text(Ann + "/Tab1Info/warring"));
+            lock (m_world.Stand.Sync)
+            {
+                Assert.True(m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand);
+                Assert.Equal(1, m_world.Stand.Player.Info.Anniversary.GuessCard.GuessCardTimes);
+            }
+            Close(Ann + "/BackBtn");
+        }
+
+        /// <summary>A paid round the player can't afford is refused before it is asked for.</summary>
+        [Fact]
+        public void CardGuessWithoutTheCostIsRefused()
+        {
+            SingletonMgr.GetDataPool().mGuessCardList.IsBrand = false;
+            SingletonMgr.GetDataPool().mGuessCardList.GuessCardTimes = 1;
+            Money = 10;
+            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            Assert.True(Shows(Ann + "/Tab1Info/Startbtn/startlbl"));
+            Click(Ann + "/Tab1Info/Startbtn");
+            Assert.True(Prompted("判金不足"));
+            Assert.Null(Program.Find(Ann + "/AnniversaryActivityPop"));
+            Close(Ann + "/BackBtn");
+        }
+
+        /// <summary>A jade draw spends one jade, wins a prize not yet won, and the record lists it.</summary>
+        [Fact]
+        public void JadeDrawWinsAPrizeAndRecordsIt()
+        {
+            SetJade(3);
+            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            Assert.True(Shows(Ann + "/TabGrid/TabItem2"));
+            Click(Ann + "/TabGrid/TabItem2");
+            int won = SingletonMgr.GetDataPool().mDrawlotteryList.Count;
+            Click(Ann + "/Tab3Info/PlayBtn");
+            Click("UIRoot/PopWindow/yesBtn");
+            Assert.True(BootWorld.RunUntil(() => SingletonMgr.GetDataPool().mDrawlotteryList.Count == won + 1));
+            Assert.Equal("2", BootWorld.Text(Ann + "/Tab3Info/Money"));
+            Click(Ann + "/Tab3Info/CJJLbtn");
+            Assert.True(Shows(Ann + "/Tab3Info/LotteryRecord/Grid/record" + SingletonMgr.GetDataPool().mDrawlotteryList[won]));
+            Close(Ann + "/BackBtn");
+        }
+
+        /// <summary>Without a jade the draw is refused before it is asked for.</summary>
+        [Fact]
+        public void JadeDrawWithoutTheCostIsRefused()
+        {
+            SetJade(0);
+            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            Assert.True(Shows(Ann + "/TabGrid/TabItem2"));
+            Click(Ann + "/TabGrid/TabItem2");
+            Click(Ann + "/Tab3Info/PlayBtn");
+            Assert.True(Prompted("所需道具数量不足。"));
+            Assert.Null(Program.Find("UIRoot/PopWindow"));
+            Close(Ann + "/BackBtn");
+        }
+
+        void SetJade(int num)
+        {
+            lock (m_world.Stand.Sync)
+            {
+                m_world.Stand.Player.GetMaterial(4101).Num = num;
+            }
+            SingletonMgr.GetDataPool().PlayerRes.SetMaterial(new Msg.Material { Id = 4101, Num = num });
+        }
+    }
+}
