@@ -26,6 +26,15 @@ namespace Game.Tests
         {
             m_world = world;
             m_world.EnsureCity();
+            // Prompts left by the boot or an earlier test would read as this test's.
+            foreach (Transform child in Program.Find("UIRoot").transform)
+            {
+                if (child.name == "PopPrompt")
+                {
+                    Object.Destroy(child.gameObject);
+                }
+            }
+            Host.RunFrame();
         }
 
         static void Click(string path)
@@ -103,6 +112,23 @@ namespace Game.Tests
                 Close("UIRoot/PopGetAwards/okBtn");
             }
             Close(Four + "/BackBtn");
+        }
+
+        /// <summary>A login day not yet reached (the festival's second, on its first) is refused through the boxes' command.</summary>
+        [Fact]
+        public void DayNotYetReachedIsRefused()
+        {
+            Msg.FourSacrificesAuxiliaryAward take = new Msg.FourSacrificesAuxiliaryAward();
+            take.Type = 1;
+            take.ActivityId = 102;
+            MemoryStream body = new MemoryStream();
+            Msg.FourSacrificesAuxiliaryAward.Serialize(body, take);
+            SingletonMgr.GetHttpClient().SendMessage(10312, body);
+            Assert.True(Prompted("服务器逻辑错误"));
+            lock (m_world.Stand.Sync)
+            {
+                Assert.DoesNotContain(2, m_world.Stand.Player.Info.FourSacrifices.LoginList);
+            }
         }
 
         /// <summary>The stand-in refuses a goods the player can't pay for: it stays unsold and the gold stays.</summary>
