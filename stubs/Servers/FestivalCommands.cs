@@ -91,7 +91,7 @@ namespace Servers
             }
         }
 
-        /// <summary>The open four-sacrifices festival (ServerActivityIDEnum.FourSacrifices, 12) and its day, counted from 1 by calendar days.</summary>
+        /// <summary>The open four-sacrifices festival and its day, counted from 1 by calendar days.</summary>
         private static Msg.ServerActivityTimeModule OpenFestival(PlayerState player, out int day)
         {
             DateTime now = DateTime.UtcNow.AddHours(player.Info.TimeZoneHours);
@@ -100,7 +100,7 @@ namespace Servers
             {
                 DateTime begin;
                 DateTime end;
-                if (module.Id == 12 && DateTime.TryParse(module.BeginTime, out begin) && DateTime.TryParse(module.EndTime, out end) && now > begin && now < end)
+                if (module.Id == (int)ServerActivityIDEnum.FourSacrifices && DateTime.TryParse(module.BeginTime, out begin) && DateTime.TryParse(module.EndTime, out end) && now > begin && now < end)
                 {
                     day = (now.Date - begin.Date).Days + 1;
                     return module;
