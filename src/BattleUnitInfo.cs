@@ -11,6 +11,17 @@ public class BattleUnitInfo
     public int SpellDefense;
     public int TotalHp;
     public int CurrentHp;
+    public float Crit;
+    public float Miss;
+    public float Hit;
+    /// <summary>
+    /// Milliseconds between two attacks.
+    /// </summary>
+    public int ATKSpeed;
+    /// <summary>
+    /// The AI_skill row that times the unit's skill.
+    /// </summary>
+    public int AI;
     public LeaderFamily leaderFType;
     public int GhostMonsterPropID;
     public float m_ghostMonsterProperty2;

@@ -54,4 +54,28 @@ public class BuildDataMgr
         }
         return sum;
     }
+
+    /// <summary>
+    /// The effect value of the player's function building that gives this effect and stands on a
+    /// block, or 0 when none does.
+    /// </summary>
+    public float GetFunctionBuildValuePercent(AssistBuildEffect effect)
+    {
+        foreach (Msg.BlockFunctionsBuild block in BlockFunctionsBuildList)
+        {
+            foreach (Msg.FunctionsBuild build in FunctionsBuildsList)
+            {
+                if (build.BuildId != block.FunctionsBuildId)
+                {
+                    continue;
+                }
+                TDStruct.FunctionBuildLv buildLv = ComplexDataMgr.GetFunctionBuildLvLis(build.BuildId, build.BuildLevel);
+                if (buildLv != null && buildLv.EffectID == (int)effect)
+                {
+                    return buildLv.effectvalue;
+                }
+            }
+        }
+        return 0;
+    }
 }

@@ -24,4 +24,17 @@ public static class EffectConfig
     /// The flash on a soul item's frame when it levels up.
     /// </summary>
     public static string mUpEffect = "/assets/effect/eff_ui_godsoul_levelup.assetbundle";
+
+    /// <summary>
+    /// The looping effects on a unit while a buff holds it: burning, poison, silence, taunt, stun,
+    /// imprisonment and construction; and the flash of a summon.
+    /// </summary>
+    public static string m_burningEffect = "/assets/effect/eff_buff_burning.assetbundle";
+    public static string m_poisonEffect = "/assets/effect/eff_buff_poison.assetbundle";
+    public static string m_silentEffect = "/assets/effect/eff_buff_silent.assetbundle";
+    public static string m_tauntEffect = "/assets/effect/eff_buff_taunt.assetbundle";
+    public static string m_stunEffect = "/assets/effect/eff_buff_stun.assetbundle";
+    public static string m_imprisonEffect = "/assets/effect/eff_buff_imprison.assetbundle";
+    public static string m_constructionEffect = "/assets/effect/eff_buff_construction.assetbundle";
+    public static string m_summonEffect = "/assets/effect/eff_summon.assetbundle";
 }

@@ -12,4 +12,12 @@ public static class MathHelper
         nguiPos.z = 0;
         return nguiPos;
     }
+
+    /// <summary>
+    /// The ground point (x, z) turned by angle degrees about the y axis.
+    /// </summary>
+    public static Vector3 pointYaxisRotate(float x, float z, float angle)
+    {
+        return Quaternion.Euler(0, angle, 0) * new Vector3(x, 0, z);
+    }
 }

@@ -6,6 +6,7 @@ public class ModuleMgr
 {
     private ModuleBuild m_moduleBuild;
     private GlobalWarModule m_globalWarModule;
+    private ModuleAstarBattle m_moduleBattle;
 
     public void SetModuleBuild(ModuleBuild moduleBuild)
     {
@@ -25,5 +26,15 @@ public class ModuleMgr
     public GlobalWarModule GetGlobalWarModule()
     {
         return m_globalWarModule;
+    }
+
+    public void SetModuleBattle(ModuleAstarBattle moduleBattle)
+    {
+        m_moduleBattle = moduleBattle;
+    }
+
+    public ModuleAstarBattle GetModuleBattle()
+    {
+        return m_moduleBattle;
     }
 }

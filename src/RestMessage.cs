@@ -156,6 +156,8 @@ public enum SkillTarget
     SelfForConfig,//在苏我入鹿作用于天顶时的策划配置的目标(天顶武将对象)
 	OtherGhostMonster, // 作用于非自己阵营的宝宝
 	SelfSide, // 作用自己阵营
+    EnemyInRange, // 作用于范围内的敌人
+    FriendlyInRange, // 作用于范围内的友军
     None
 
 }

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The buff icons over the units, each known by its key, and the camera the icons face.
+/// </summary>
+public class BattleIconMgr
+{
+    private Camera m_billBoardCamera;
+    private Dictionary<int, Dictionary<int, string>> m_buffIcons = new Dictionary<int, Dictionary<int, string>>();
+
+    public void SetBillBoardCamera(Camera camera)
+    {
+        m_billBoardCamera = camera;
+    }
+
+    public void OnBuffIcon(int unitId, bool isShow, int key, string icon)
+    {
+        Dictionary<int, string> icons;
+        if (!m_buffIcons.TryGetValue(unitId, out icons))
+        {
+            icons = new Dictionary<int, string>();
+            m_buffIcons[unitId] = icons;
+        }
+        if (isShow)
+        {
+            icons[key] = icon;
+        }
+        else
+        {
+            icons.Remove(key);
+        }
+    }
+}

@@ -1,0 +1,5 @@
+public class CriticalHurtEvent
+{
+    public int m_srcUnitId;
+    public int m_desUnitId;
+}

@@ -1,0 +1,4 @@
+public class FlyNumShieldEvtData : FlyNumEventData
+{
+    public WordLabelType m_WorldType;
+}

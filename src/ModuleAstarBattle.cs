@@ -1,0 +1,171 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// One battle: its map, units, buffs, damage calculator, effects, cameras and statistics. Its time
+/// control runs OnUpdate each frame until one side has no living unit; the battle then logs the
+/// damage each side dealt and the winner, and ends.
+/// </summary>
+public class ModuleAstarBattle
+{
+    public Camera m_battleCamera;
+
+    private Transform m_sceneRoot;
+    private AstarMapMgr m_astarMapMgr = new AstarMapMgr();
+    private UnitMgr m_unitMgr = new UnitMgr();
+    private BufferMgr m_bufferMgr = new BufferMgr();
+    private AtkCalculator m_atkCalculator = new AtkCalculator();
+    private BattleEffectMgr m_effectMgr = new BattleEffectMgr();
+    private BattleSkillMgr m_skillMgr = new BattleSkillMgr();
+    private AstarBattleLogic m_logic = new AstarBattleLogic();
+    private BattleUIMgr m_battleUIMgr = new BattleUIMgr();
+    private BattleCameraMgr m_cameraMgr = new BattleCameraMgr();
+    private BattleStatistic m_battleStatistic = new BattleStatistic();
+    private BattleIntoParam m_intoParam;
+    private BattleTimeControl m_timeControl;
+    private BattleResultData m_resultData;
+
+    public void Init(Transform sceneRoot, BattleIntoParam intoParam)
+    {
+        m_sceneRoot = sceneRoot;
+        m_intoParam = intoParam;
+        GameObject cameraGo = new GameObject("BattleCamera");
+        cameraGo.transform.parent = sceneRoot;
+        m_battleCamera = cameraGo.AddComponent<Camera>();
+        cameraGo.AddComponent<PerspCameraTwoFingerForBattle>();
+        m_unitMgr.Init(this, sceneRoot);
+        m_bufferMgr.Init(this);
+        m_atkCalculator.Init(this);
+        m_effectMgr.Init(this, sceneRoot);
+        m_skillMgr.Init(this);
+        m_battleUIMgr.Init();
+        m_cameraMgr.Init(this);
+        m_timeControl = sceneRoot.gameObject.AddComponent<BattleTimeControl>();
+        m_timeControl.Init(this);
+    }
+
+    /// <summary>
+    /// One logic frame: the units act, the buffs tick, add and end, and the cameras follow.
+    /// </summary>
+    public void OnUpdate(float delta)
+    {
+        if (IsEnd())
+        {
+            return;
+        }
+        List<UnitBase> unitList = new List<UnitBase>(m_unitMgr.GetUnitList());
+        for (int i = 0; i < unitList.Count && !IsEnd(); i++)
+        {
+            if (!unitList[i].IsDeath())
+            {
+                unitList[i].OnUpdate(delta);
+            }
+        }
+        m_bufferMgr.OnUpdate(delta);
+        m_bufferMgr.OnRealTimeLogicUpdate(delta);
+        m_cameraMgr.OnRealTimeRenderUpdate(delta);
+    }
+
+    /// <summary>
+    /// A unit died: when its side has no living unit left, the other side wins.
+    /// </summary>
+    public void OnUnitDeath(UnitBase unit)
+    {
+        if (IsEnd() || m_unitMgr.HasLivingUnit(unit.SideId))
+        {
+            return;
+        }
+        m_resultData = new BattleResultData();
+        m_resultData.m_winSide = unit.SideId == SideIdType.Side1 ? SideIdType.Side2 : SideIdType.Side1;
+        foreach (AtkHistory history in m_battleStatistic.m_atkHistoryList)
+        {
+            m_resultData.AddHurt(history.m_sideId, history.m_hurt);
+        }
+        foreach (SkillHurtHistory history in m_battleStatistic.m_skillAtkHistoryList)
+        {
+            m_resultData.AddHurt(history.m_sideId, history.m_hurt);
+        }
+        BattleLogMgr.Log("damage dealt: Side1 " + m_resultData.m_side1Hurt + ", Side2 " + m_resultData.m_side2Hurt);
+        BattleLogMgr.Log("winner: " + m_resultData.m_winSide);
+    }
+
+    public bool IsEnd()
+    {
+        return m_resultData != null;
+    }
+
+    public BattleResultData GetResultData()
+    {
+        return m_resultData;
+    }
+
+    public GameObject GetCallbackCheckObj()
+    {
+        return m_sceneRoot.gameObject;
+    }
+
+    public Camera GetMainCamera()
+    {
+        return m_battleCamera;
+    }
+
+    public AstarMapMgr GetAstarMapMgr()
+    {
+        return m_astarMapMgr;
+    }
+
+    public UnitMgr GetUnitMgr()
+    {
+        return m_unitMgr;
+    }
+
+    public BufferMgr GetBufferMgr()
+    {
+        return m_bufferMgr;
+    }
+
+    public AtkCalculator GetAtkCalculator()
+    {
+        return m_atkCalculator;
+    }
+
+    public BattleEffectMgr GetEffectMgr()
+    {
+        return m_effectMgr;
+    }
+
+    public BattleSkillMgr GetSkillMgr()
+    {
+        return m_skillMgr;
+    }
+
+    public AstarBattleLogic GetLogic()
+    {
+        return m_logic;
+    }
+
+    public BattleUIMgr GetBattleUIMgr()
+    {
+        return m_battleUIMgr;
+    }
+
+    public BattleCameraMgr GetCameraMgr()
+    {
+        return m_cameraMgr;
+    }
+
+    public BattleTimeControl GetTimeControl()
+    {
+        return m_timeControl;
+    }
+
+    public BattleStatistic GetBattleStatistic()
+    {
+        return m_battleStatistic;
+    }
+
+    public BattleIntoParam GetIntoParam()
+    {
+        return m_intoParam;
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// The screen positions of the two fingers touching the screen.
+/// </summary>
+public class TwoFingerTouchUpdateEvent
+{
+    public Vector3 m_pos1;
+    public Vector3 m_pos2;
+}
