@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// A leader's army on the battlefield. Each frame it takes the nearest living enemy, walks to it
-/// until it is in reach, and attacks it at its attack speed; every attack gives one energy, and when
-/// the energy reaches its skill's Anger and the AI row's cooldown has passed it casts the skill,
-/// whose buffs BufferMgr adds.
+/// A leader's army on the battlefield; the main leader's is the big home. Each frame it takes the
+/// nearest living enemy, walks to it until it is in reach, and attacks it at its attack speed;
+/// every attack gives one energy, and when the energy reaches its skill's Anger and the AI row's
+/// cooldown has passed it casts the skill, whose buffs BufferMgr adds.
 /// </summary>
 public class AstarTeam : UnitBase
 {

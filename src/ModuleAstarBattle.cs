@@ -8,6 +8,11 @@ using UnityEngine;
 /// </summary>
 public class ModuleAstarBattle
 {
+    /// <summary>
+    /// The heights the battle camera may move between.
+    /// </summary>
+    private const float m_cameraMinY = 10f;
+    private const float m_cameraMaxY = 60f;
     public Camera m_battleCamera;
 
     private Transform m_sceneRoot;
@@ -32,7 +37,8 @@ public class ModuleAstarBattle
         GameObject cameraGo = new GameObject("BattleCamera");
         cameraGo.transform.parent = sceneRoot;
         m_battleCamera = cameraGo.AddComponent<Camera>();
-        cameraGo.AddComponent<PerspCameraTwoFingerForBattle>();
+        PerspCameraTwoFingerForBattle cameraControl = cameraGo.AddComponent<PerspCameraTwoFingerForBattle>();
+        cameraControl.InitCameraBounds(new CameraBounds(0, m_astarMapMgr.MAP_LENGTH_X, m_cameraMinY, m_cameraMaxY, -m_astarMapMgr.MAP_WIDTH_Z, m_astarMapMgr.MAP_WIDTH_Z));
         m_unitMgr.Init(this, sceneRoot);
         m_bufferMgr.Init(this);
         m_atkCalculator.Init(this);

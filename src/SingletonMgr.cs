@@ -25,6 +25,7 @@ public class SingletonMgr : MonoBehaviour
     static ProcedureMgr m_procedureMgr = new ProcedureMgr();
     static ProcedureBuild m_procedureBuild = new ProcedureBuild();
     static ProcedureGlobalWar m_procedureGlobalWar = new ProcedureGlobalWar();
+    static ProcedureAstarBattle m_procedureAstarBattle = new ProcedureAstarBattle();
     static ModuleMgr m_moduleMgr = new ModuleMgr();
     static NewMemberGuideManager m_newMemberGuideManager = new NewMemberGuideManager();
     static NewMemberTriggerGuideManager m_newMemberTriggerGuideManager = new NewMemberTriggerGuideManager();
@@ -147,15 +148,15 @@ public class SingletonMgr : MonoBehaviour
         return m_procedureGlobalWar;
     }
 
-    /// <summary>
-    /// The battle and league procedures and their scenes are not part of this build, so these
-    /// have none; ProcedureMgr.Active reports it.
-    /// </summary>
     public static ProcedureBase GetAstarBattleProcedure()
     {
-        return null;
+        return m_procedureAstarBattle;
     }
 
+    /// <summary>
+    /// The league procedures and their scenes are not part of this build, so these have none;
+    /// ProcedureMgr.Active reports it.
+    /// </summary>
     public static ProcedureBase GetProcedureLeague()
     {
         return null;

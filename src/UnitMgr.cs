@@ -49,6 +49,7 @@ public class UnitMgr
         go.transform.position = pos;
         BattleGhostMonsterBase ghostMonster = go.AddComponent<BattleGhostMonsterBase>();
         ghostMonster.Init(unitInfo, sideId, unitId, pos, Vector3.forward, m_battleModule, type, true);
+        ghostMonster.LogicPos = pos;
         m_unitList.Add(ghostMonster);
         return ghostMonster;
     }
