@@ -28,6 +28,7 @@ public class ModuleAstarBattle
     private BattleStatistic m_battleStatistic = new BattleStatistic();
     private BattleIntoParam m_intoParam;
     private BattleTimeControl m_timeControl;
+    private SideIdType m_winSide = SideIdType.None;
     private BattleResultData m_resultData;
 
     public void Init(Transform sceneRoot, BattleIntoParam intoParam)
@@ -70,6 +71,7 @@ public class ModuleAstarBattle
         m_bufferMgr.OnUpdate(delta);
         m_bufferMgr.OnRealTimeLogicUpdate(delta);
         m_cameraMgr.OnRealTimeRenderUpdate(delta);
+        GetResultData();
     }
 
     /// <summary>
@@ -77,31 +79,38 @@ public class ModuleAstarBattle
     /// </summary>
     public void OnUnitDeath(UnitBase unit)
     {
-        if (IsEnd() || m_unitMgr.HasLivingUnit(unit.SideId))
+        if (!IsEnd() && !m_unitMgr.HasLivingUnit(unit.SideId))
         {
-            return;
+            m_winSide = unit.SideId == SideIdType.Side1 ? SideIdType.Side2 : SideIdType.Side1;
         }
-        m_resultData = new BattleResultData();
-        m_resultData.m_winSide = unit.SideId == SideIdType.Side1 ? SideIdType.Side2 : SideIdType.Side1;
-        foreach (AtkHistory history in m_battleStatistic.m_atkHistoryList)
-        {
-            m_resultData.AddHurt(history.m_sideId, history.m_hurt);
-        }
-        foreach (SkillHurtHistory history in m_battleStatistic.m_skillAtkHistoryList)
-        {
-            m_resultData.AddHurt(history.m_sideId, history.m_hurt);
-        }
-        BattleLogMgr.Log("damage dealt: Side1 " + m_resultData.m_side1Hurt + ", Side2 " + m_resultData.m_side2Hurt);
-        BattleLogMgr.Log("winner: " + m_resultData.m_winSide);
     }
 
     public bool IsEnd()
     {
-        return m_resultData != null;
+        return m_winSide != SideIdType.None;
     }
 
+    /// <summary>
+    /// The result of an ended battle, or null while it runs. It is made once the killing hit is in
+    /// the statistics, at the end of the frame or at the first request, and logged then.
+    /// </summary>
     public BattleResultData GetResultData()
     {
+        if (IsEnd() && m_resultData == null)
+        {
+            m_resultData = new BattleResultData();
+            m_resultData.m_winSide = m_winSide;
+            foreach (AtkHistory history in m_battleStatistic.m_atkHistoryList)
+            {
+                m_resultData.AddHurt(history.m_sideId, history.m_hurt);
+            }
+            foreach (SkillHurtHistory history in m_battleStatistic.m_skillAtkHistoryList)
+            {
+                m_resultData.AddHurt(history.m_sideId, history.m_hurt);
+            }
+            BattleLogMgr.Log("damage dealt: Side1 " + m_resultData.m_side1Hurt + ", Side2 " + m_resultData.m_side2Hurt);
+            BattleLogMgr.Log("winner: " + m_resultData.m_winSide);
+        }
         return m_resultData;
     }
 
