@@ -314,54 +314,245 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         get { return Sum("ReduceSkillHurtPercent"); }
     }
 
-    public int AddAtkBuffNum(UnitPropertyChange change) { return AddChange("AtkNum", change); }
-    public void RemoveAtkBuffNum(int id) { RemoveChange("AtkNum", id); }
-    public int AddAtkBuffPercent(UnitPropertyChange change) { return AddChange("AtkPercent", change); }
-    public void RemoveAtkBuffPercent(int id) { RemoveChange("AtkPercent", id); }
-    public int AddDefNum(UnitPropertyChange change) { return AddChange("DefNum", change); }
-    public void RemoveDefNum(int id) { RemoveChange("DefNum", id); }
-    public int AddDefPercent(UnitPropertyChange change) { return AddChange("DefPercent", change); }
-    public void RemoveDefPercent(int id) { RemoveChange("DefPercent", id); }
-    public int AddSpellBuffNumDeltaNew(UnitPropertyChange change) { return AddChange("SpellNum", change); }
-    public void RemoveSpellBuffNumDeltaNew(int id) { RemoveChange("SpellNum", id); }
-    public int AddSpellBuffPercentDeltaNew(UnitPropertyChange change) { return AddChange("SpellPercent", change); }
-    public void RemoveSpellBuffPercentDeltaNew(int id) { RemoveChange("SpellPercent", id); }
-    public int AddSpellDefNum(UnitPropertyChange change) { return AddChange("SpellDefNum", change); }
-    public void RemoveSpellDefNum(int id) { RemoveChange("SpellDefNum", id); }
-    public int AddSpellDefPercent(UnitPropertyChange change) { return AddChange("SpellDefPercent", change); }
-    public void RemoveSpellDefPercent(int id) { RemoveChange("SpellDefPercent", id); }
-    public int AddCriticalHitRate(UnitPropertyChange change) { return AddChange("CriticalHitRate", change); }
-    public void RemoveCriticalHitRate(int id) { RemoveChange("CriticalHitRate", id); }
-    public int AddCritialAddValuePercent(UnitPropertyChange change) { return AddChange("CritialAddValuePercent", change); }
-    public void RemoveCritialAddValuePercent(int id) { RemoveChange("CritialAddValuePercent", id); }
-    public int AddSpellCriticalHitRate(UnitPropertyChange change) { return AddChange("SpellCriticalHitRate", change); }
-    public void RemoveSpellCriticalHitRate(int id) { RemoveChange("SpellCriticalHitRate", id); }
-    public int AddSpellResistRate(UnitPropertyChange change) { return AddChange("SpellResistRate", change); }
-    public void RemoveSpellResistRate(int id) { RemoveChange("SpellResistRate", id); }
-    public int AddCureEffectPercent(UnitPropertyChange change) { return AddChange("CureEffectPercent", change); }
-    public void RemoveCureEffectPercent(int id) { RemoveChange("CureEffectPercent", id); }
-    public int AddAtkSideCommonHurtAddNum(UnitPropertyChange change) { return AddChange("AtkSideCommonHurtAddNum", change); }
-    public void RemoveAtkSideCommonHurtAddNum(int id) { RemoveChange("AtkSideCommonHurtAddNum", id); }
-    public int AddAtkSideCommonHurtAddPercent(UnitPropertyChange change) { return AddChange("AtkSideCommonHurtAddPercent", change); }
-    public void RemoveAtkSideCommonHurtAddPercent(int id) { RemoveChange("AtkSideCommonHurtAddPercent", id); }
-    public int AddAtkSideSpellHurtAddNum(UnitPropertyChange change) { return AddChange("AtkSideSkillHurtAddNum", change); }
-    public void RemoveAtkSideSpellHurtAddNum(int id) { RemoveChange("AtkSideSkillHurtAddNum", id); }
-    public int AddAtkSideSpellHurtAddPercent(UnitPropertyChange change) { return AddChange("AtkSideSkillHurtAddPercent", change); }
-    public void RemoveAtkSideSpellHurtAddPercent(int id) { RemoveChange("AtkSideSkillHurtAddPercent", id); }
-    public int AddDefSideCommonHurtReduceNum(UnitPropertyChange change) { return AddChange("DefSideCommonHurtReduceNum", change); }
-    public void RemoveDefSideCommonHurtReduceNum(int id) { RemoveChange("DefSideCommonHurtReduceNum", id); }
-    public int AddDefSideCommonHurtReducePercent(UnitPropertyChange change) { return AddChange("DefSideCommonHurtReducePercent", change); }
-    public void RemoveDefSideCommonHurtReducePercent(int id) { RemoveChange("DefSideCommonHurtReducePercent", id); }
-    public int AddDefSideSkillHurtReduceNum(UnitPropertyChange change) { return AddChange("DefSideSkillHurtReduceNum", change); }
-    public void RemoveDefSideSkillHurtReduceNum(int id) { RemoveChange("DefSideSkillHurtReduceNum", id); }
-    public int AddDefSideSkillHurtReducePercent(UnitPropertyChange change) { return AddChange("DefSideSkillHurtReducePercent", change); }
-    public void RemoveDefSideSkillHurtReducePercent(int id) { RemoveChange("DefSideSkillHurtReducePercent", id); }
-    public int AddReduceCommonHurtPercent(UnitPropertyChange change) { return AddChange("ReduceCommonHurtPercent", change); }
-    public void RemoveReduceCommonHurtPercent(int id) { RemoveChange("ReduceCommonHurtPercent", id); }
-    public int AddReduceSpellHurtPercent(UnitPropertyChange change) { return AddChange("ReduceSkillHurtPercent", change); }
-    public void RemoveReduceSpellHurtPercent(int id) { RemoveChange("ReduceSkillHurtPercent", id); }
-    public int AddTransferHurt(UnitPropertyChange change) { return AddChange("TransferHurt", change); }
-    public void RemoveTransferHurt(int id) { RemoveChange("TransferHurt", id); }
+    public int AddAtkBuffNum(UnitPropertyChange change)
+    {
+        return AddChange("AtkNum", change);
+    }
+
+    public void RemoveAtkBuffNum(int id)
+    {
+        RemoveChange("AtkNum", id);
+    }
+
+    public int AddAtkBuffPercent(UnitPropertyChange change)
+    {
+        return AddChange("AtkPercent", change);
+    }
+
+    public void RemoveAtkBuffPercent(int id)
+    {
+        RemoveChange("AtkPercent", id);
+    }
+
+    public int AddDefNum(UnitPropertyChange change)
+    {
+        return AddChange("DefNum", change);
+    }
+
+    public void RemoveDefNum(int id)
+    {
+        RemoveChange("DefNum", id);
+    }
+
+    public int AddDefPercent(UnitPropertyChange change)
+    {
+        return AddChange("DefPercent", change);
+    }
+
+    public void RemoveDefPercent(int id)
+    {
+        RemoveChange("DefPercent", id);
+    }
+
+    public int AddSpellBuffNumDeltaNew(UnitPropertyChange change)
+    {
+        return AddChange("SpellNum", change);
+    }
+
+    public void RemoveSpellBuffNumDeltaNew(int id)
+    {
+        RemoveChange("SpellNum", id);
+    }
+
+    public int AddSpellBuffPercentDeltaNew(UnitPropertyChange change)
+    {
+        return AddChange("SpellPercent", change);
+    }
+
+    public void RemoveSpellBuffPercentDeltaNew(int id)
+    {
+        RemoveChange("SpellPercent", id);
+    }
+
+    public int AddSpellDefNum(UnitPropertyChange change)
+    {
+        return AddChange("SpellDefNum", change);
+    }
+
+    public void RemoveSpellDefNum(int id)
+    {
+        RemoveChange("SpellDefNum", id);
+    }
+
+    public int AddSpellDefPercent(UnitPropertyChange change)
+    {
+        return AddChange("SpellDefPercent", change);
+    }
+
+    public void RemoveSpellDefPercent(int id)
+    {
+        RemoveChange("SpellDefPercent", id);
+    }
+
+    public int AddCriticalHitRate(UnitPropertyChange change)
+    {
+        return AddChange("CriticalHitRate", change);
+    }
+
+    public void RemoveCriticalHitRate(int id)
+    {
+        RemoveChange("CriticalHitRate", id);
+    }
+
+    public int AddCritialAddValuePercent(UnitPropertyChange change)
+    {
+        return AddChange("CritialAddValuePercent", change);
+    }
+
+    public void RemoveCritialAddValuePercent(int id)
+    {
+        RemoveChange("CritialAddValuePercent", id);
+    }
+
+    public int AddSpellCriticalHitRate(UnitPropertyChange change)
+    {
+        return AddChange("SpellCriticalHitRate", change);
+    }
+
+    public void RemoveSpellCriticalHitRate(int id)
+    {
+        RemoveChange("SpellCriticalHitRate", id);
+    }
+
+    public int AddSpellResistRate(UnitPropertyChange change)
+    {
+        return AddChange("SpellResistRate", change);
+    }
+
+    public void RemoveSpellResistRate(int id)
+    {
+        RemoveChange("SpellResistRate", id);
+    }
+
+    public int AddCureEffectPercent(UnitPropertyChange change)
+    {
+        return AddChange("CureEffectPercent", change);
+    }
+
+    public void RemoveCureEffectPercent(int id)
+    {
+        RemoveChange("CureEffectPercent", id);
+    }
+
+    public int AddAtkSideCommonHurtAddNum(UnitPropertyChange change)
+    {
+        return AddChange("AtkSideCommonHurtAddNum", change);
+    }
+
+    public void RemoveAtkSideCommonHurtAddNum(int id)
+    {
+        RemoveChange("AtkSideCommonHurtAddNum", id);
+    }
+
+    public int AddAtkSideCommonHurtAddPercent(UnitPropertyChange change)
+    {
+        return AddChange("AtkSideCommonHurtAddPercent", change);
+    }
+
+    public void RemoveAtkSideCommonHurtAddPercent(int id)
+    {
+        RemoveChange("AtkSideCommonHurtAddPercent", id);
+    }
+
+    public int AddAtkSideSpellHurtAddNum(UnitPropertyChange change)
+    {
+        return AddChange("AtkSideSkillHurtAddNum", change);
+    }
+
+    public void RemoveAtkSideSpellHurtAddNum(int id)
+    {
+        RemoveChange("AtkSideSkillHurtAddNum", id);
+    }
+
+    public int AddAtkSideSpellHurtAddPercent(UnitPropertyChange change)
+    {
+        return AddChange("AtkSideSkillHurtAddPercent", change);
+    }
+
+    public void RemoveAtkSideSpellHurtAddPercent(int id)
+    {
+        RemoveChange("AtkSideSkillHurtAddPercent", id);
+    }
+
+    public int AddDefSideCommonHurtReduceNum(UnitPropertyChange change)
+    {
+        return AddChange("DefSideCommonHurtReduceNum", change);
+    }
+
+    public void RemoveDefSideCommonHurtReduceNum(int id)
+    {
+        RemoveChange("DefSideCommonHurtReduceNum", id);
+    }
+
+    public int AddDefSideCommonHurtReducePercent(UnitPropertyChange change)
+    {
+        return AddChange("DefSideCommonHurtReducePercent", change);
+    }
+
+    public void RemoveDefSideCommonHurtReducePercent(int id)
+    {
+        RemoveChange("DefSideCommonHurtReducePercent", id);
+    }
+
+    public int AddDefSideSkillHurtReduceNum(UnitPropertyChange change)
+    {
+        return AddChange("DefSideSkillHurtReduceNum", change);
+    }
+
+    public void RemoveDefSideSkillHurtReduceNum(int id)
+    {
+        RemoveChange("DefSideSkillHurtReduceNum", id);
+    }
+
+    public int AddDefSideSkillHurtReducePercent(UnitPropertyChange change)
+    {
+        return AddChange("DefSideSkillHurtReducePercent", change);
+    }
+
+    public void RemoveDefSideSkillHurtReducePercent(int id)
+    {
+        RemoveChange("DefSideSkillHurtReducePercent", id);
+    }
+
+    public int AddReduceCommonHurtPercent(UnitPropertyChange change)
+    {
+        return AddChange("ReduceCommonHurtPercent", change);
+    }
+
+    public void RemoveReduceCommonHurtPercent(int id)
+    {
+        RemoveChange("ReduceCommonHurtPercent", id);
+    }
+
+    public int AddReduceSpellHurtPercent(UnitPropertyChange change)
+    {
+        return AddChange("ReduceSkillHurtPercent", change);
+    }
+
+    public void RemoveReduceSpellHurtPercent(int id)
+    {
+        RemoveChange("ReduceSkillHurtPercent", id);
+    }
+
+    public int AddTransferHurt(UnitPropertyChange change)
+    {
+        return AddChange("TransferHurt", change);
+    }
+
+    public void RemoveTransferHurt(int id)
+    {
+        RemoveChange("TransferHurt", id);
+    }
 
     /// <summary>
     /// The share of each hit that goes on to the other side's units.
@@ -379,23 +570,90 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         return 0;
     }
 
-    public string DebugAtkSource(ArmyType desArmyType) { return Source("AtkNum") + " " + Source("AtkPercent"); }
-    public string DebugDefSource() { return Source("DefNum") + " " + Source("DefPercent"); }
-    public string DebugSpellAtkSource() { return Source("SpellNum") + " " + Source("SpellPercent"); }
-    public string DebugSpellDefSource() { return Source("SpellDefNum") + " " + Source("SpellDefPercent"); }
-    public string DebugCriticalHitRateSource() { return Source("CriticalHitRate"); }
-    public string DebugCritialAddValuePercentSource() { return Source("CritialAddValuePercent"); }
-    public string DebugSpellCriticalHitRateSource() { return Source("SpellCriticalHitRate"); }
-    public string DebugSpellResistRateSource() { return Source("SpellResistRate"); }
-    public string DebugSpellPenetrateRateSource() { return "SpellPenetrateRate: " + SpellPenetrateRate; }
-    public string DebugAtkSideCommonHurtAddNumSource() { return Source("AtkSideCommonHurtAddNum"); }
-    public string DebugAtkSideCommonHurtAddPercentSource() { return Source("AtkSideCommonHurtAddPercent"); }
-    public string DebugAtkSideSpellHurtAddPercentSource() { return Source("AtkSideSkillHurtAddPercent"); }
-    public string DebugDefSideCommonHurtReduceNumSource() { return Source("DefSideCommonHurtReduceNum"); }
-    public string DebugDefSideCommonHurtReducePercentSource() { return Source("DefSideCommonHurtReducePercent"); }
-    public string DebugDefSideSkillHurtReduceNumSource() { return Source("DefSideSkillHurtReduceNum"); }
-    public string DebugDefSideSkillHurtReducePercentSource() { return Source("DefSideSkillHurtReducePercent"); }
-    public string DebugReduceSpellHurtPercent() { return Source("ReduceSkillHurtPercent") + " " + Source("ReduceCommonHurtPercent"); }
+    public string DebugAtkSource(ArmyType desArmyType)
+    {
+        return Source("AtkNum") + " " + Source("AtkPercent");
+    }
+
+    public string DebugDefSource()
+    {
+        return Source("DefNum") + " " + Source("DefPercent");
+    }
+
+    public string DebugSpellAtkSource()
+    {
+        return Source("SpellNum") + " " + Source("SpellPercent");
+    }
+
+    public string DebugSpellDefSource()
+    {
+        return Source("SpellDefNum") + " " + Source("SpellDefPercent");
+    }
+
+    public string DebugCriticalHitRateSource()
+    {
+        return Source("CriticalHitRate");
+    }
+
+    public string DebugCritialAddValuePercentSource()
+    {
+        return Source("CritialAddValuePercent");
+    }
+
+    public string DebugSpellCriticalHitRateSource()
+    {
+        return Source("SpellCriticalHitRate");
+    }
+
+    public string DebugSpellResistRateSource()
+    {
+        return Source("SpellResistRate");
+    }
+
+    public string DebugSpellPenetrateRateSource()
+    {
+        return "SpellPenetrateRate: " + SpellPenetrateRate;
+    }
+
+    public string DebugAtkSideCommonHurtAddNumSource()
+    {
+        return Source("AtkSideCommonHurtAddNum");
+    }
+
+    public string DebugAtkSideCommonHurtAddPercentSource()
+    {
+        return Source("AtkSideCommonHurtAddPercent");
+    }
+
+    public string DebugAtkSideSpellHurtAddPercentSource()
+    {
+        return Source("AtkSideSkillHurtAddPercent");
+    }
+
+    public string DebugDefSideCommonHurtReduceNumSource()
+    {
+        return Source("DefSideCommonHurtReduceNum");
+    }
+
+    public string DebugDefSideCommonHurtReducePercentSource()
+    {
+        return Source("DefSideCommonHurtReducePercent");
+    }
+
+    public string DebugDefSideSkillHurtReduceNumSource()
+    {
+        return Source("DefSideSkillHurtReduceNum");
+    }
+
+    public string DebugDefSideSkillHurtReducePercentSource()
+    {
+        return Source("DefSideSkillHurtReducePercent");
+    }
+
+    public string DebugReduceSpellHurtPercent()
+    {
+        return Source("ReduceSkillHurtPercent") + " " + Source("ReduceCommonHurtPercent");
+    }
 
     public void ReduceShieldPoint(int point)
     {
@@ -422,21 +680,75 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         m_sunlightNum = sunlightNum;
     }
 
-    public void AddReduceRealDamagePercent(float percent) { ReduceRealDamagePercent += percent; }
-    public void ReduceReduceRealDamagePercent(float percent) { ReduceRealDamagePercent -= percent; }
-    public void AddignoreDebuffProbabilityPercent(float percent) { IgnoreDebuffProbabilityPercent += percent; }
-    public void ReduceignoreDebuffProbabilityPercent(float percent) { IgnoreDebuffProbabilityPercent -= percent; }
+    public void AddReduceRealDamagePercent(float percent)
+    {
+        ReduceRealDamagePercent += percent;
+    }
 
-    public int SetIsStun() { return AddState("Stun"); }
-    public void RemoveStun(int id) { RemoveState("Stun", id); }
-    public bool GetIsStun() { return HasState("Stun"); }
-    public int SetIsImprision() { return AddState("Imprison"); }
-    public void RemoveImprsion(int id) { RemoveState("Imprison", id); }
-    public bool GetIsImprision() { return HasState("Imprison"); }
-    public int SetTauntState(int srcUnitId, int tauntUnitId) { return AddState("Taunt"); }
-    public void RemoveTauntState(int id) { RemoveState("Taunt", id); }
-    public int SetTauntImmue() { return AddState("TauntImmue"); }
-    public void RemoveTauntImmue(int id) { RemoveState("TauntImmue", id); }
+    public void ReduceReduceRealDamagePercent(float percent)
+    {
+        ReduceRealDamagePercent -= percent;
+    }
+
+    public void AddignoreDebuffProbabilityPercent(float percent)
+    {
+        IgnoreDebuffProbabilityPercent += percent;
+    }
+
+    public void ReduceignoreDebuffProbabilityPercent(float percent)
+    {
+        IgnoreDebuffProbabilityPercent -= percent;
+    }
+
+    public int SetIsStun()
+    {
+        return AddState("Stun");
+    }
+
+    public void RemoveStun(int id)
+    {
+        RemoveState("Stun", id);
+    }
+
+    public bool GetIsStun()
+    {
+        return HasState("Stun");
+    }
+
+    public int SetIsImprision()
+    {
+        return AddState("Imprison");
+    }
+
+    public void RemoveImprsion(int id)
+    {
+        RemoveState("Imprison", id);
+    }
+
+    public bool GetIsImprision()
+    {
+        return HasState("Imprison");
+    }
+
+    public int SetTauntState(int srcUnitId, int tauntUnitId)
+    {
+        return AddState("Taunt");
+    }
+
+    public void RemoveTauntState(int id)
+    {
+        RemoveState("Taunt", id);
+    }
+
+    public int SetTauntImmue()
+    {
+        return AddState("TauntImmue");
+    }
+
+    public void RemoveTauntImmue(int id)
+    {
+        RemoveState("TauntImmue", id);
+    }
 
     /// <summary>
     /// Silences the unit's skill; the flag tells whether the silence comes with a taunt, which the
@@ -447,32 +759,130 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         return AddState("SkillSlient");
     }
 
-    public void RemoveSkillSlient(int id) { RemoveState("SkillSlient", id); }
-    public bool GetSkillSlient() { return HasState("SkillSlient"); }
+    public void RemoveSkillSlient(int id)
+    {
+        RemoveState("SkillSlient", id);
+    }
 
-    public void AddShareHurt() { AddState("ShareHurt"); }
-    public void RemoveShareHurt() { RemoveLastState("ShareHurt"); }
-    public bool GetShareHurt() { return HasState("ShareHurt"); }
-    public void AddTownSpirit() { AddState("TownSpirit"); }
-    public void RemoveTownSpirit() { RemoveLastState("TownSpirit"); }
-    public void AddImmuneAtkDown() { AddState("ImmuneAtkDown"); }
-    public void RemoveImmuneAtkDown() { RemoveLastState("ImmuneAtkDown"); }
-    public bool GetImmuneAtkDown() { return HasState("ImmuneAtkDown"); }
-    public void AddImmuneAtkSpeedDown() { AddState("ImmuneAtkSpeedDown"); }
-    public void RemoveImmuneAtkSpeedDown() { RemoveLastState("ImmuneAtkSpeedDown"); }
-    public bool GetImmuneAtkSpeedDown() { return HasState("ImmuneAtkSpeedDown"); }
-    public void AddImmuneDefDown() { AddState("ImmuneDefDown"); }
-    public void RemoveImmuneDefDown() { RemoveLastState("ImmuneDefDown"); }
-    public bool GetImmuneDefDown() { return HasState("ImmuneDefDown"); }
-    public void AddImmuneMoveSpeedDown() { AddState("ImmuneMoveSpeedDown"); }
-    public void RemoveImmuneMoveSpeedDown() { RemoveLastState("ImmuneMoveSpeedDown"); }
-    public bool GetImmuneMoveSpeedDown() { return HasState("ImmuneMoveSpeedDown"); }
-    public void AddImmuneSpellAtkDown() { AddState("ImmuneSpellAtkDown"); }
-    public void RemoveImmuneSpellAtkDown() { RemoveLastState("ImmuneSpellAtkDown"); }
-    public bool GetImmuneSpellAtkDown() { return HasState("ImmuneSpellAtkDown"); }
-    public void AddImmuneSpellDefDown() { AddState("ImmuneSpellDefDown"); }
-    public void RemoveImmuneSpellDefDown() { RemoveLastState("ImmuneSpellDefDown"); }
-    public bool GetImmuneSpellDefDown() { return HasState("ImmuneSpellDefDown"); }
+    public bool GetSkillSlient()
+    {
+        return HasState("SkillSlient");
+    }
+
+    public void AddShareHurt()
+    {
+        AddState("ShareHurt");
+    }
+
+    public void RemoveShareHurt()
+    {
+        RemoveLastState("ShareHurt");
+    }
+
+    public bool GetShareHurt()
+    {
+        return HasState("ShareHurt");
+    }
+
+    public void AddTownSpirit()
+    {
+        AddState("TownSpirit");
+    }
+
+    public void RemoveTownSpirit()
+    {
+        RemoveLastState("TownSpirit");
+    }
+
+    public void AddImmuneAtkDown()
+    {
+        AddState("ImmuneAtkDown");
+    }
+
+    public void RemoveImmuneAtkDown()
+    {
+        RemoveLastState("ImmuneAtkDown");
+    }
+
+    public bool GetImmuneAtkDown()
+    {
+        return HasState("ImmuneAtkDown");
+    }
+
+    public void AddImmuneAtkSpeedDown()
+    {
+        AddState("ImmuneAtkSpeedDown");
+    }
+
+    public void RemoveImmuneAtkSpeedDown()
+    {
+        RemoveLastState("ImmuneAtkSpeedDown");
+    }
+
+    public bool GetImmuneAtkSpeedDown()
+    {
+        return HasState("ImmuneAtkSpeedDown");
+    }
+
+    public void AddImmuneDefDown()
+    {
+        AddState("ImmuneDefDown");
+    }
+
+    public void RemoveImmuneDefDown()
+    {
+        RemoveLastState("ImmuneDefDown");
+    }
+
+    public bool GetImmuneDefDown()
+    {
+        return HasState("ImmuneDefDown");
+    }
+
+    public void AddImmuneMoveSpeedDown()
+    {
+        AddState("ImmuneMoveSpeedDown");
+    }
+
+    public void RemoveImmuneMoveSpeedDown()
+    {
+        RemoveLastState("ImmuneMoveSpeedDown");
+    }
+
+    public bool GetImmuneMoveSpeedDown()
+    {
+        return HasState("ImmuneMoveSpeedDown");
+    }
+
+    public void AddImmuneSpellAtkDown()
+    {
+        AddState("ImmuneSpellAtkDown");
+    }
+
+    public void RemoveImmuneSpellAtkDown()
+    {
+        RemoveLastState("ImmuneSpellAtkDown");
+    }
+
+    public bool GetImmuneSpellAtkDown()
+    {
+        return HasState("ImmuneSpellAtkDown");
+    }
+
+    public void AddImmuneSpellDefDown()
+    {
+        AddState("ImmuneSpellDefDown");
+    }
+
+    public void RemoveImmuneSpellDefDown()
+    {
+        RemoveLastState("ImmuneSpellDefDown");
+    }
+
+    public bool GetImmuneSpellDefDown()
+    {
+        return HasState("ImmuneSpellDefDown");
+    }
 
     private void RemoveLastState(string state)
     {
@@ -483,18 +893,48 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         }
     }
 
-    public void SetImmuneDebuff(bool immune) { m_immuneDebuff = immune; }
-    public bool GetImmuneDebuff() { return m_immuneDebuff; }
-    public void SetCannotAttachGoodBuff(bool cannot) { m_cannotAttachGoodBuff = cannot; }
-    public bool GetCannotAttachGoodBuff() { return m_cannotAttachGoodBuff; }
-    public void SetCanBeResurrect(bool can) { m_canBeResurrect = can; }
-    public bool GetIgnoreMiss() { return m_ignoreMiss; }
-    public bool GetImmuneSpellHurt() { return m_immuneSpellHurt; }
+    public void SetImmuneDebuff(bool immune)
+    {
+        m_immuneDebuff = immune;
+    }
+
+    public bool GetImmuneDebuff()
+    {
+        return m_immuneDebuff;
+    }
+
+    public void SetCannotAttachGoodBuff(bool cannot)
+    {
+        m_cannotAttachGoodBuff = cannot;
+    }
+
+    public bool GetCannotAttachGoodBuff()
+    {
+        return m_cannotAttachGoodBuff;
+    }
+
+    public void SetCanBeResurrect(bool can)
+    {
+        m_canBeResurrect = can;
+    }
+
+    public bool GetIgnoreMiss()
+    {
+        return m_ignoreMiss;
+    }
+
+    public bool GetImmuneSpellHurt()
+    {
+        return m_immuneSpellHurt;
+    }
 
     /// <summary>
     /// The unit that takes this unit's hits in its place, or null.
     /// </summary>
-    public UnitBase GetInterveneSource() { return m_interveneSource; }
+    public UnitBase GetInterveneSource()
+    {
+        return m_interveneSource;
+    }
 
     public bool GhostMonsterSlient
     {
