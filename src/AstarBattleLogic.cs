@@ -9,11 +9,11 @@ public class AstarBattleLogic
     }
 
     /// <summary>
-    /// Skills move the camera only while a player watches; the battle runs with no one moving it.
+    /// A cast turns the battle camera to the caster.
     /// </summary>
     public bool IsSkillMoveCamera()
     {
-        return false;
+        return true;
     }
 
     /// <summary>
