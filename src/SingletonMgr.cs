@@ -26,6 +26,7 @@ public class SingletonMgr : MonoBehaviour
     static ProcedureBuild m_procedureBuild = new ProcedureBuild();
     static ProcedureGlobalWar m_procedureGlobalWar = new ProcedureGlobalWar();
     static ProcedureLeague m_procedureLeague = new ProcedureLeague();
+    static ProcedureAstarBattle m_procedureAstarBattle = new ProcedureAstarBattle();
     static ModuleMgr m_moduleMgr = new ModuleMgr();
     static NewMemberGuideManager m_newMemberGuideManager = new NewMemberGuideManager();
     static NewMemberTriggerGuideManager m_newMemberTriggerGuideManager = new NewMemberTriggerGuideManager();
@@ -148,13 +149,9 @@ public class SingletonMgr : MonoBehaviour
         return m_procedureGlobalWar;
     }
 
-    /// <summary>
-    /// The battle and league procedures and their scenes are not part of this build, so these
-    /// have none; ProcedureMgr.Active reports it.
-    /// </summary>
     public static ProcedureBase GetAstarBattleProcedure()
     {
-        return null;
+        return m_procedureAstarBattle;
     }
 
     public static ProcedureBase GetProcedureLeague()
@@ -162,6 +159,10 @@ public class SingletonMgr : MonoBehaviour
         return m_procedureLeague;
     }
 
+    /// <summary>
+    /// The league PvE procedure and its scene are not part of this build, so this has none;
+    /// ProcedureMgr.Active reports it.
+    /// </summary>
     public static ProcedureBase GetProcedureLeaguePve()
     {
         return null;
