@@ -1,13 +1,14 @@
 using System.Collections.Generic;
+using Tuner.Data;
 using UnityEngine;
 
 /// <summary>
 /// One tab of the events screen. Clicking it makes it the screen's selected tab, which shows its
-/// panel and hides the one before. An event tab shows the template panel cloned for it; the growth
-/// fund tab (11), the Facebook tab (12) and the month card tab (13, under the same switch as
-/// Facebook) load their own panel. The special-task tab (0) and the other fixed tabs (5 invite,
-/// 9 Twitter, 10 web page, 99 hero stars, 1011 invite friends) have no panel in this build and only
-/// light up.
+/// panel and hides the one before. An event tab shows the template panel cloned for it, with its
+/// claim rows; the growth fund tab (11), the Facebook tab (12) and the month card tab (13, under
+/// the same switch as Facebook) load their own panel. The special-task tab (0) and the other fixed
+/// tabs (5 invite, 9 Twitter, 10 web page, 99 hero stars, 1011 invite friends) have no panel in
+/// this build and only light up.
 /// </summary>
 public class TabItem : MonoBehaviour
 {
@@ -24,6 +25,34 @@ public class TabItem : MonoBehaviour
     public void Init(Msg.ActivityClassification data, OperatingActivityUIMgr mgr, GameObject panel, int template)
     {
         Bind(mgr, panel);
+        if (panel != null)
+        {
+            ShowConditions(data, panel.transform);
+        }
+    }
+
+    /// <summary>
+    /// An event's panel lists one row per activity of the server's list whose Notice row names
+    /// this event (TypeId). The panel and rows take their ids into their names, so that a path
+    /// tells them from the template and from each other.
+    /// </summary>
+    void ShowConditions(Msg.ActivityClassification data, Transform panel)
+    {
+        panel.name += data.Id;
+        GameObject item = GUtil.FindGameObjectInChildren("ConditionActivityItem", panel);
+        UIGrid grid = GUtil.FindGameObjectInChildren("ConditionTabel", panel).GetComponent<UIGrid>();
+        foreach (Msg.Activity activity in SingletonMgr.GetDataPool().m_activityDataMgr.m_OperatingActivityList)
+        {
+            TDStruct.Notice row = TDRoot.getTable("Notice").GetStruct<TDStruct.Notice>(activity.Id);
+            if (row != null && row.TypeId == data.Id)
+            {
+                GameObject go = UITools.InstantiateGameObject(item, grid.transform, true, true);
+                go.name += activity.Id;
+                go.AddComponent<ConditionActivityItem>().Init(m_Mgr, activity, row);
+            }
+        }
+        item.SetActive(false);
+        grid.Reposition();
     }
 
     public void Init(OperatingActivityUIMgr mgr, int type)

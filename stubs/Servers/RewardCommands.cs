@@ -1,4 +1,4 @@
-// Stand-in game server's commands for rewards, tasks, sign-in, operating events, ruins and recharge: each checks the game's tables, changes the state and builds its S2C from it.
+// Stand-in game server's commands for rewards, tasks, sign-in, operating events, hero recall, ruins and recharge: each checks the game's tables, changes the state and builds its S2C from it.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -46,6 +46,10 @@ namespace Servers
                     return DigRuins(host, Msg.GetMineAward.Deserialize(body));
                 case (int)Msg.CmdEnum.StartRecharge:
                     return StartRecharge(host, Msg.StartRecharge.Deserialize(body));
+                case (int)Msg.CmdEnum.TakeActivityReward:
+                    return TakeActivityReward(host, Msg.TakeActivityReward.Deserialize(body));
+                case (int)ServerResponseMsgType.MSG_ResponseRecallInfoS2C:
+                    return RecallReward(host, Msg.RegressionActivityAward.Deserialize(body));
                 default:
                     return null;
             }
@@ -249,6 +253,62 @@ namespace Servers
                 s2c.CpOrderId = ++s_extra.GetOrCreateValue(host.Player).LastOrderId;
             }
             return GameServer.Bytes(s => Msg.StartRechargeS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>
+        /// An activity of the player's list once: its Notice row names its event (TypeId), whose
+        /// level range must hold the player, and the reward row it pays (Value_1).
+        /// </summary>
+        private static byte[] TakeActivityReward(ServerHost host, Msg.TakeActivityReward request)
+        {
+            Msg.PlayerLoginGetInfoS2C info = host.Player.Info;
+            TableFile notices = TableFile.Load(host.DataDir, "Notice");
+            int id = request.ActivityId;
+            Msg.ActivityClassification tab = info.Classification.Find(c => c.Id == notices.GetInt(id, "TypeId"));
+            Msg.ActivityOperatingInfoS2C s2c = new Msg.ActivityOperatingInfoS2C();
+            if (!notices.Has(id) || !info.Activity.Exists(a => a.Id == id) || tab == null || info.PlayerActivity.TakenId.Contains(id)
+                || info.PlayerInfo.Level < tab.MinLevel || info.PlayerInfo.Level > tab.MaxLevel)
+            {
+                s2c.ErrCode = GameServer.CannotDo;
+            }
+            else
+            {
+                info.PlayerActivity.TakenId.Add(id);
+                s2c.Reward = Commands.AddReward(host, notices.GetInt(id, "Value_1"));
+                host.Game.PushPlayerRes();
+            }
+            s2c.PlayerActivity = info.PlayerActivity;
+            return GameServer.Bytes(s => Msg.ActivityOperatingInfoS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>
+        /// A points reward of the hero recall once, while the recall lasts (default_value 257's days
+        /// from its start): back_hero_reward type 3 on the total points, type 4 on today's points,
+        /// from the row's value1 on; pays the row's reward rows.
+        /// </summary>
+        private static byte[] RecallReward(ServerHost host, Msg.RegressionActivityAward request)
+        {
+            Msg.RegressionActivity recall = host.Player.Info.RegressionActivityInfo;
+            TableFile rows = TableFile.Load(host.DataDir, "back_hero_reward");
+            int type = rows.GetInt(request.Id, "type");
+            Msg.RegressionActivityAwardS2C s2c = new Msg.RegressionActivityAwardS2C();
+            List<int> taken = recall == null || (type != 3 && type != 4) ? null : type == 3 ? recall.IntegralRewardList : recall.DayRewardList;
+            if (taken == null || taken.Contains(request.Id) || (type == 3 ? recall.IntegralCount : recall.DayIntegral) < rows.GetInt(request.Id, "value1")
+                || recall.StartTime + TableFile.Load(host.DataDir, "default_value").GetInt(257, "value") * 86400000L < DateTimeOffset.UtcNow.ToUnixTimeMilliseconds())
+            {
+                s2c.ErrCode = GameServer.CannotDo;
+            }
+            else
+            {
+                taken.Add(request.Id);
+                foreach (int reward in rows.GetIntList(request.Id, "reward"))
+                {
+                    s2c.Reward = Commands.AddReward(host, reward);
+                }
+                host.Game.PushPlayerRes();
+            }
+            s2c.RegressionActivityInfo = recall;
+            return GameServer.Bytes(s => Msg.RegressionActivityAwardS2C.Serialize(s, s2c));
         }
     }
 }
