@@ -91,11 +91,11 @@ namespace Game.Tests
             return RunUntil(() => Text(Coin) != null && Text(Coin) != string.Empty);
         }
 
-        /// <summary>The shared main city; booted again when no test has booted it or a test left it.</summary>
+        /// <summary>The shared main city; booted again when no test has booted it, a test left it or it talks to another world's stand-in.</summary>
         public void EnsureCity()
         {
             Restore();
-            if (Program.Find(Coin) == null)
+            if (Program.Find(Coin) == null || Program.Option("api-host", null) != "127.0.0.1:" + m_port)
             {
                 NewRun(NewDataDir());
                 Assert.True(Login("boot-tester"));
