@@ -94,7 +94,7 @@ namespace Game.Tests
             return RunUntil(() => Text(Coin) != null && Text(Coin) != string.Empty);
         }
 
-        /// <summary>The shared main city; booted again when no test has booted it or a test left it.</summary>
+        /// <summary>The shared main city; booted again when no test has booted it, a test left it or it talks to another world's stand-in.</summary>
         public void EnsureCity()
         {
             Restore();
