@@ -150,9 +150,6 @@ namespace Game.Tests
         [Fact]
         public void SummonDrawsCardsAndTheBoxOpens()
         {
-            string effect = Path.Combine(Program.Options["data"], "streaming", "assets", "effect", "EFF_ck_wawatou_01.assetbundle");
-            Directory.CreateDirectory(Path.GetDirectoryName(effect));
-            File.WriteAllBytes(effect, new byte[0]);
             Money = 680;
             Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
             Assert.True(Shows(Hero + "/btn_Once"));
