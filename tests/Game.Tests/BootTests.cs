@@ -131,6 +131,31 @@ namespace Game.Tests
             return done();
         }
 
+        /// <summary>Clicks the object at the path once it shows.</summary>
+        public static void Click(string path)
+        {
+            int wait = 0;
+            Assert.True(RunUntil(() => Program.Find(path) != null), "no " + path);
+            Program.Execute("click " + path, ref wait);
+            Host.RunFrame();
+        }
+
+        /// <summary>True once a prompt whose text starts with this shows under UIRoot.</summary>
+        public static bool Prompted(string text)
+        {
+            return RunUntil(() =>
+            {
+                foreach (Transform child in Program.Find("UIRoot").transform)
+                {
+                    if (child.name == "PopPrompt" && GUtil.FindGameObjectInChildren("content", child).GetComponent<UILabel>().text.StartsWith(text))
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }, 600);
+        }
+
         public static string Text(string path)
         {
             GameObject go = Program.Find(path);

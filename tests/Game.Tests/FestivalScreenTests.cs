@@ -37,37 +37,15 @@ namespace Game.Tests
             Host.RunFrame();
         }
 
-        static void Click(string path)
-        {
-            int wait = 0;
-            Program.Execute("click " + path, ref wait);
-            Host.RunFrame();
-        }
-
         static bool Shows(string path)
         {
             return BootWorld.RunUntil(() => Program.Find(path) != null, 600);
         }
 
         /// <summary>True once a prompt starting with the text shows under UIRoot.</summary>
-        static bool Prompted(string text)
-        {
-            return BootWorld.RunUntil(() =>
-            {
-                foreach (Transform child in Program.Find("UIRoot").transform)
-                {
-                    if (child.name == "PopPrompt" && GUtil.FindGameObjectInChildren("content", child).GetComponent<UILabel>().text.StartsWith(text))
-                    {
-                        return true;
-                    }
-                }
-                return false;
-            }, 600);
-        }
-
         static void Close(string path)
         {
-            Click(path);
+            BootWorld.Click(path);
             BootWorld.RunUntil(() => Program.Find(path) == null, 30);
         }
 
@@ -95,7 +73,7 @@ namespace Game.Tests
         public void FestivalTakesTheDayAndBuysInTheShop()
         {
             Money = 680;
-            Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
+            BootWorld.Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
             Assert.True(Shows(Four + "/DayGrid/DayItem/Geted"));
             lock (m_world.Stand.Sync)
             {
@@ -103,7 +81,7 @@ namespace Game.Tests
             }
             Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem"));
             int money = Money;
-            Click(Four + "/ShopContainer/ShopGrid/CenteShopItem/BuyBtn");
+            BootWorld.Click(Four + "/ShopContainer/ShopGrid/CenteShopItem/BuyBtn");
             Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem/Sold"));
             Assert.Equal(money - 30, Money);
             Assert.Equal((money - 30).ToString(), BootWorld.Text("UIRoot/BuildMainUI/TopPos/moneyPos/money/num"));
@@ -124,7 +102,7 @@ namespace Game.Tests
             MemoryStream body = new MemoryStream();
             Msg.FourSacrificesAuxiliaryAward.Serialize(body, take);
             SingletonMgr.GetHttpClient().SendMessage(10312, body);
-            Assert.True(Prompted("服务器逻辑错误"));
+            Assert.True(BootWorld.Prompted("服务器逻辑错误"));
             lock (m_world.Stand.Sync)
             {
                 Assert.DoesNotContain(2, m_world.Stand.Player.Info.FourSacrifices.LoginList);
@@ -135,12 +113,12 @@ namespace Game.Tests
         [Fact]
         public void ShopRefusesGoodsThePlayerCannotPayFor()
         {
-            Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
+            BootWorld.Click("UIRoot/BuildMainUI/LeftTopGrid/FourSacrifices");
             Assert.True(Shows(Four + "/ShopContainer/ShopGrid/CenteShopItem"));
             Money = 10;
             GameObject jade = Program.Find(Four + "/ShopContainer/ShopGrid").transform.GetChild(2).gameObject;
             GUtil.FindGameObjectInChildren("BuyBtn", jade.transform).SendMessage("OnClick");
-            Assert.True(Prompted("服务器逻辑错误"));
+            Assert.True(BootWorld.Prompted("服务器逻辑错误"));
             Assert.False(GUtil.FindGameObjectInChildren("Sold", jade.transform).activeSelf);
             Assert.Equal(10, Money);
             Close(Four + "/BackBtn");
@@ -151,15 +129,15 @@ namespace Game.Tests
         public void SummonDrawsCardsAndTheBoxOpens()
         {
             Money = 680;
-            Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
             Assert.True(Shows(Hero + "/btn_Once"));
-            Click(Hero + "/btn_Once");
-            Click("UIRoot/PopWindow/yesBtn");
+            BootWorld.Click(Hero + "/btn_Once");
+            BootWorld.Click("UIRoot/PopWindow/yesBtn");
             Assert.True(Shows(Hero + "/SupplicationCardUI/Grid/card0"));
             Assert.Equal(580, Money);
             Assert.Equal("可领1次", BootWorld.Text(Hero + "/SpecialBox/SpecialProgress"));
 
-            Click(Hero + "/SpecialBox/SpecialBoxGetBtn");
+            BootWorld.Click(Hero + "/SpecialBox/SpecialBoxGetBtn");
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Hero + "/SpecialBox/SpecialProgress") == "可领0次"));
             Assert.True(Shows("UIRoot/PopGetAwards/Grid/award0"));
             Close("UIRoot/PopGetAwards/okBtn");
@@ -171,9 +149,9 @@ namespace Game.Tests
         public void SummonWithoutTheCostIsRefused()
         {
             Money = 50;
-            Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
             Assert.True(Shows(Hero + "/btn_Once"));
-            Click(Hero + "/btn_Once");
+            BootWorld.Click(Hero + "/btn_Once");
             Assert.Equal("当前判金不足，是否前往充值？", BootWorld.Pop("PopWindow", "noBtn"));
             Assert.Equal(50, Money);
             Close(Hero + "/BackBtn");
@@ -190,9 +168,9 @@ namespace Game.Tests
             }
             SingletonMgr.GetDataPool().mGuessCardList.IsBrand = false;
             SingletonMgr.GetDataPool().mGuessCardList.GuessCardTimes = 0;
-            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            BootWorld.Click("UIRoot/BuildMainUI/Top/OneYearActivity");
             Assert.True(Shows(Ann + "/Tab1Info/Startbtn"));
-            Click(Ann + "/Tab1Info/Startbtn");
+            BootWorld.Click(Ann + "/Tab1Info/Startbtn");
             Assert.True(Shows(Ann + "/AnniversaryActivityPop/Des"));
             Assert.Equal("游戏进行中，点击手札进行翻牌~", BootWorld.Text(Ann + "/Tab1Info/warring"));
             lock (m_world.Stand.Sync)
@@ -210,10 +188,10 @@ namespace Game.Tests
             SingletonMgr.GetDataPool().mGuessCardList.IsBrand = false;
             SingletonMgr.GetDataPool().mGuessCardList.GuessCardTimes = 1;
             Money = 10;
-            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            BootWorld.Click("UIRoot/BuildMainUI/Top/OneYearActivity");
             Assert.True(Shows(Ann + "/Tab1Info/Startbtn/startlbl"));
-            Click(Ann + "/Tab1Info/Startbtn");
-            Assert.True(Prompted("判金不足"));
+            BootWorld.Click(Ann + "/Tab1Info/Startbtn");
+            Assert.True(BootWorld.Prompted("判金不足"));
             Assert.Null(Program.Find(Ann + "/AnniversaryActivityPop"));
             Close(Ann + "/BackBtn");
         }
@@ -223,15 +201,15 @@ namespace Game.Tests
         public void JadeDrawWinsAPrizeAndRecordsIt()
         {
             SetJade(3);
-            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            BootWorld.Click("UIRoot/BuildMainUI/Top/OneYearActivity");
             Assert.True(Shows(Ann + "/TabGrid/TabItem2"));
-            Click(Ann + "/TabGrid/TabItem2");
+            BootWorld.Click(Ann + "/TabGrid/TabItem2");
             int won = SingletonMgr.GetDataPool().mDrawlotteryList.Count;
-            Click(Ann + "/Tab3Info/PlayBtn");
-            Click("UIRoot/PopWindow/yesBtn");
+            BootWorld.Click(Ann + "/Tab3Info/PlayBtn");
+            BootWorld.Click("UIRoot/PopWindow/yesBtn");
             Assert.True(BootWorld.RunUntil(() => SingletonMgr.GetDataPool().mDrawlotteryList.Count == won + 1));
             Assert.Equal("2", BootWorld.Text(Ann + "/Tab3Info/Money"));
-            Click(Ann + "/Tab3Info/CJJLbtn");
+            BootWorld.Click(Ann + "/Tab3Info/CJJLbtn");
             Assert.True(Shows(Ann + "/Tab3Info/LotteryRecord/Grid/record" + SingletonMgr.GetDataPool().mDrawlotteryList[won]));
             Close(Ann + "/BackBtn");
         }
@@ -241,11 +219,11 @@ namespace Game.Tests
         public void JadeDrawWithoutTheCostIsRefused()
         {
             SetJade(0);
-            Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+            BootWorld.Click("UIRoot/BuildMainUI/Top/OneYearActivity");
             Assert.True(Shows(Ann + "/TabGrid/TabItem2"));
-            Click(Ann + "/TabGrid/TabItem2");
-            Click(Ann + "/Tab3Info/PlayBtn");
-            Assert.True(Prompted("所需道具数量不足。"));
+            BootWorld.Click(Ann + "/TabGrid/TabItem2");
+            BootWorld.Click(Ann + "/Tab3Info/PlayBtn");
+            Assert.True(BootWorld.Prompted("所需道具数量不足。"));
             Assert.Null(Program.Find("UIRoot/PopWindow"));
             Close(Ann + "/BackBtn");
         }

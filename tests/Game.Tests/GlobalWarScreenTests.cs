@@ -26,14 +26,6 @@ namespace Game.Tests
             m_world = world;
         }
 
-        static void Click(string path)
-        {
-            int wait = 0;
-            Assert.NotNull(Program.Find(path));
-            Program.Execute("click " + path, ref wait);
-            Host.RunFrame();
-        }
-
         static void Type(string path, string text)
         {
             int wait = 0;
@@ -46,7 +38,7 @@ namespace Game.Tests
             m_world.EnsureCity();
             SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild, null);
             Assert.True(BootWorld.RunUntil(() => Program.Find(BootWorld.Coin) != null));
-            Click("UIRoot/BuildMainUI/Bottom/CampaignButton");
+            BootWorld.Click("UIRoot/BuildMainUI/Bottom/CampaignButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(World + "army3") != null));
         }
 
@@ -61,9 +53,9 @@ namespace Game.Tests
             OpenMap();
             Assert.NotNull(Program.Find(World + "city10001_10010"));
             Assert.NotNull(Program.Find(World + "worldCity/cheng"));
-            Click(World + "army1/army");
+            BootWorld.Click(World + "army1/army");
             Assert.True(BootWorld.RunUntil(() => Program.Find(MainUI + "SelfMoveTeamRightPanel/battleButton") != null));
-            Click(MainUI + "SelfMoveTeamRightPanel/battleButton");
+            BootWorld.Click(MainUI + "SelfMoveTeamRightPanel/battleButton");
             Assert.True(BootWorld.RunUntil(() => { lock (m_world.Stand.Sync) { return Map().MapPoints.Find(p => p.Id == 10012).Uid == 10001; } }));
             lock (m_world.Stand.Sync)
             {
@@ -77,8 +69,8 @@ namespace Game.Tests
         public void ATeamOnTheRoadTurnsHome()
         {
             OpenMap();
-            Click(World + "army2/army");
-            Click(MainUI + "SelfMoveTeamRightPanel/backButton");
+            BootWorld.Click(World + "army2/army");
+            BootWorld.Click(MainUI + "SelfMoveTeamRightPanel/backButton");
             Assert.True(BootWorld.RunUntil(() => { lock (m_world.Stand.Sync) { return Map().CountryWarPlayer.Formations.Find(f => f.FormationId == 2).State == 4; } }));
             lock (m_world.Stand.Sync)
             {
@@ -95,15 +87,15 @@ namespace Game.Tests
                 Map().MapPoints.Add(new Msg.CountryWarMapPoint { Id = 8012, ObjType = Msg.CountryWarObjTypeEnum.tile, Uid = 10001, State = 1 });
             }
             OpenMap();
-            Click(World + "cell12_8");
-            Click(MainUI + "SelfCommonAndRes/fortBtn");
-            Click(MainUI + "FortificationUI/fortress");
-            Click(MainUI + "FortificationUI/FortifcationInfor/okBtn");
+            BootWorld.Click(World + "cell12_8");
+            BootWorld.Click(MainUI + "SelfCommonAndRes/fortBtn");
+            BootWorld.Click(MainUI + "FortificationUI/fortress");
+            BootWorld.Click(MainUI + "FortificationUI/FortifcationInfor/okBtn");
             Type(MainUI + "FortificationName/point", "badword gate");
-            Click(MainUI + "FortificationName/okBtn");
+            BootWorld.Click(MainUI + "FortificationName/okBtn");
             Assert.Equal("名字中含有屏蔽字", BootWorld.Text("UIRoot/PopPrompt/content"));
             Type(MainUI + "FortificationName/point", "North Gate");
-            Click(MainUI + "FortificationName/okBtn");
+            BootWorld.Click(MainUI + "FortificationName/okBtn");
             Assert.True(BootWorld.RunUntil(() => { lock (m_world.Stand.Sync) { return Map().MapPoints.Find(p => p.Id == 8012).ObjType == Msg.CountryWarObjTypeEnum.playerCity; } }));
             lock (m_world.Stand.Sync)
             {
@@ -116,8 +108,8 @@ namespace Game.Tests
         public void ACellWithNoOwnCellNearIsOutOfReach()
         {
             OpenMap();
-            Click(World + "cell15_15");
-            Click(MainUI + "NeutralCanAttack/atkBtn");
+            BootWorld.Click(World + "cell15_15");
+            BootWorld.Click(MainUI + "NeutralCanAttack/atkBtn");
             Assert.Equal("附近没有己方地块", BootWorld.Text("UIRoot/PopPrompt/content"));
             Assert.Null(Program.Find(MainUI + "GlobalWarAttackUI"));
         }
@@ -126,11 +118,11 @@ namespace Game.Tests
         public void TheOwnerKicksAMemberFromTheLeagueList()
         {
             OpenMap();
-            Click(MainUI + "bottomLeft/League");
+            BootWorld.Click(MainUI + "bottomLeft/League");
             Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/LeagueMemberUIManager/CountryGrid/member20004/btn_Check") != null));
             Assert.Equal("Cid", BootWorld.Text("UIRoot/LeagueMemberUIManager/Grid/member20004/lbl_Name"));
-            Click("UIRoot/LeagueMemberUIManager/CountryGrid/member20004/btn_Check");
-            Click("UIRoot/LeagueMemberUIManager/LeagueMemberOperation/btn_GetOut");
+            BootWorld.Click("UIRoot/LeagueMemberUIManager/CountryGrid/member20004/btn_Check");
+            BootWorld.Click("UIRoot/LeagueMemberUIManager/LeagueMemberOperation/btn_GetOut");
             BootWorld.Pop("PopWindow", "yesBtn");
             Assert.True(BootWorld.RunUntil(() => !SingletonMgr.GetDataPool().m_leagueDataMgr.m_LeagueInfo.Members.Exists(m => m.SimplePlayer.UId == 20004)));
             lock (m_world.Stand.Sync)
@@ -151,9 +143,9 @@ namespace Game.Tests
             }
             try
             {
-                Click(MainUI + "bottomLeft/League");
+                BootWorld.Click(MainUI + "bottomLeft/League");
                 Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/LeagueMemberUIManager/CountryGrid/member20003/btn_Check") != null));
-                Click("UIRoot/LeagueMemberUIManager/CountryGrid/member20003/btn_Check");
+                BootWorld.Click("UIRoot/LeagueMemberUIManager/CountryGrid/member20003/btn_Check");
                 Assert.Null(Program.Find("UIRoot/LeagueMemberUIManager/LeagueMemberOperation/btn_GetOut"));
                 MemoryStream stream = new MemoryStream();
                 Msg.KickLeaguePlayer.Serialize(stream, new Msg.KickLeaguePlayer { Uid = 20003 });
@@ -179,7 +171,7 @@ namespace Game.Tests
             m_world.EnsureCity();
             SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild, null);
             Assert.True(BootWorld.RunUntil(() => Program.Find(BootWorld.Coin) != null));
-            Click("UIRoot/BuildMainUI/rightbottom/Right/FriendsButton");
+            BootWorld.Click("UIRoot/BuildMainUI/rightbottom/Right/FriendsButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Friends + "Table2/SearchItem") != null));
         }
 
@@ -188,7 +180,7 @@ namespace Game.Tests
         {
             OpenFriends();
             Type(Friends + "NameInput", "Dan");
-            Click(Friends + "btn_Search");
+            BootWorld.Click(Friends + "btn_Search");
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Friends + "Table2/SearchItem/lbl_Name") == "Dan"));
             Assert.Single(Program.Find(Friends + "Table2").GetComponent<UITable>().GetChildList());
         }
@@ -197,8 +189,8 @@ namespace Game.Tests
         public void AnEmptySearchIsRefused()
         {
             OpenFriends();
-            Click(Friends + "NameInput");
-            Click(Friends + "btn_Search");
+            BootWorld.Click(Friends + "NameInput");
+            BootWorld.Click(Friends + "btn_Search");
             Assert.Equal("名字不能为空", BootWorld.Text("UIRoot/PopPrompt/content"));
         }
     }

@@ -27,13 +27,6 @@ namespace Game.Tests
             m_world = world;
         }
 
-        static void Click(string path)
-        {
-            int wait = 0;
-            Assert.NotNull(Program.Find(path));
-            Program.Execute("click " + path, ref wait);
-        }
-
         static List<Transform> Children(string path)
         {
             List<Transform> children = new List<Transform>();
@@ -48,11 +41,11 @@ namespace Game.Tests
         void OpenList(bool debris)
         {
             m_world.EnsureCity();
-            Click("UIRoot/BuildMainUI/Bottom/LeaderButton");
+            BootWorld.Click("UIRoot/BuildMainUI/Bottom/LeaderButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(List + "leaderList/Grid") != null));
             if (debris)
             {
-                Click(List + "leaderDebrisTab");
+                BootWorld.Click(List + "leaderDebrisTab");
                 Assert.True(BootWorld.RunUntil(() => Program.Find(Debris) != null));
             }
         }
@@ -61,10 +54,10 @@ namespace Game.Tests
         void OpenGodSoul(int id)
         {
             OpenList(false);
-            Click(List + "godSoulButton");
+            BootWorld.Click(List + "godSoulButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Soul + "strengthPanel") != null));
             string table = Soul + "RightPanel/ShowPanel/ShowPanelTable/";
-            Click(table + Children(table).First(t => t.GetComponent<GodSoulItem>().GetGodSoulId() == id).name);
+            BootWorld.Click(table + Children(table).First(t => t.GetComponent<GodSoulItem>().GetGodSoulId() == id).name);
         }
 
         [Fact]
@@ -73,12 +66,12 @@ namespace Game.Tests
             OpenList(false);
             Assert.Equal(new[] { "Chidori Lv5", "Akane Lv10" }, Children(List + "leaderList/Grid").Select(t => t.Find("nameLabel").GetComponent<UILabel>().text));
 
-            Click(List + "leaderDebrisTab");
+            BootWorld.Click(List + "leaderDebrisTab");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Debris) != null));
             // Rows are named by weight: fragments and no leader first.
             Assert.Equal("45/40", BootWorld.Text(Debris + "9099551002/Having/debrisLabel"));
             Assert.Equal("10/40", BootWorld.Text(Debris + "9099901801/Having/debrisLabel"));
-            Click(Debris + "9099551002/hechengButton");
+            BootWorld.Click(Debris + "9099551002/hechengButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Debris + "9199951002/Had") != null), "row not owned");
             Assert.NotNull(Program.Find("UIRoot/Card"));
             Assert.Null(Program.Find(Debris + "9199951002/hechengButton"));
@@ -88,7 +81,7 @@ namespace Game.Tests
                 Assert.Equal(5, m_world.Stand.Player.GetPart(2002).Num);
             }
 
-            Click(List + "leaderTab");
+            BootWorld.Click(List + "leaderTab");
             Assert.True(BootWorld.RunUntil(() => Program.Find(List + "leaderList/Grid") != null));
             Assert.Equal("Botan Lv1", Children(List + "leaderList/Grid").Last().Find("nameLabel").GetComponent<UILabel>().text);
         }
@@ -98,7 +91,7 @@ namespace Game.Tests
         {
             OpenList(true);
             Assert.Equal(MultiLanguageUtil.ConvertLanguage("获取"), BootWorld.Text(Debris + "9099901801/hechengButton/hechengLabel"));
-            Click(Debris + "9099901801/hechengButton");
+            BootWorld.Click(Debris + "9099901801/hechengButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/PopAccess") != null));
             Assert.Equal("Hinata Fragment", BootWorld.Text("UIRoot/PopAccess/name"));
             BootWorld.RunUntil(() => false, 30);
@@ -107,18 +100,18 @@ namespace Game.Tests
                 Assert.DoesNotContain(m_world.Stand.Player.Info.Leaders, l => l.Id == 1801);
                 Assert.Equal(10, m_world.Stand.Player.GetPart(2801).Num);
             }
-            Click("UIRoot/PopAccess/closeBtn");
+            BootWorld.Click("UIRoot/PopAccess/closeBtn");
         }
 
         [Fact]
         public void GodSoulEatsTheFreeSoulsOfItsSlotAndLocks()
         {
             OpenGodSoul(1);
-            Click(Soul + "strengthPanel/Btn_Auto");
+            BootWorld.Click(Soul + "strengthPanel/Btn_Auto");
             // Souls 2 and 4; soul 5 is locked.
             Assert.Equal("2/25", BootWorld.Text(Soul + "strengthPanel/AddNum"));
             Assert.Equal("1000", BootWorld.Text(Soul + "strengthPanel/Btn_Intensify/lbl_Cost"));
-            Click(Soul + "strengthPanel/Btn_Intensify");
+            BootWorld.Click(Soul + "strengthPanel/Btn_Intensify");
             Assert.True(BootWorld.RunUntil(() => SingletonMgr.GetDataPool().m_godSoulDataMgr.GetGodSoul(1).Level == 2 && Program.Find(Soul + "strengthPanel/Grid").transform.childCount == 1));
             Assert.Equal("20", BootWorld.Text(Soul + "strengthPanel/lbl_CurrentExp"));
             Assert.Equal("sh_lv", Program.Find(Soul + "strengthPanel/levelGrid/2").GetComponent<UISprite>().spriteName);
@@ -127,7 +120,7 @@ namespace Game.Tests
                 Assert.Equal(new[] { 1, 3, 5 }, m_world.Stand.Player.Info.SoulCaliburInfos.Select(s => s.Id).OrderBy(i => i));
             }
 
-            Click(Soul + "strengthPanel/Lockbg");
+            BootWorld.Click(Soul + "strengthPanel/Lockbg");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Soul + "strengthPanel/Lockbg/Lock").GetComponent<UISprite>().spriteName == "baohusuo01"));
             lock (m_world.Stand.Sync)
             {
@@ -139,18 +132,18 @@ namespace Game.Tests
         public void LockedSoulsAreNotOfferedAndNothingToEatIsRefused()
         {
             OpenGodSoul(1);
-            Click(Soul + "strengthPanel/Grid/0zAddBtn");
+            BootWorld.Click(Soul + "strengthPanel/Grid/0zAddBtn");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Soul + "SelectEatGodSoulPanel/listGrid") != null));
             Assert.DoesNotContain(Children(Soul + "SelectEatGodSoulPanel/listGrid"), t => t.GetComponent<SelectEatGodSoulListItem>().m_godSoulId == 5);
             Assert.True(SingletonMgr.GetDataPool().m_godSoulDataMgr.GetGodSoul(5).IsProtect);
-            Click(Soul + "SelectEatGodSoulPanel/mask");
+            BootWorld.Click(Soul + "SelectEatGodSoulPanel/mask");
 
             // Soul 3 is the only one of its slot.
             var coin = SingletonMgr.GetDataPool().PlayerRes.Coin;
             OpenGodSoul(3);
-            Click(Soul + "strengthPanel/Btn_Auto");
+            BootWorld.Click(Soul + "strengthPanel/Btn_Auto");
             Assert.Equal("0/25", BootWorld.Text(Soul + "strengthPanel/AddNum"));
-            Click(Soul + "strengthPanel/Btn_Intensify");
+            BootWorld.Click(Soul + "strengthPanel/Btn_Intensify");
             string refused = MultiLanguageUtil.ConvertLanguage("没有材料添加");
             Assert.Contains(Children("UIRoot"), t => t.name == "PopPrompt" && t.Find("content").GetComponent<UILabel>().text == refused);
             BootWorld.RunUntil(() => false, 30);

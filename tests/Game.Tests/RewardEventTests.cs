@@ -27,34 +27,14 @@ namespace Game.Tests
             m_world.EnsureCity();
         }
 
-        static void Click(string path)
-        {
-            int wait = 0;
-            Assert.True(BootWorld.RunUntil(() => Program.Find(path) != null), "no " + path);
-            Program.Execute("click " + path, ref wait);
-        }
-
         /// <summary>Closes the events screen, and the one the city opens by itself on its first return.</summary>
         static void CloseNotice()
         {
             while (BootWorld.RunUntil(() => Program.Find(Notice) != null, 30))
             {
-                Click(Notice + "/Close");
+                BootWorld.Click(Notice + "/Close");
                 BootWorld.RunUntil(() => Program.Find(Notice) == null, 30);
             }
-        }
-
-        static bool Refused()
-        {
-            string text = string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo);
-            foreach (Transform child in GameObject.Find("UIRoot").transform)
-            {
-                if (child.name == "PopPrompt" && child.Find("content").GetComponent<UILabel>().text == text)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         static void Send(int cmd, System.Action<Stream> serialize)
@@ -75,9 +55,9 @@ namespace Game.Tests
             int coin = SingletonMgr.GetDataPool().PlayerRes.Coin;
             string row = Notice + "/Type1UI1/ConditionTabel/ConditionActivityItem9101/GetBtn";
             CloseNotice();
-            Click("UIRoot/BuildMainUI/RightTop/NewActivityButton");
-            Click(Notice + "/TabTable/TabItem00003");
-            Click(row);
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/NewActivityButton");
+            BootWorld.Click(Notice + "/TabTable/TabItem00003");
+            BootWorld.Click(row);
 
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(row + "/Label") == MultiLanguageUtil.ConvertLanguage("已领取")));
             Assert.False(Program.Find(row).GetComponent<UIButton>().isEnabled);
@@ -97,7 +77,7 @@ namespace Game.Tests
             int food = SingletonMgr.GetDataPool().PlayerRes.Food;
 
             Send((int)Msg.CmdEnum.TakeActivityReward, s => Msg.TakeActivityReward.Serialize(s, new Msg.TakeActivityReward { ActivityId = 9102 }));
-            Assert.True(BootWorld.RunUntil(Refused));
+            Assert.True(BootWorld.Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo)));
             Assert.Equal(food, SingletonMgr.GetDataPool().PlayerRes.Food);
         }
 
@@ -106,8 +86,8 @@ namespace Game.Tests
         {
             int food = SingletonMgr.GetDataPool().PlayerRes.Food;
             string row = Recall + "/ItemGrid/Type1Item3/GetBtn";
-            Click("UIRoot/BuildMainUI/LeftTopGrid/HeroReCall");
-            Click(row);
+            BootWorld.Click("UIRoot/BuildMainUI/LeftTopGrid/HeroReCall");
+            BootWorld.Click(row);
 
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(row + "/Label") == MultiLanguageUtil.ConvertLanguage("已领取")));
             Assert.Equal(food + 200, SingletonMgr.GetDataPool().PlayerRes.Food);
@@ -115,24 +95,24 @@ namespace Game.Tests
             {
                 Assert.Contains(3, Info.RegressionActivityInfo.DayRewardList);
             }
-            Click(Recall + "/Close");
+            BootWorld.Click(Recall + "/Close");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Recall) == null));
         }
 
         [Fact]
         public void AHeroRecallRowShortOfPointsIsRefused()
         {
-            Click("UIRoot/BuildMainUI/LeftTopGrid/HeroReCall");
+            BootWorld.Click("UIRoot/BuildMainUI/LeftTopGrid/HeroReCall");
             Assert.Equal("30/50", BootWorld.Text(Recall + "/ItemGrid/Type1Item2/Condition"));
             Assert.False(Program.Find(Recall + "/ItemGrid/Type1Item2/GetBtn").GetComponent<UIButton>().isEnabled);
 
             Send((int)ServerResponseMsgType.MSG_ResponseRecallInfoS2C, s => Msg.RegressionActivityAward.Serialize(s, new Msg.RegressionActivityAward { Id = 2 }));
-            Assert.True(BootWorld.RunUntil(Refused));
+            Assert.True(BootWorld.Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo)));
             lock (m_world.Stand.Sync)
             {
                 Assert.DoesNotContain(2, Info.RegressionActivityInfo.IntegralRewardList);
             }
-            Click(Recall + "/Close");
+            BootWorld.Click(Recall + "/Close");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Recall) == null));
         }
     }

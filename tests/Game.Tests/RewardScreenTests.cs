@@ -28,13 +28,6 @@ namespace Game.Tests
             m_world.EnsureCity();
         }
 
-        static void Click(string path)
-        {
-            int wait = 0;
-            Assert.True(BootWorld.RunUntil(() => Program.Find(path) != null), "no " + path);
-            Program.Execute("click " + path, ref wait);
-        }
-
         /// <summary>
         /// Leaves the screen for the main city, as its back button does; the events screen that the
         /// city opens by itself on the first return is closed too.
@@ -45,21 +38,9 @@ namespace Game.Tests
             Assert.True(BootWorld.RunUntil(() => Program.Find(screen) == null));
             if (BootWorld.RunUntil(() => Program.Find(Notice) != null, 10))
             {
-                Click(Notice + "/Close");
+                BootWorld.Click(Notice + "/Close");
                 Assert.True(BootWorld.RunUntil(() => Program.Find(Notice) == null));
             }
-        }
-
-        static bool Prompted(string text)
-        {
-            foreach (Transform child in GameObject.Find("UIRoot").transform)
-            {
-                if (child.name == "PopPrompt" && child.Find("content").GetComponent<UILabel>().text == text)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         Msg.PlayerLoginGetInfoS2C Info
@@ -71,8 +52,8 @@ namespace Game.Tests
         public void TakingATaskRewardPaysItAndTheNextTaskOfTheChainShows()
         {
             int coin = SingletonMgr.GetDataPool().PlayerRes.Coin;
-            Click("UIRoot/BuildMainUI/RightTop/Reward");
-            Click(Reward + "/TaskUI/TaskTable/TaskItem/GetBtn");
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/Reward");
+            BootWorld.Click(Reward + "/TaskUI/TaskTable/TaskItem/GetBtn");
 
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(BootWorld.Coin) == (coin + 800).ToString()));
             lock (m_world.Stand.Sync)
@@ -99,7 +80,7 @@ namespace Game.Tests
             Msg.CommitTask.Serialize(stream, new Msg.CommitTask { TaskId = 2 });
             SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.CommitTask, stream);
 
-            Assert.True(BootWorld.RunUntil(() => Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo))));
+            Assert.True(BootWorld.Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo)));
             Assert.Equal(coin, SingletonMgr.GetDataPool().PlayerRes.Coin);
             lock (m_world.Stand.Sync)
             {
@@ -111,18 +92,18 @@ namespace Game.Tests
         public void SignInPaysTheMonthsFirstDayAndASecondClaimTheSameDayIsRefused()
         {
             int coin = SingletonMgr.GetDataPool().PlayerRes.Coin;
-            Click("UIRoot/BuildMainUI/RightTop/Reward");
-            Click(Reward + "/SignInTab");
-            Click(Reward + "/SignInUI/SignInGrid/SignInItem/GetBtn");
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/Reward");
+            BootWorld.Click(Reward + "/SignInTab");
+            BootWorld.Click(Reward + "/SignInUI/SignInGrid/SignInItem/GetBtn");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Reward + "/SignInUI/SignInGrid/SignInItem/Got") != null));
             Assert.Equal((coin + 300).ToString(), BootWorld.Text(BootWorld.Coin));
 
             // The reopened tab knows no count and offers the day again; the stand-in refuses it.
             Back(Reward);
-            Click("UIRoot/BuildMainUI/RightTop/Reward");
-            Click(Reward + "/SignInTab");
-            Click(Reward + "/SignInUI/SignInGrid/SignInItem/GetBtn");
-            Assert.True(BootWorld.RunUntil(() => Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo))));
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/Reward");
+            BootWorld.Click(Reward + "/SignInTab");
+            BootWorld.Click(Reward + "/SignInUI/SignInGrid/SignInItem/GetBtn");
+            Assert.True(BootWorld.Prompted(string.Format(MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}"), (Msg.ErrorEnum)GameServer.CannotDo)));
             Assert.Equal((coin + 300).ToString(), BootWorld.Text(BootWorld.Coin));
             Assert.Null(Program.Find(Reward + "/SignInUI/SignInGrid/SignInItem/Got"));
             Back(Reward);
@@ -139,9 +120,9 @@ namespace Game.Tests
             SingletonMgr.GetDataPool().PlayerInfo.m_GrowthThingId = 140001;
             int money = SingletonMgr.GetDataPool().PlayerRes.Money;
             string row = Notice + "/TypeFinanceUI/ScrollView/ConditionTabel/ConditionActivityItem/GetBtn";
-            Click("UIRoot/BuildMainUI/RightTop/NewActivityButton");
-            Click(Notice + "/TabTable/TabItem88889");
-            Click(row);
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/NewActivityButton");
+            BootWorld.Click(Notice + "/TabTable/TabItem88889");
+            BootWorld.Click(row);
 
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(row + "/Label") == MultiLanguageUtil.ConvertLanguage("已领取")));
             Assert.False(Program.Find(row).GetComponent<UIButton>().isEnabled);
@@ -159,8 +140,8 @@ namespace Game.Tests
             int wait = 0;
             string slot = "UIRoot/Ruins/MineGrid/RuinsMineItem1";
             Program.Execute("active UIRoot/BuildMainUI/LeftTopGrid/HuanShop", ref wait);
-            Click("UIRoot/BuildMainUI/LeftTopGrid/HuanShop");
-            Click(slot);
+            BootWorld.Click("UIRoot/BuildMainUI/LeftTopGrid/HuanShop");
+            BootWorld.Click(slot);
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(slot + "/ReWardItem/Num") == "1"));
             Assert.Null(Program.Find(slot + "/Icon"));
             int dug;
@@ -170,7 +151,7 @@ namespace Game.Tests
                 Assert.Contains(Info.MineInfo.RewardMap, r => r.Key == 1);
             }
 
-            Click(slot);
+            BootWorld.Click(slot);
             BootWorld.RunUntil(() => false, 30);
             lock (m_world.Stand.Sync)
             {
@@ -187,11 +168,11 @@ namespace Game.Tests
             CommonUseConfig.m_sdkType = ESdkType.enIOS;
             try
             {
-                Click("UIRoot/BuildMainUI/Top/FirstRechage");
-                Click("UIRoot/FirstRecharge/Btn");
-                Click("UIRoot/VIPUIManager/RechargeGrid/RechargeItem");
-                Click("UIRoot/PopWindow/yesBtn");
-                Assert.True(BootWorld.RunUntil(() => Prompted(MultiLanguageUtil.ConvertLanguage("订单已取消"))));
+                BootWorld.Click("UIRoot/BuildMainUI/Top/FirstRechage");
+                BootWorld.Click("UIRoot/FirstRecharge/Btn");
+                BootWorld.Click("UIRoot/VIPUIManager/RechargeGrid/RechargeItem");
+                BootWorld.Click("UIRoot/PopWindow/yesBtn");
+                Assert.True(BootWorld.Prompted(MultiLanguageUtil.ConvertLanguage("订单已取消")));
             }
             finally
             {
