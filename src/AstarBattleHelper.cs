@@ -25,4 +25,12 @@ public class AstarBattleHelper
     {
         SingletonMgr.GetProcedureMgr().Active(SingletonMgr.GetAstarBattleProcedure(), leaderMatchList);
     }
+
+    /// <summary>
+    /// Spearmen and cavalry fight up close; every other arm is ranged.
+    /// </summary>
+    public static bool IsNearArmy(ArmyType armyType)
+    {
+        return armyType == ArmyType.Qiangbing || armyType == ArmyType.Qibing;
+    }
 }

@@ -26,6 +26,7 @@ public class ModuleAstarBattle
     private BattleUIMgr m_battleUIMgr = new BattleUIMgr();
     private BattleCameraMgr m_cameraMgr = new BattleCameraMgr();
     private BattleStatistic m_battleStatistic = new BattleStatistic();
+    private PassiveSkillMgr m_passiveSkillMgr = new PassiveSkillMgr();
     private BattleIntoParam m_intoParam;
     private BattleTimeControl m_timeControl;
     private SideIdType m_winSide = SideIdType.None;
@@ -45,6 +46,7 @@ public class ModuleAstarBattle
         m_atkCalculator.Init(this);
         m_effectMgr.Init(this, sceneRoot);
         m_skillMgr.Init(this);
+        m_passiveSkillMgr.Init(this);
         m_battleUIMgr.Init();
         m_cameraMgr.Init(this);
         m_timeControl = sceneRoot.gameObject.AddComponent<BattleTimeControl>();
@@ -68,6 +70,7 @@ public class ModuleAstarBattle
                 unitList[i].OnUpdate(delta);
             }
         }
+        m_passiveSkillMgr.OnUpdate(delta);
         m_bufferMgr.OnUpdate(delta);
         m_bufferMgr.OnRealTimeLogicUpdate(delta);
         m_cameraMgr.OnRealTimeRenderUpdate(delta);
@@ -177,6 +180,11 @@ public class ModuleAstarBattle
     public BattleStatistic GetBattleStatistic()
     {
         return m_battleStatistic;
+    }
+
+    public PassiveSkillMgr GetPassiveSkillMgr()
+    {
+        return m_passiveSkillMgr;
     }
 
     public BattleIntoParam GetIntoParam()

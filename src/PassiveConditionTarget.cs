@@ -88,4 +88,23 @@ public enum PassiveConditionTarget
     RandomSameSideDead2OutTarget = 72,
     RandomSameSideDead3OutTarget = 73,
     RandomSameSideDead4OutTarget = 74,
+
+    /// <summary>
+    /// Range bounds the condition base reads the ranges above with: families, own and enemy arms,
+    /// own properties, the random enemy picks (with and without the target) and the dead picks.
+    /// </summary>
+    SelfZhongShen = Self_Zhitian,
+    SelfWuDuan = Self_Canghong,
+    SelfNearArmy = SelfAll_Qiangbing,
+    SelfArcher = SelfAll_Huopao,
+    SelfBuHuan = SelfAll_fire,
+    SelfJinShen = SelfAll_drak,
+    OtherNearArmy = OtherAll_Qiangbing,
+    OtherArcher = OtherAll_Huopao,
+    OtherListRoot040 = RandomOther1,
+    OtherListRoot024 = RandomOther5,
+    OtherListOrder051 = RandomOther1WithOutTarget,
+    OtherListOrder054 = RandomOther4WithOutTarget,
+    OtherDeathSoldierListRoot040 = RandomSameSideDead1OutTarget,
+    OtherListDeadRoot024 = RandomSameSideDead4OutTarget,
 }

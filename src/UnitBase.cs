@@ -20,6 +20,8 @@ public class UnitBase : MonoBehaviour
     protected TDStruct.skillnew m_skillData;
     protected UnitStateType m_curState = UnitStateType.Idle;
     protected bool m_isSummoned;
+    protected List<AstarMember> m_aliveMemberList = new List<AstarMember>();
+    protected List<AstarMember> m_deathMemberList = new List<AstarMember>();
 
     public int UnitId { get; set; }
     public SideIdType SideId { get; set; }
@@ -36,6 +38,16 @@ public class UnitBase : MonoBehaviour
     public UnitBattleCalculateInfo GetUnitBattleCalculateInfo()
     {
         return m_calculateBattleInfo;
+    }
+
+    public List<AstarMember> GetAliveMemberList()
+    {
+        return m_aliveMemberList;
+    }
+
+    public List<AstarMember> GetDeathMemberList()
+    {
+        return m_deathMemberList;
     }
 
     public TDStruct.skillnew GetSkillData()
@@ -119,30 +131,33 @@ public class UnitBase : MonoBehaviour
     }
 
     /// <summary>
-    /// Removes up to count of the good buffs on this unit.
+    /// Removes up to count of the good buffs and clearable good passive effects on this unit, and
+    /// returns how many went.
     /// </summary>
-    public void ClearBuffAndGoodPassiveEffect(int count)
+    public int ClearBuffAndGoodPassiveEffect(int count)
     {
-        ClearBuffs(count, true);
+        return ClearBuffs(count, true);
     }
 
-    public void ClearDebuffAndBadPassiveEffect(int count)
+    public int ClearDebuffAndBadPassiveEffect(int count)
     {
-        ClearBuffs(count, false);
+        return ClearBuffs(count, false);
     }
 
-    private void ClearBuffs(int count, bool isGood)
+    private int ClearBuffs(int count, bool isGood)
     {
+        int cleared = 0;
         BufferMgr bufferMgr = m_battleModule.GetBufferMgr();
         List<BufferBase> bufferList = new List<BufferBase>(bufferMgr.GetBufferList());
-        for (int i = 0; i < bufferList.Count && count > 0; i++)
+        for (int i = 0; i < bufferList.Count && cleared < count; i++)
         {
             BufferBase buffer = bufferList[i];
             if (buffer.DesTeamId == UnitId && (isGood ? buffer.IsGoodBuff() : buffer.IsBadBuff()))
             {
                 bufferMgr.RemoveBuffer(buffer.m_bufferId);
-                count--;
+                cleared++;
             }
         }
+        return cleared + m_battleModule.GetPassiveSkillMgr().ClearEffect(UnitId, count - cleared, isGood);
     }
 }

@@ -145,9 +145,9 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         get { return m_hp; }
     }
 
-    public float TotalHp
+    public int TotalHp
     {
-        get { return (m_unitInfo.TotalHp + TotalHpBuffNum) * (1 + TotalHpBuffPercent); }
+        get { return (int)((m_unitInfo.TotalHp + TotalHpBuffNum) * (1 + TotalHpBuffPercent)); }
     }
 
     public float GetHpPercent()
@@ -419,7 +419,15 @@ public class UnitBattleCalculateInfo : MonoBehaviour
 
     public void setSunlightNum(int sunlightNum)
     {
+        int lost = m_sunlightNum - sunlightNum;
         m_sunlightNum = sunlightNum;
+        if (lost > 0)
+        {
+            SunChangeEvt evt = new SunChangeEvt();
+            evt.m_srcUnit = m_unit.UnitId;
+            evt.m_sun = lost;
+            SingletonMgr.GetEventMgr().DispatchEvent(42, evt);
+        }
     }
 
     public void AddReduceRealDamagePercent(float percent) { ReduceRealDamagePercent += percent; }
