@@ -154,4 +154,12 @@ public class AstarTeam : UnitBase
         evt.Init(UnitId);
         return evt;
     }
+
+    /// <summary>
+    /// Moves the skill's cool-down on by time seconds (back, when negative).
+    /// </summary>
+    public void AddSkillAccTime(float time)
+    {
+        m_skillAccTime += time;
+    }
 }

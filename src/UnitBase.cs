@@ -160,4 +160,9 @@ public class UnitBase : MonoBehaviour
         }
         return cleared + m_battleModule.GetPassiveSkillMgr().ClearEffect(UnitId, count - cleared, isGood);
     }
+
+    public void SetSkillData(TDStruct.skillnew skillData)
+    {
+        m_skillData = skillData;
+    }
 }

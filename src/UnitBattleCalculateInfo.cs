@@ -516,4 +516,20 @@ public class UnitBattleCalculateInfo : MonoBehaviour
     {
         m_ghostMonsterSlientCount += isPush ? 1 : -1;
     }
+
+    public bool GetTauntImmue() { return HasState("TauntImmue"); }
+    public void AddImmuneStun() { AddState("ImmuneStun"); }
+    public void RemoveImmuneStun() { RemoveLastState("ImmuneStun"); }
+    public bool GetImmuneStun() { return HasState("ImmuneStun"); }
+    public void AddImmuneSlient() { AddState("ImmuneSlient"); }
+    public void RemoveImmuneSlient() { RemoveLastState("ImmuneSlient"); }
+    public bool GetImmuneSlient() { return HasState("ImmuneSlient"); }
+    public void AddImmuneImprison() { AddState("ImmuneImprison"); }
+    public void RemoveImmuneImprison() { RemoveLastState("ImmuneImprison"); }
+    public bool GetImmuneImprison() { return HasState("ImmuneImprison"); }
+    public void AddImmuneBeCureReduce() { AddState("ImmuneBeCureReduce"); }
+    public void RemoveImmuneBeCureReduce() { RemoveLastState("ImmuneBeCureReduce"); }
+    public bool GetImmuneBeCureReduce() { return HasState("ImmuneBeCureReduce"); }
+    public void SetIgnoreMiss(bool ignore) { m_ignoreMiss = ignore; }
+    public bool GetCanBeResurrect() { return m_canBeResurrect; }
 }

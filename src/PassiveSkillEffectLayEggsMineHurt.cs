@@ -1,0 +1,6 @@
+/// <summary>
+/// A laid mine goes off: spell damage on the target as PassiveSkillEffectMakeSpellHurt deals.
+/// </summary>
+public class PassiveSkillEffectLayEggsMineHurt : PassiveSkillEffectMakeSpellHurt
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// An element ball: spell damage as PassiveSkillEffectMakeSpellHurt deals.
+/// </summary>
+public class PassiveSkillEffectMagicBall : PassiveSkillEffectMakeSpellHurt
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Brings the dead unit back as PassiveSkillEffectResurrectHp does.
+/// </summary>
+public class PassiveSkillEffectResurrectZhiTian : PassiveSkillEffectResurrectHp
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The lightning state: the unit attacks faster, as PassiveSkillEffectAddAtkSpeed makes it.
+/// </summary>
+public class PassiveSkillEffectSelfLightningState : PassiveSkillEffectAddAtkSpeed
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Telescope: the unit sees and so reaches further, as PassiveSkillEffectAddAtkDistance does.
+/// </summary>
+public class PassiveSkillEffectSightTelescope : PassiveSkillEffectAddAtkDistance
+{
+}

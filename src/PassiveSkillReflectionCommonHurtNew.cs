@@ -1,0 +1,6 @@
+/// <summary>
+/// Reflects common-attack damage as PassiveSkillEffectReflectionHurt does.
+/// </summary>
+public class PassiveSkillReflectionCommonHurtNew : PassiveSkillEffectReflectionHurt
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Reflects skill damage as PassiveSkillEffectReflectSkillHurt does.
+/// </summary>
+public class PassiveSkillReflectionSkillHurtNew : PassiveSkillEffectReflectSkillHurt
+{
+}
