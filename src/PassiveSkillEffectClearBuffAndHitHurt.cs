@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// After the hit, takes up to value1 good buffs and effects off the target, as
 /// PassiveSkillEffectClearBuff does, then hits it again with the source's common attack scaled by
@@ -12,8 +10,7 @@ public class PassiveSkillEffectClearBuffAndHitHurt : PassiveSkillEffectBase
         base.SetActive(unitId);
         UnitBase src = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(m_srcUnitIndex);
         UnitBase des = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId);
-        int count = Mathf.Min((int)m_effectParam.m_value1, m_battleModule.GetBufferMgr().GetGoodBuffCount(unitId));
-        des.ClearBuffAndGoodPassiveEffect(count);
+        int count = des.ClearBuffAndGoodPassiveEffect((int)m_effectParam.m_value1);
         if (count <= 0)
         {
             return;

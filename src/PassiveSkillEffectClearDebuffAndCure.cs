@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Takes up to value1 debuffs off the target and heals it by value2 for each one taken.
 /// </summary>
@@ -8,8 +6,7 @@ public class PassiveSkillEffectClearDebuffAndCure : PassiveSkillEffectBase
     protected override void SetActive(int unitId)
     {
         base.SetActive(unitId);
-        int count = Mathf.Min((int)m_effectParam.m_value1, m_battleModule.GetBufferMgr().GetBadBuffCount(unitId));
-        m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).ClearDebuffAndBadPassiveEffect(count);
+        int count = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).ClearDebuffAndBadPassiveEffect((int)m_effectParam.m_value1);
         if (count > 0)
         {
             m_battleModule.GetAtkCalculator().SkillCureAndShow(m_srcUnitIndex, unitId, (int)(m_effectParam.m_value2 * count), false, m_effectParam.m_talentSkillName);
