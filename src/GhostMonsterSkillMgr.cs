@@ -30,6 +30,9 @@ public class GhostMonsterSkillMgr
         TDStruct.skillnew skillData = m_ghostMonster.GetSkillData();
         m_ghostMonster.ResetGhostMonsterAngry();
         m_ghostMonster.ResetCoolDown();
+        AfterCastSpellEvt evt = new AfterCastSpellEvt();
+        evt.Init(m_ghostMonster.UnitId);
+        SingletonMgr.GetEventMgr().DispatchEvent((int)GameEvent.BEGIN_SPELL, evt);
         BattleLogMgr.Log("spirit beast " + m_ghostMonster.UnitId + "(" + m_ghostMonster.SideId + ") casts " + skillData.SkillName);
         List<int> targets = m_battleModule.GetSkillMgr().GetSkillHelper().GetCastTargets(m_ghostMonster, skillData);
         m_battleModule.GetBufferMgr().NewAddBuff(skillData, m_ghostMonster.UnitId, targets, m_ghostMonster.LogicPos, m_ghostMonster.LogicDir);

@@ -1,0 +1,4 @@
+// When the battle starts.
+public class PassiveSkillConditionBattleStart : PassiveSkillConditionAllBattleDuring
+{
+}

@@ -1,0 +1,8 @@
+// The owner makes a common attack.
+public class PassiveSkillConditionCommonAtk : PassiveSkillConditionAllAtk
+{
+    protected override int[] GetEventIds()
+    {
+        return new int[] { EvtBeforeCommon };
+    }
+}

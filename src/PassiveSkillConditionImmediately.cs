@@ -1,0 +1,4 @@
+// At once: in the first frame after the skill is set up.
+public class PassiveSkillConditionImmediately : PassiveSkillConditionAllBattleDuring
+{
+}

@@ -1,0 +1,8 @@
+// The owner hits while it is building.
+public class PassiveSkillConditionInConstructionAndAttact : PassiveSkillConditionAfterAllAtk
+{
+    protected override bool IsMatch(int eventId, int srcUnitId, int desUnitId)
+    {
+        return base.IsMatch(eventId, srcUnitId, desUnitId) && GetInfo(m_selfUnitIndex).ConstructionNum > 0;
+    }
+}

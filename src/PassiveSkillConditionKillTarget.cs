@@ -1,0 +1,8 @@
+// The owner kills a unit.
+public class PassiveSkillConditionKillTarget : PassiveSkillConditionAllAtk
+{
+    protected override int[] GetEventIds()
+    {
+        return new int[] { EvtKill };
+    }
+}
