@@ -18,7 +18,10 @@ public class AstarTeam : UnitBase
     private TDStruct.AI_skill m_aiSkill;
     private UnitBase m_target;
     private float m_atkAccTime;
-    private float m_skillAccTime;
+    /// <summary>
+    /// Set by the spearman passive; the arm's own feature is on.
+    /// </summary>
+    public bool ActiveArmyFeature { get; set; }
 
     public void Init(BattleUnitInfo unitInfo, TDStruct.leader leaderData, int level, int star, SideIdType sideId, int unitId, Vector3 pos, ModuleAstarBattle battleModule, bool isBigHome, bool isSummoned)
     {
@@ -32,6 +35,7 @@ public class AstarTeam : UnitBase
         Star = star;
         LeaderId = leaderData.LeaderId;
         LeaderName = leaderData.LeaderName;
+        LeaderOriginType = leaderData.LeaderId;
         ArmyType = (ArmyType)leaderData.MemberId;
         Property = (Porperty)leaderData.property;
         m_leaderFamily = unitInfo.leaderFType;
@@ -71,7 +75,7 @@ public class AstarTeam : UnitBase
     {
         base.OnUpdate(delta);
         m_atkAccTime += delta;
-        m_skillAccTime += delta;
+        m_skillCDMgr.m_accTime += delta;
         if (IsDeath() || m_curState == UnitStateType.Disappear || m_calculateBattleInfo.GetIsStun() || m_calculateBattleInfo.GetIsImprision())
         {
             return;
@@ -133,13 +137,13 @@ public class AstarTeam : UnitBase
     private bool CanCastSkill()
     {
         return m_skillData != null && m_aiSkill != null && !m_calculateBattleInfo.GetSkillSlient()
-            && m_calculateBattleInfo.GetEnergy() >= m_skillData.Anger && m_skillAccTime >= m_aiSkill.CD;
+            && m_calculateBattleInfo.GetEnergy() >= m_skillData.Anger && m_skillCDMgr.m_accTime >= m_aiSkill.CD;
     }
 
     private void CastSkill()
     {
         m_calculateBattleInfo.AddEnergy(-m_skillData.Anger);
-        m_skillAccTime = 0;
+        m_skillCDMgr.m_accTime = 0;
         SingletonMgr.GetEventMgr().DispatchEvent((int)GameEvent.BEGIN_SPELL, NewCastEvt());
         BattleLogMgr.Log(UnitId + "(" + SideId + ") " + LeaderName + " casts " + m_skillData.SkillName);
 
@@ -153,13 +157,5 @@ public class AstarTeam : UnitBase
         AfterCastSpellEvt evt = new AfterCastSpellEvt();
         evt.Init(UnitId);
         return evt;
-    }
-
-    /// <summary>
-    /// Moves the skill's cool-down on by time seconds (back, when negative).
-    /// </summary>
-    public void AddSkillAccTime(float time)
-    {
-        m_skillAccTime += time;
     }
 }

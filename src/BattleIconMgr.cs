@@ -14,6 +14,14 @@ public class BattleIconMgr
         m_billBoardCamera = camera;
     }
 
+    /// <summary>
+    /// The battle screen here draws no leader icons, so there is none to give.
+    /// </summary>
+    public BattleLeaderIcon GetBattleIcon(int unitId)
+    {
+        return null;
+    }
+
     public void OnBuffIcon(int unitId, bool isShow, int key, string icon)
     {
         Dictionary<int, string> icons;

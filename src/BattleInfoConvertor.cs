@@ -26,6 +26,26 @@ public static class BattleInfoConvertor
     }
 
     /// <summary>
+    /// A summoned monster fights with its monster row's stats and the given AI_skill row.
+    /// </summary>
+    public static BattleUnitInfo ConvertMonsterDataToLeaderInfo(TDStruct.monster monsterData, int ai)
+    {
+        BattleUnitInfo unit = new BattleUnitInfo();
+        unit.TotalHp = monsterData.HP;
+        unit.CurrentHp = monsterData.HP;
+        unit.ATK = monsterData.ATK;
+        unit.Defense = monsterData.Defense;
+        unit.Spell = monsterData.SpellATK;
+        unit.SpellDefense = monsterData.SpellDefense;
+        unit.Crit = monsterData.Crit;
+        unit.Miss = monsterData.Miss;
+        unit.Hit = monsterData.Hit;
+        unit.ATKSpeed = monsterData.ATKSpeed;
+        unit.AI = ai;
+        return unit;
+    }
+
+    /// <summary>
     /// Adds count to the unit's out-of-battle bonus of that effect type, as a flat amount (Num)
     /// or a percent (Percent); other number types add nothing.
     /// </summary>

@@ -8,4 +8,8 @@ public class BattleIntoParam
 {
     public List<LeaderMatchInfo> m_leaderMatchList;
     public bool m_isZeroLevel;
+    /// <summary>
+    /// A line (from x, from z, to x, to z) units leave the map by in the battles that have one.
+    /// </summary>
+    public List<int> m_endLine;
 }

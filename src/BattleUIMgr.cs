@@ -9,6 +9,7 @@ public class BattleUIMgr
     public Camera m_nguiCamera;
     public Camera m_3dUiCamera;
     public Transform m_leftLeaderPanel;
+    public GameObject m_battleMainUI;
     private BattleIconMgr m_battleIconMgr = new BattleIconMgr();
 
     public void Init()

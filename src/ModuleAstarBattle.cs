@@ -27,6 +27,13 @@ public class ModuleAstarBattle
     private BattleCameraMgr m_cameraMgr = new BattleCameraMgr();
     private BattleStatistic m_battleStatistic = new BattleStatistic();
     private PassiveSkillMgr m_passiveSkillMgr = new PassiveSkillMgr();
+    private AngryBarLogic m_angryBarLogic = new AngryBarLogic();
+    private AstarMapHelper m_mapHelper = new AstarMapHelper();
+    private Dictionary<SideIdType, BattleSideInfo> m_sideInfoDic = new Dictionary<SideIdType, BattleSideInfo>();
+    /// <summary>
+    /// Only the battle modes where the player throws things have one; this battle has none.
+    /// </summary>
+    private OutthrowMgr m_outThrowMgr;
     private BattleIntoParam m_intoParam;
     private BattleTimeControl m_timeControl;
     private SideIdType m_winSide = SideIdType.None;
@@ -47,6 +54,7 @@ public class ModuleAstarBattle
         m_effectMgr.Init(this, sceneRoot);
         m_skillMgr.Init(this);
         m_passiveSkillMgr.Init(this);
+        m_mapHelper.Init(this);
         m_battleUIMgr.Init();
         m_cameraMgr.Init(this);
         m_timeControl = sceneRoot.gameObject.AddComponent<BattleTimeControl>();
@@ -185,6 +193,30 @@ public class ModuleAstarBattle
     public PassiveSkillMgr GetPassiveSkillMgr()
     {
         return m_passiveSkillMgr;
+    }
+
+    public AngryBarLogic GetAngryBarLogic()
+    {
+        return m_angryBarLogic;
+    }
+
+    public AstarMapHelper GetMapHelper()
+    {
+        return m_mapHelper;
+    }
+
+    public OutthrowMgr GetOutThrowMgr()
+    {
+        return m_outThrowMgr;
+    }
+
+    public BattleSideInfo getSideInfoWithSide(SideIdType sideId)
+    {
+        if (!m_sideInfoDic.ContainsKey(sideId))
+        {
+            m_sideInfoDic[sideId] = new BattleSideInfo();
+        }
+        return m_sideInfoDic[sideId];
     }
 
     public BattleIntoParam GetIntoParam()

@@ -46,11 +46,77 @@ public class PassiveSkillMgr
     }
 
     /// <summary>
-    /// Gives the unit one talent skill; the returned instance id is what RemovePassiveSkill takes.
+    /// Gives a unit the talent skills of its battle info.
+    /// </summary>
+    public void AddUnitPassiveSkill(UnitBase unit)
+    {
+        for (int i = 0; i < unit.m_battleUnitInfo.m_talentSkill.Count; i++)
+        {
+            TalentSkillClient talentSkill = unit.m_battleUnitInfo.m_talentSkill[i];
+            TDStruct.talent_skill talentData = Tuner.Data.TDRoot.getTable("talent_skill").GetStruct<TDStruct.talent_skill>(talentSkill.Id * 100 + talentSkill.Level);
+            if (talentData != null)
+            {
+                AddPassiveSkill(unit.UnitId, talentData);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Gives the unit one talent skill: its condition instance row names the condition, chance,
+    /// label, cool-down and effect instances; each effect instance names its effect row and the
+    /// target it acts on. Returns the instance id that RemovePassiveSkill takes.
     /// </summary>
     public int AddPassiveSkill(int unitId, TDStruct.talent_skill talentData)
     {
         int instanceId = ++m_instanceIdIndex;
+        TDStruct.talent_skill_condition_instance conditionInstance = Tuner.Data.TDRoot.getTable("talent_skill_condition_instance").GetStruct<TDStruct.talent_skill_condition_instance>(talentData.condition);
+        List<PassiveSkillEffectParam> paramList = new List<PassiveSkillEffectParam>();
+        List<PassiveConditionTarget> targetList = new List<PassiveConditionTarget>();
+        for (int i = 0; i < conditionInstance.Effects.Count; i++)
+        {
+            TDStruct.talent_skill_effect_instance effectInstance = Tuner.Data.TDRoot.getTable("talent_skill_effect_instance").GetStruct<TDStruct.talent_skill_effect_instance>(conditionInstance.Effects[i]);
+            TDStruct.talent_skill_effect effectData = Tuner.Data.TDRoot.getTable("talent_skill_effect").GetStruct<TDStruct.talent_skill_effect>(effectInstance.EffectId);
+            PassiveSkillEffectParam effectParam = new PassiveSkillEffectParam();
+            effectParam.m_giftId = talentData.giftId;
+            effectParam.m_giftLevel = talentData.level;
+            effectParam.m_talentSkillId = talentData.Id;
+            effectParam.m_talentSkillName = talentData.name;
+            effectParam.m_effectType = (PassiveSkillEffectType)effectData.Effect_Type;
+            effectParam.m_isGood = effectData.IsGood != 0;
+            effectParam.m_isBad = effectData.IsBad != 0;
+            effectParam.m_isImmuneType = effectData.IsImmune != 0;
+            effectParam.m_isCanClear = effectData.CanClear != 0;
+            effectParam.m_numType1 = (EffectNumType)effectInstance.NumType1;
+            effectParam.m_value1 = effectInstance.Value1;
+            effectParam.m_numType2 = (EffectNumType)effectInstance.NumType2;
+            effectParam.m_value2 = effectInstance.Value2;
+            effectParam.m_numType3 = (EffectNumType)effectInstance.NumType3;
+            effectParam.m_value3 = effectInstance.Value3;
+            effectParam.m_param = effectInstance.Param;
+            effectParam.m_effectTime = effectInstance.EffectTime;
+            effectParam.m_breathEffectColor = (BreathEffectColor)effectInstance.BreathColor;
+            effectParam.m_icon = effectInstance.Icon;
+            effectParam.m_effectWidth = effectInstance.EffectWidth;
+            effectParam.m_familyType = (LeaderFamily)effectInstance.Family;
+            PassiveConditionTarget target = (PassiveConditionTarget)effectInstance.Target;
+            m_effectTargetDic[effectParam] = target;
+            paramList.Add(effectParam);
+            if (!targetList.Contains(target))
+            {
+                targetList.Add(target);
+            }
+        }
+
+        PassiveSkillConditionBase condition = PassiveSkillConditionFactory.CreateSkillCondition(talentData.giftId, talentData.level, conditionInstance.ConditionId, targetList, unitId, conditionInstance.Probability, conditionInstance.IsPopLabel, talentData.name, conditionInstance.PopCd, this, conditionInstance.IsCast, conditionInstance.HitEffect, conditionInstance.OtherParam);
+        if (condition == null)
+        {
+            return instanceId;
+        }
+        condition.m_passiveSkillInstanceId = instanceId;
+        m_conditionList.Add(condition);
+        m_conditionEffectDic[condition] = paramList;
+        m_cdDic[condition] = conditionInstance.CD;
+        BattleLogMgr.Log("passive " + talentData.name + " on " + unitId + ": " + condition.GetConditionType());
         return instanceId;
     }
 
@@ -82,6 +148,8 @@ public class PassiveSkillMgr
             condition.UnInit();
             m_conditionList.RemoveAt(i);
             m_conditionEffectDic.Remove(condition);
+            m_cdDic.Remove(condition);
+            m_lastFireDic.Remove(condition);
         }
     }
 
@@ -116,9 +184,11 @@ public class PassiveSkillMgr
             {
                 continue;
             }
-            PassiveSkillEffectBase effect = FindEffect(condition, effectParam, unitId);
             if (active)
             {
+                // Each firing gets an effect of its own (an ended one is used again), so each keeps
+                // its own change and its own time.
+                PassiveSkillEffectBase effect = FindEffect(condition, effectParam, unitId, false);
                 if (effect == null)
                 {
                     effect = CreateEffect(condition, effectParam);
@@ -130,9 +200,14 @@ public class PassiveSkillMgr
                 effect.SetBaseActiveMulti(unitId);
                 BattleLogMgr.Log("passive " + effectParam.m_talentSkillName + ": " + condition.GetConditionType() + " -> " + effectParam.m_effectType + " on " + unitId);
             }
-            else if (effect != null && effect.IsActive())
+            else
             {
-                effect.SetBaseDeactiveMultiByCondition();
+                PassiveSkillEffectBase effect;
+                while ((effect = FindEffect(condition, effectParam, unitId, true)) != null && !effect.IsSelfControl())
+                {
+                    effect.SetBaseDeactiveMultiByCondition();
+                    BattleLogMgr.Log("passive " + effectParam.m_talentSkillName + ": " + effectParam.m_effectType + " ends on " + unitId);
+                }
             }
         }
     }
@@ -207,12 +282,13 @@ public class PassiveSkillMgr
         m_effectList.Clear();
     }
 
-    private PassiveSkillEffectBase FindEffect(PassiveSkillConditionBase condition, PassiveSkillEffectParam effectParam, int unitId)
+    private PassiveSkillEffectBase FindEffect(PassiveSkillConditionBase condition, PassiveSkillEffectParam effectParam, int unitId, bool isActive)
     {
         for (int i = 0; i < m_effectList.Count; i++)
         {
             PassiveSkillEffectBase effect = m_effectList[i];
-            if (effect.m_conditionBase == condition && effect.getEffectParam() == effectParam && effect.m_desUnitIndex == unitId)
+            if (effect.m_conditionBase == condition && effect.getEffectParam() == effectParam && effect.IsActive() == isActive
+                && (!isActive || effect.m_desUnitIndex == unitId))
             {
                 return effect;
             }
@@ -222,6 +298,11 @@ public class PassiveSkillMgr
 
     private PassiveSkillEffectBase CreateEffect(PassiveSkillConditionBase condition, PassiveSkillEffectParam effectParam)
     {
-        return null;
+        PassiveSkillEffectBase effect = PassiveSkillEffectFactory.CreateSkillEffect(condition.GetOwnerId(), effectParam, condition, this);
+        if (effect != null)
+        {
+            m_effectList.Add(effect);
+        }
+        return effect;
     }
 }

@@ -6,10 +6,6 @@ public class PassiveSkillReduceSkillCd : PassiveSkillEffectSkillCostDown
 {
     protected override void OnCast(UnitBase unit)
     {
-        AstarTeam team = unit as AstarTeam;
-        if (team != null)
-        {
-            team.AddSkillAccTime(m_effectParam.m_value1);
-        }
+        unit.m_skillCDMgr.ReduceCurCD(m_effectParam.m_value1);
     }
 }

@@ -110,6 +110,13 @@ public class ProcedureAstarBattle : ProcedureBase
         unitInfo.Hit = stats.Hit;
         unitInfo.AI = stats.AI;
         unitInfo.leaderFType = (LeaderFamily)leaderData.Family;
+        if (leaderInfo.TalentSkills != null)
+        {
+            foreach (Msg.TalentSkill talentSkill in leaderInfo.TalentSkills)
+            {
+                unitInfo.m_talentSkill.Add(AstarBattleHelper.ConvertMsgTalentSkillToTalentSkillClient(talentSkill));
+            }
+        }
         return unitInfo;
     }
 
@@ -132,6 +139,7 @@ public class ProcedureAstarBattle : ProcedureBase
 
     public override void Leave()
     {
+        m_battleModule.GetPassiveSkillMgr().UnInit();
         SingletonMgr.GetModuleMgr().SetModuleBattle(null);
         m_battleModule = null;
         if (m_sceneRoot != null)

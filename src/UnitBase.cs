@@ -22,6 +22,8 @@ public class UnitBase : MonoBehaviour
     protected bool m_isSummoned;
     protected List<AstarMember> m_aliveMemberList = new List<AstarMember>();
     protected List<AstarMember> m_deathMemberList = new List<AstarMember>();
+    protected TeamStateMachine m_teamStateMachine;
+    public SkillCDMgr m_skillCDMgr = new SkillCDMgr();
 
     public int UnitId { get; set; }
     public SideIdType SideId { get; set; }
@@ -34,10 +36,23 @@ public class UnitBase : MonoBehaviour
     public SexEnum Sex { get; set; }
     public Vector3 LogicPos { get; set; }
     public Vector3 LogicDir { get; set; }
+    /// <summary>
+    /// The leader the unit's leader came from (an awakened leader's first form); its own id if none.
+    /// </summary>
+    public int LeaderOriginType { get; set; }
 
     public UnitBattleCalculateInfo GetUnitBattleCalculateInfo()
     {
         return m_calculateBattleInfo;
+    }
+
+    public TeamStateMachine getTeamStateMachine()
+    {
+        if (m_teamStateMachine == null)
+        {
+            m_teamStateMachine = new TeamStateMachine(this);
+        }
+        return m_teamStateMachine;
     }
 
     public List<AstarMember> GetAliveMemberList()

@@ -28,7 +28,8 @@ public class UnitMgr
         team.Init(unitInfo, leaderData, level, star, sideId, unitId, pos, m_battleModule, isBigHome, isSummoned);
         m_unitList.Add(team);
         m_teamList.Add(team);
-        SingletonMgr.GetEventMgr().DispatchEvent((int)GameEvent.UnitAddTeam, unitId);
+        m_battleModule.GetPassiveSkillMgr().AddUnitPassiveSkill(team);
+        SingletonMgr.GetEventMgr().DispatchEvent((int)GameEvent.UnitAddTeam, team.UnitId);
         return team;
     }
 

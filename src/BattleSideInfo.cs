@@ -1,0 +1,7 @@
+/// <summary>
+/// What one side of the battle holds as a whole.
+/// </summary>
+public class BattleSideInfo
+{
+    public float FurinkazanAdd;
+}

@@ -1,0 +1,197 @@
+using System;
+using System.IO;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class PassiveWorld : BootWorld { public PassiveWorld() : base(18230) { } }
+
+    /// <summary>Issue 13: passive skills firing in the net PvP battle, and the condition and effect rules they rest on.</summary>
+    [Collection("world")]
+    public class PassiveSkillTests : IClassFixture<PassiveWorld>
+    {
+        const string NetPvp = "UIRoot/BuildMainUI/PlayerInfoUI/netPvpButton";
+        const int BeCommonAtk = 7;
+        const int BloodBlow = 9;
+        const int AddAtk = 201;
+        const int AddDef = 202;
+        readonly PassiveWorld m_world;
+
+        public PassiveSkillTests(PassiveWorld world)
+        {
+            m_world = world;
+        }
+
+        [Fact]
+        public void TheLeadersTalentSkillFiresInTheNetPvpBattle()
+        {
+            m_world.EnsureCity();
+            int wait = 0;
+            TextWriter console = Console.Out;
+            StringWriter log = new StringWriter();
+            Console.SetOut(log);
+            try
+            {
+                Program.Execute("active " + NetPvp, ref wait);
+                Program.Execute("click " + NetPvp, ref wait);
+                ModuleAstarBattle battle = SingletonMgr.GetModuleMgr().GetModuleBattle();
+                Assert.True(BootWorld.RunUntil(() => battle.IsEnd(), 3000));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            string text = log.ToString();
+            Assert.Contains("passive IronWall on ", text);
+            Assert.Contains("passive IronWall: BeCommonAtk -> AddDef on ", text);
+        }
+
+        [Fact]
+        public void AConditionOfProbabilityZeroNeverFires()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
+                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9101, BeCommonAtk, 0, 0f, 0f, AddDef, 10f));
+                for (int i = 0; i < 20; i++)
+                {
+                    Hit(battle, attacker, defender);
+                }
+                Assert.Equal(500f, defender.GetUnitBattleCalculateInfo().Def, 2);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
+        [Fact]
+        public void ACoolDownHoldsTheConditionBackUntilItEnds()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
+                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                UnitBattleCalculateInfo info = defender.GetUnitBattleCalculateInfo();
+                battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9102, BeCommonAtk, 0, 1f, 4f, AddDef, 10f));
+                Hit(battle, attacker, defender);
+                Assert.Equal(500 * 1.3f, info.Def, 2);
+                battle.GetPassiveSkillMgr().OnUpdate(3f);
+                Hit(battle, attacker, defender);
+                Assert.Equal(500 * 1.3f, info.Def, 2);
+                battle.GetPassiveSkillMgr().OnUpdate(1.5f);
+                Hit(battle, attacker, defender);
+                Assert.Equal(500 * 1.6f, info.Def, 2);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
+        [Fact]
+        public void AnHpThresholdConditionFiresBelowItAndNotAbove()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam unit = AddUnit(battle, SideIdType.Side1);
+                AddUnit(battle, SideIdType.Side2);
+                UnitBattleCalculateInfo info = unit.GetUnitBattleCalculateInfo();
+                battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, Talent(9103, BloodBlow, 50, 1f, 0f, AddAtk, -1f));
+                info.SetHp(0, 600, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                battle.GetPassiveSkillMgr().OnUpdate(0.1f);
+                Assert.Equal(200f, info.Atk, 2);
+                info.SetHp(0, 300, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                battle.GetPassiveSkillMgr().OnUpdate(0.1f);
+                Assert.Equal(200 * 1.3f, info.Atk, 2);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
+        [Fact]
+        public void AStatEffectEndsWhenItsTimeEnds()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
+                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                UnitBattleCalculateInfo info = defender.GetUnitBattleCalculateInfo();
+                battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9104, BeCommonAtk, 0, 1f, 0f, AddAtk, 2f));
+                Hit(battle, attacker, defender);
+                Assert.Equal(200 * 1.3f, info.Atk, 2);
+                battle.GetPassiveSkillMgr().OnUpdate(1.5f);
+                Assert.Equal(200 * 1.3f, info.Atk, 2);
+                battle.GetPassiveSkillMgr().OnUpdate(0.6f);
+                Assert.Equal(200f, info.Atk, 2);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
+        /// <summary>
+        /// A talent skill whose condition (of the given type, Par_1, chance and cool-down) starts one
+        /// effect of 30% on its owner for effectTime seconds (-1: while the condition holds). Its rows
+        /// are put into the loaded tables under id.
+        /// </summary>
+        static TDStruct.talent_skill Talent(int id, int conditionType, int par1, float probability, float cd, int effectType, float effectTime)
+        {
+            Tuner.Data.TDRoot.getTable("talent_skill_condition").AddStruct(id, new TDStruct.talent_skill_condition { ID = id, Condition_Type = conditionType, Par_1 = par1 });
+            TDStruct.talent_skill_condition_instance condition = new TDStruct.talent_skill_condition_instance { ID = id, ConditionId = id, Probability = probability, HitEffect = "null", CD = cd };
+            condition.Effects.Add(id);
+            Tuner.Data.TDRoot.getTable("talent_skill_condition_instance").AddStruct(id, condition);
+            Tuner.Data.TDRoot.getTable("talent_skill_effect").AddStruct(id, new TDStruct.talent_skill_effect { ID = id, Effect_Type = effectType, IsGood = 1, CanClear = 1 });
+            Tuner.Data.TDRoot.getTable("talent_skill_effect_instance").AddStruct(id, new TDStruct.talent_skill_effect_instance { ID = id, EffectId = id, NumType1 = (int)EffectNumType.Percent, Value1 = 0.3f, EffectTime = effectTime, Icon = "null" });
+            return new TDStruct.talent_skill { Id = id, giftId = id / 100, level = id % 100, name = "test" + id, condition = id };
+        }
+
+        /// <summary>One common attack of 10 damage as a team makes it, then a passive frame.</summary>
+        static void Hit(ModuleAstarBattle battle, AstarTeam attacker, AstarTeam defender)
+        {
+            bool isBackAttack = false;
+            bool isCritical = false;
+            battle.GetAtkCalculator().CalculateCommonAttackMaybeChangeData(attacker, defender, ref isBackAttack, ref isCritical, "test");
+            battle.GetAtkCalculator().AttackAndShow(attacker.UnitId, defender.UnitId, false, 10, false, false, "test");
+            battle.GetPassiveSkillMgr().OnUpdate(0f);
+        }
+
+        static ModuleAstarBattle NewBattle()
+        {
+            ModuleAstarBattle battle = new ModuleAstarBattle();
+            SingletonMgr.GetModuleMgr().SetModuleBattle(battle);
+            battle.Init(new GameObject("TestBattle").transform, new BattleIntoParam());
+            battle.GetTimeControl().SetPause();
+            return battle;
+        }
+
+        static void EndBattle(ModuleAstarBattle battle)
+        {
+            battle.GetPassiveSkillMgr().UnInit();
+            SingletonMgr.GetModuleMgr().SetModuleBattle(null);
+            UnityEngine.Object.Destroy(battle.GetCallbackCheckObj());
+        }
+
+        /// <summary>A team of 900 hp, Atk 200 and Def 500 that never dodges.</summary>
+        static AstarTeam AddUnit(ModuleAstarBattle battle, SideIdType sideId)
+        {
+            BattleUnitInfo info = new BattleUnitInfo { TotalHp = 900, ATK = 200, Defense = 500, Spell = 300, SpellDefense = 200, Miss = -1, ATKSpeed = 1000 };
+            TDStruct.leader leader = Tuner.Data.TDRoot.getTable("leader").GetStruct<TDStruct.leader>(1001);
+            return battle.GetUnitMgr().AddTeam(info, leader, 10, 1, sideId, new Vector3(sideId == SideIdType.Side1 ? 0 : 40, 0, 0), false, false);
+        }
+    }
+}
