@@ -45,7 +45,8 @@ namespace Game.Tests
             }
             string text = log.ToString();
             Assert.Contains("passive IronWall on ", text);
-            Assert.Contains("passive IronWall: BeCommonAtk -> AddDef on ", text);
+            Assert.Contains("passive Rally on ", text);
+            Assert.Contains("passive Rally: BloodBlow -> AddAtk on ", text);
         }
 
         [Fact]
