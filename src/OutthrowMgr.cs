@@ -19,9 +19,4 @@ public class OutthrowMgr
         param.m_outType = outType;
         m_outThrowList.Add(param);
     }
-
-    public List<OutThrowParam> GetOutThrowList()
-    {
-        return m_outThrowList;
-    }
 }

@@ -40,11 +40,6 @@ public class PassiveSkillMgr
         return m_effectList;
     }
 
-    public List<PassiveSkillConditionBase> GetPassiveConditionList()
-    {
-        return m_conditionList;
-    }
-
     /// <summary>
     /// Gives a unit the talent skills of its battle info.
     /// </summary>
