@@ -145,9 +145,9 @@ public class UnitBattleCalculateInfo : MonoBehaviour
         get { return m_hp; }
     }
 
-    public float TotalHp
+    public int TotalHp
     {
-        get { return (m_unitInfo.TotalHp + TotalHpBuffNum) * (1 + TotalHpBuffPercent); }
+        get { return (int)((m_unitInfo.TotalHp + TotalHpBuffNum) * (1 + TotalHpBuffPercent)); }
     }
 
     public float GetHpPercent()
@@ -677,7 +677,15 @@ public class UnitBattleCalculateInfo : MonoBehaviour
 
     public void setSunlightNum(int sunlightNum)
     {
+        int lost = m_sunlightNum - sunlightNum;
         m_sunlightNum = sunlightNum;
+        if (lost > 0)
+        {
+            SunChangeEvt evt = new SunChangeEvt();
+            evt.m_srcUnit = m_unit.UnitId;
+            evt.m_sun = lost;
+            SingletonMgr.GetEventMgr().DispatchEvent(42, evt);
+        }
     }
 
     public void AddReduceRealDamagePercent(float percent)
@@ -948,4 +956,20 @@ public class UnitBattleCalculateInfo : MonoBehaviour
     {
         m_ghostMonsterSlientCount += isPush ? 1 : -1;
     }
+
+    public bool GetTauntImmue() { return HasState("TauntImmue"); }
+    public void AddImmuneStun() { AddState("ImmuneStun"); }
+    public void RemoveImmuneStun() { RemoveLastState("ImmuneStun"); }
+    public bool GetImmuneStun() { return HasState("ImmuneStun"); }
+    public void AddImmuneSlient() { AddState("ImmuneSlient"); }
+    public void RemoveImmuneSlient() { RemoveLastState("ImmuneSlient"); }
+    public bool GetImmuneSlient() { return HasState("ImmuneSlient"); }
+    public void AddImmuneImprison() { AddState("ImmuneImprison"); }
+    public void RemoveImmuneImprison() { RemoveLastState("ImmuneImprison"); }
+    public bool GetImmuneImprison() { return HasState("ImmuneImprison"); }
+    public void AddImmuneBeCureReduce() { AddState("ImmuneBeCureReduce"); }
+    public void RemoveImmuneBeCureReduce() { RemoveLastState("ImmuneBeCureReduce"); }
+    public bool GetImmuneBeCureReduce() { return HasState("ImmuneBeCureReduce"); }
+    public void SetIgnoreMiss(bool ignore) { m_ignoreMiss = ignore; }
+    public bool GetCanBeResurrect() { return m_canBeResurrect; }
 }
