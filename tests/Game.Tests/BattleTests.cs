@@ -159,7 +159,7 @@ namespace Game.Tests
             }
         }
 
-        static ModuleAstarBattle NewBattle()
+        internal static ModuleAstarBattle NewBattle()
         {
             ModuleAstarBattle battle = new ModuleAstarBattle();
             SingletonMgr.GetModuleMgr().SetModuleBattle(battle);
@@ -168,14 +168,15 @@ namespace Game.Tests
             return battle;
         }
 
-        static void EndBattle(ModuleAstarBattle battle)
+        internal static void EndBattle(ModuleAstarBattle battle)
         {
+            battle.GetPassiveSkillMgr().UnInit();
             SingletonMgr.GetModuleMgr().SetModuleBattle(null);
             UnityEngine.Object.Destroy(battle.GetCallbackCheckObj());
         }
 
         /// <summary>A team of 900 hp, Atk 200, Def 500, SpellAtk 300 and SpellDef 200, that never dodges.</summary>
-        static AstarTeam AddUnit(ModuleAstarBattle battle, SideIdType sideId, int level, float crit)
+        internal static AstarTeam AddUnit(ModuleAstarBattle battle, SideIdType sideId, int level, float crit)
         {
             BattleUnitInfo info = new BattleUnitInfo { TotalHp = 900, ATK = 200, Defense = 500, Spell = 300, SpellDefense = 200, Crit = crit, Miss = -1, ATKSpeed = 1000 };
             TDStruct.leader leader = Tuner.Data.TDRoot.getTable("leader").GetStruct<TDStruct.leader>(1001);

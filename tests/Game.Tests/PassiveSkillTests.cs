@@ -53,11 +53,11 @@ namespace Game.Tests
         public void AConditionOfProbabilityZeroNeverFires()
         {
             m_world.EnsureCity();
-            ModuleAstarBattle battle = NewBattle();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
             try
             {
-                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
-                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                AstarTeam attacker = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam defender = BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
                 battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9101, BeCommonAtk, 0, 0f, 0f, AddDef, 10f));
                 for (int i = 0; i < 20; i++)
                 {
@@ -67,7 +67,7 @@ namespace Game.Tests
             }
             finally
             {
-                EndBattle(battle);
+                BattleTests.EndBattle(battle);
             }
         }
 
@@ -75,11 +75,11 @@ namespace Game.Tests
         public void ACoolDownHoldsTheConditionBackUntilItEnds()
         {
             m_world.EnsureCity();
-            ModuleAstarBattle battle = NewBattle();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
             try
             {
-                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
-                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                AstarTeam attacker = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam defender = BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
                 UnitBattleCalculateInfo info = defender.GetUnitBattleCalculateInfo();
                 battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9102, BeCommonAtk, 0, 1f, 4f, AddDef, 10f));
                 Hit(battle, attacker, defender);
@@ -93,7 +93,7 @@ namespace Game.Tests
             }
             finally
             {
-                EndBattle(battle);
+                BattleTests.EndBattle(battle);
             }
         }
 
@@ -101,11 +101,11 @@ namespace Game.Tests
         public void AnHpThresholdConditionFiresBelowItAndNotAbove()
         {
             m_world.EnsureCity();
-            ModuleAstarBattle battle = NewBattle();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
             try
             {
-                AstarTeam unit = AddUnit(battle, SideIdType.Side1);
-                AddUnit(battle, SideIdType.Side2);
+                AstarTeam unit = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
                 UnitBattleCalculateInfo info = unit.GetUnitBattleCalculateInfo();
                 battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, Talent(9103, BloodBlow, 50, 1f, 0f, AddAtk, -1f));
                 info.SetHp(0, 600, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
@@ -117,7 +117,7 @@ namespace Game.Tests
             }
             finally
             {
-                EndBattle(battle);
+                BattleTests.EndBattle(battle);
             }
         }
 
@@ -125,11 +125,11 @@ namespace Game.Tests
         public void AStatEffectEndsWhenItsTimeEnds()
         {
             m_world.EnsureCity();
-            ModuleAstarBattle battle = NewBattle();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
             try
             {
-                AstarTeam attacker = AddUnit(battle, SideIdType.Side1);
-                AstarTeam defender = AddUnit(battle, SideIdType.Side2);
+                AstarTeam attacker = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam defender = BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
                 UnitBattleCalculateInfo info = defender.GetUnitBattleCalculateInfo();
                 battle.GetPassiveSkillMgr().AddPassiveSkill(defender.UnitId, Talent(9104, BeCommonAtk, 0, 1f, 0f, AddAtk, 2f));
                 Hit(battle, attacker, defender);
@@ -141,7 +141,7 @@ namespace Game.Tests
             }
             finally
             {
-                EndBattle(battle);
+                BattleTests.EndBattle(battle);
             }
         }
 
@@ -169,30 +169,6 @@ namespace Game.Tests
             battle.GetAtkCalculator().CalculateCommonAttackMaybeChangeData(attacker, defender, ref isBackAttack, ref isCritical, "test");
             battle.GetAtkCalculator().AttackAndShow(attacker.UnitId, defender.UnitId, false, 10, false, false, "test");
             battle.GetPassiveSkillMgr().OnUpdate(0f);
-        }
-
-        static ModuleAstarBattle NewBattle()
-        {
-            ModuleAstarBattle battle = new ModuleAstarBattle();
-            SingletonMgr.GetModuleMgr().SetModuleBattle(battle);
-            battle.Init(new GameObject("TestBattle").transform, new BattleIntoParam());
-            battle.GetTimeControl().SetPause();
-            return battle;
-        }
-
-        static void EndBattle(ModuleAstarBattle battle)
-        {
-            battle.GetPassiveSkillMgr().UnInit();
-            SingletonMgr.GetModuleMgr().SetModuleBattle(null);
-            UnityEngine.Object.Destroy(battle.GetCallbackCheckObj());
-        }
-
-        /// <summary>A team of 900 hp, Atk 200 and Def 500 that never dodges.</summary>
-        static AstarTeam AddUnit(ModuleAstarBattle battle, SideIdType sideId)
-        {
-            BattleUnitInfo info = new BattleUnitInfo { TotalHp = 900, ATK = 200, Defense = 500, Spell = 300, SpellDefense = 200, Miss = -1, ATKSpeed = 1000 };
-            TDStruct.leader leader = Tuner.Data.TDRoot.getTable("leader").GetStruct<TDStruct.leader>(1001);
-            return battle.GetUnitMgr().AddTeam(info, leader, 10, 1, sideId, new Vector3(sideId == SideIdType.Side1 ? 0 : 40, 0, 0), false, false);
         }
     }
 }
