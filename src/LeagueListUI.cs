@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The league list screen. Not brought in yet: only the entry that the main city's code opens it
-/// by; its view is not shipped, so opening it stops at the missing view.
+/// by; its view is the root object alone.
 /// </summary>
 public class LeagueListUI : MonoBehaviour, IJumper
 {

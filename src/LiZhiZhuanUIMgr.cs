@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The aspire activity screen. Not brought in yet: only the entry that the main city's code opens
-/// it by; its view is not shipped, so opening it stops at the missing view.
+/// it by; its view is the root object alone.
 /// </summary>
 public class LiZhiZhuanUIMgr : MonoBehaviour
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The season screen. Not brought in yet: only the entry that the main city's code opens it by; its
-/// view is not shipped, so opening it stops at the missing view.
+/// view is the root object alone.
 /// </summary>
 public class SeasonUIMgr : MonoBehaviour, IJumper
 {
