@@ -62,6 +62,8 @@ namespace Servers
                     return Recommend(host);
                 case Msg.CmdEnum.GetSimplePlayer:
                     return Search(host, Msg.GetSimplePlayer.Deserialize(body).TargetUName);
+                case (Msg.CmdEnum)ServerResponseMsgType.MSG_ResponseAddFriendsPlayerS2C:
+                    return AddFriend(host, Msg.AddFriendsPlayer.Deserialize(body).TargetUid);
                 default:
                     return null;
             }
@@ -320,6 +322,26 @@ namespace Servers
             s2c.SimplePlayer = Map(host).Players.Find(p => p.UName == (name ?? string.Empty).Trim());
             s2c.ErrorCode = s2c.SimplePlayer == null ? NoPlayer : 0;
             return GameServer.Bytes(s => Msg.GetSimplePlayerS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>
+        /// Records an application to one of the other players in the login message's Applicant
+        /// list (once) and answers with the whole list; an unknown uid is refused.
+        /// </summary>
+        private static byte[] AddFriend(ServerHost host, int uid)
+        {
+            Msg.AddFriendsPlayerS2C s2c = new Msg.AddFriendsPlayerS2C();
+            List<int> applied = host.Player.Info.Applicant;
+            if (!Map(host).Players.Exists(p => p.UId == uid))
+            {
+                s2c.ErrCode = NoPlayer;
+            }
+            else if (!applied.Contains(uid))
+            {
+                applied.Add(uid);
+            }
+            s2c.Applicant = applied;
+            return GameServer.Bytes(s => Msg.AddFriendsPlayerS2C.Serialize(s, s2c));
         }
     }
 }
