@@ -18,10 +18,22 @@ public class SearchItem : CMonoBehaviour
         btn_Add = GUtil.FindGameObjectInChildren("btn_Add", transform);
         obj_Applied = GUtil.FindGameObjectInChildren("Applied", transform);
         btn_Add.GetComponent<UIEventTrigger>().onClick.Add(new EventDelegate(ClickAdd));
-        Update();
+        // The apply reply's own handler stores the list first, having been added at start-up.
+        SingletonMgr.GetEventMgr().addEventCallBack((int)ServerResponseMsgType.MSG_ResponseAddFriendsPlayerS2C, OnApplyReply);
+        ShowApplied();
     }
 
-    private void Update()
+    private void OnDestroy()
+    {
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)ServerResponseMsgType.MSG_ResponseAddFriendsPlayerS2C, OnApplyReply);
+    }
+
+    private void OnApplyReply(int id, object value)
+    {
+        ShowApplied();
+    }
+
+    private void ShowApplied()
     {
         bool applied = SingletonMgr.GetDataPool().m_friendDataMgr.m_MyApplicantList.Contains(m_Data.UId);
         btn_Add.SetActive(!applied);
