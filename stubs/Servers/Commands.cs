@@ -166,6 +166,16 @@ namespace Servers
             return reward;
         }
 
+        /// <summary>A Reward of one material added to the player, with the new totals.</summary>
+        public static Msg.Reward ItemReward(PlayerState player, int itemId, int num)
+        {
+            Msg.Material material = player.GetMaterial(itemId);
+            material.Num += num;
+            Msg.Reward reward = new Msg.Reward { RewardLeaders = new List<Msg.LeaderInfo>(), RewardParts = new List<Msg.Part>(), RewardMaterials = new List<Msg.Material> { material } };
+            Totals(player, reward);
+            return reward;
+        }
+
         /// <summary>The totals that DataPool.SetMsgReward sets from a Reward.</summary>
         public static void Totals(PlayerState player, Msg.Reward reward)
         {

@@ -288,22 +288,12 @@ namespace Servers
             {
                 player.Info.PlayerRes.Money -= price;
                 goods.IsBuy = true;
-                s2c.Reward = ItemReward(host, mall.GetInt(request.ItemId, "id"), goods.Num);
+                s2c.Reward = Commands.ItemReward(host.Player, mall.GetInt(request.ItemId, "id"), goods.Num);
                 host.Game.PushPlayerRes();
             }
             s2c.LastMoney = player.Info.PlayerRes.Money;
             s2c.FourSacrificesShop = shop;
             return GameServer.Bytes(s => Msg.BuyFourShopItemS2C.Serialize(s, s2c));
-        }
-
-        /// <summary>A Reward of one material added to the player, with the new totals.</summary>
-        private static Msg.Reward ItemReward(ServerHost host, int itemId, int num)
-        {
-            Msg.Material material = host.Player.GetMaterial(itemId);
-            material.Num += num;
-            Msg.Reward reward = new Msg.Reward { RewardLeaders = new List<Msg.LeaderInfo>(), RewardParts = new List<Msg.Part>(), RewardMaterials = new List<Msg.Material> { material } };
-            Commands.Totals(host.Player, reward);
-            return reward;
         }
 
         private static Msg.SwearSacrificeInfo SwearInfo(PlayerState player)
@@ -541,7 +531,7 @@ namespace Servers
             s2c.ItemIndex = left[s_random.Next(left.Count)];
             won.Add(s2c.ItemIndex);
             s2c.Cost = new Msg.Cost { Money = 0, Materials = new List<Msg.Material> { new Msg.Material { Id = cost[0], Num = cost[1] } } };
-            s2c.Reward = ItemReward(host, lottery.GetInt(s2c.ItemIndex, "Item_ID"), lottery.GetInt(s2c.ItemIndex, "Item_num"));
+            s2c.Reward = Commands.ItemReward(host.Player, lottery.GetInt(s2c.ItemIndex, "Item_ID"), lottery.GetInt(s2c.ItemIndex, "Item_num"));
             host.Game.PushPlayerRes();
             return GameServer.Bytes(s => Msg.AnniversaryJadeLuckDrawS2C.Serialize(s, s2c));
         }

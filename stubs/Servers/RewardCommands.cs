@@ -229,11 +229,7 @@ namespace Servers
             {
                 int item = items[s_random.Next(items.Count)];
                 mine.RewardMap.Add(new Msg.ProtoHashInt2Int { Key = request.Index, Value = item });
-                Msg.Material material = player.GetMaterial(item);
-                material.Num++;
-                s2c.Reward = new Msg.Reward();
-                s2c.Reward.RewardMaterials = new List<Msg.Material> { material };
-                Commands.Totals(player, s2c.Reward);
+                s2c.Reward = Commands.ItemReward(player, item, 1);
             }
             s2c.MineInfo = mine;
             return GameServer.Bytes(s => Msg.GetMineAwardS2C.Serialize(s, s2c));
