@@ -7,6 +7,7 @@ using UnityEngine;
 /// map. Each leader fights with its ai_leader row's stats at its level; each side's spirit beast is
 /// the player's attack-formation beast. The intro camera's animation is art, so it ends at once.
 /// The battle runs in its module; once it has a winner, the city comes back after a short pause.
+/// The login screen's test entries hand in the ai_leader leaders instead (TestBattleHelper).
 /// </summary>
 public class ProcedureAstarBattle : ProcedureBase
 {
@@ -134,6 +135,12 @@ public class ProcedureAstarBattle : ProcedureBase
 
     private void BackToCity(object param)
     {
+        if (!GameConfig.IsNetMode)
+        {
+            // The login screen's offline test battles have no city: they go back to the login.
+            Object.FindObjectOfType<StartUp>().ReturnToLogin();
+            return;
+        }
         SingletonMgr.GetProcedureMgr().Active(SingletonMgr.GetProcedureBuild(), null);
     }
 

@@ -57,6 +57,40 @@ namespace Game.Tests
             Assert.Matches(@"\[battle\] winner: Side\d", text);
         }
 
+        /// <summary>Issue 19: the login screen's offline test entry fights the ai_leader rows and goes back to the login.</summary>
+        [Fact]
+        public void TheLoginScreensNetGameEntryRunsABattleToItsWinnerAndBackToTheLogin()
+        {
+            m_world.NewRun(m_world.NewDataDir());
+            Assert.True(BootWorld.RunUntil(() => Program.Find(BootWorld.Account) != null));
+            GameObject login = Program.Find("UIRoot/LoginUIManager");
+            int wait = 0;
+            TextWriter errors = Console.Error;
+            StringWriter log = new StringWriter();
+            Console.SetError(log);
+            ModuleAstarBattle battle;
+            try
+            {
+                Program.Execute("active UIRoot/LoginUIManager/NetGame", ref wait);
+                Program.Execute("click UIRoot/LoginUIManager/NetGame", ref wait);
+                battle = SingletonMgr.GetModuleMgr().GetModuleBattle();
+                Assert.Equal(new[] { 1001, 1003, 1001, 1003 }, battle.GetUnitMgr().GetUnitList().Select(u => ((AstarTeam)u).LeaderId));
+                Assert.True(BootWorld.RunUntil(() => battle.IsEnd(), 3000));
+                // The login scene comes again: a new login screen, and no city.
+                Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/LoginUIManager") != login, 600));
+                Host.RunFrame();
+                Assert.Null(Program.Find("BattleScene"));
+                Assert.Null(Program.Find("UIRoot/BuildMainUI"));
+            }
+            finally
+            {
+                Console.SetError(errors);
+            }
+            Assert.DoesNotContain("Exception", log.ToString());
+            Assert.NotEqual(SideIdType.None, battle.GetResultData().m_winSide);
+            GameConfig.IsNetMode = true;
+        }
+
         /// <summary>
         /// Normal attack, attacker level 12 against level 10, Atk 200 against Def 500, always a
         /// critical: defExempt = 0.1 + 500 / (500 + 50 * 10 + 300) = 0.48462 (under the leader_coin
