@@ -14,6 +14,10 @@ namespace Servers
         public List<Msg.SysEvent> SysEvents = new List<Msg.SysEvent>();
         /// <summary>The other players of the server, for the friends' search and recommendations.</summary>
         public List<Msg.SimplePlayer> Players = new List<Msg.SimplePlayer>();
+        /// <summary>The league's marked points; the message holds no field that this part reads.</summary>
+        public List<Msg.LeagueCollectCountryWarPoint> LeaguePoints = new List<Msg.LeagueCollectCountryWarPoint>();
+        /// <summary>What the player's cells, city sides and world cities yield.</summary>
+        public Msg.GetPlayerOutPutS2C Output = new Msg.GetPlayerOutPutS2C();
         /// <summary>Set once the state has been made ready for the commands.</summary>
         internal bool m_ready;
     }
@@ -52,6 +56,13 @@ namespace Servers
                     Msg.GetSysEventsS2C events = new Msg.GetSysEventsS2C();
                     events.SysEvents = Map(host).SysEvents;
                     return GameServer.Bytes(s => Msg.GetSysEventsS2C.Serialize(s, events));
+                case Msg.CmdEnum.GetLeagueCollectCountryWarPoint:
+                    Msg.GetLeagueCollectCountryWarPointS2C points = new Msg.GetLeagueCollectCountryWarPointS2C();
+                    points.LeagueCollectCountryWarPoints = Map(host).LeaguePoints;
+                    return GameServer.Bytes(s => Msg.GetLeagueCollectCountryWarPointS2C.Serialize(s, points));
+                case Msg.CmdEnum.GetPlayerOutPut:
+                    Msg.GetPlayerOutPutS2C output = Map(host).Output;
+                    return GameServer.Bytes(s => Msg.GetPlayerOutPutS2C.Serialize(s, output));
                 case Msg.CmdEnum.LeagueChat:
                     return LeagueChat(host, Msg.LeagueChat.Deserialize(body));
                 case Msg.CmdEnum.KickLeaguePlayer:
