@@ -12,7 +12,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 11: the global war map, the league's members and the friends' search, through the screens and the stand-in.</summary>
+    /// <summary>Issues 11 and 17: the global war map, the league's members and the friends' search, through the screens and the stand-in.</summary>
     [Collection("world")]
     public class GlobalWarScreenTests : IClassFixture<GlobalWarWorld>
     {
@@ -112,6 +112,19 @@ namespace Game.Tests
             BootWorld.Click(MainUI + "NeutralCanAttack/atkBtn");
             Assert.Equal("附近没有己方地块", BootWorld.Text("UIRoot/PopPrompt/content"));
             Assert.Null(Program.Find(MainUI + "GlobalWarAttackUI"));
+        }
+
+        [Fact]
+        public void TheLocationListHoldsARowForEachOwnCityAndEachMarkedPoint()
+        {
+            OpenMap();
+            BootWorld.Click(MainUI + "right/locationBtn");
+            GameObject grid = Program.Find(MainUI + "locationtitle/Grid");
+            lock (m_world.Stand.Sync)
+            {
+                Assert.Equal(Map().GroupPlayers.Find(p => p.Uid == 10001).OwnerCitys.Count, grid.GetComponentsInChildren<LocationMyCollect>().Length);
+                Assert.Equal(Map().CountryWarPlayer.CollectPoints.Count, grid.GetComponentsInChildren<LocationItem>().Length);
+            }
         }
 
         [Fact]
