@@ -45,6 +45,8 @@ namespace Servers
                     return SwearHeroSacrifice(host, Msg.SwearHeroSacrifice.Deserialize(body));
                 case Msg.CmdEnum.SacrificeAddedAward:
                     return SacrificeAddedAward(host, Msg.SacrificeAddedAward.Deserialize(body));
+                case Msg.CmdEnum.SacrificeBoxExchange:
+                    return SacrificeBoxExchange(host, Msg.SacrificeBoxExchange.Deserialize(body));
                 case Msg.CmdEnum.GuessCardBuyTimes:
                     return GuessCardBuyTimes(host);
                 case Msg.CmdEnum.AnniversaryJadeLuckDraw:
@@ -440,14 +442,7 @@ namespace Servers
             PlayerState player = host.Player;
             TableFile boxes = TableFile.Load(host.DataDir, "KamikiBox_Sacrifice");
             Msg.SwearSacrificeInfo info = SwearInfo(player);
-            int box = 0;
-            foreach (int id in boxes.Ids)
-            {
-                if (boxes.GetInt(id, "type") == SpecialBox && boxes.GetInt(id, "KamikiBoxType") == 9)
-                {
-                    box = id;
-                }
-            }
+            int box = SpecialBoxRow(boxes);
             Msg.ProtoHashInt2Int added = info.SwearHeroAddedAward.Find(p => p.Key == request.Type);
             int step = boxes.GetInt(box, "swearValue");
             int times = added == null || step == 0 ? 0 : added.Value / step;
@@ -472,6 +467,50 @@ namespace Servers
             s2c.SwearHeroInfo = ReplyInfo(info);
             host.Game.PushPlayerRes();
             return GameServer.Bytes(s => Msg.SacrificeAddedAwardS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>The special box's row: type 4 of KamikiBoxType 9.</summary>
+        private static int SpecialBoxRow(TableFile boxes)
+        {
+            int box = 0;
+            foreach (int id in boxes.Ids)
+            {
+                if (boxes.GetInt(id, "type") == SpecialBox && boxes.GetInt(id, "KamikiBoxType") == 9)
+                {
+                    box = id;
+                }
+            }
+            return box;
+        }
+
+        /// <summary>
+        /// A grid box (KamikiBox_Sacrifice other than type 4) once its swearValue draws are counted as
+        /// the screen's 累计祈愿 counts them (the draws the special box has not taken, and its
+        /// swearValue for each it has): its giftbag reward, once.
+        /// </summary>
+        private static byte[] SacrificeBoxExchange(ServerHost host, Msg.SacrificeBoxExchange request)
+        {
+            PlayerState player = host.Player;
+            TableFile boxes = TableFile.Load(host.DataDir, "KamikiBox_Sacrifice");
+            Msg.SwearSacrificeInfo info = SwearInfo(player);
+            int id = request.Id;
+            int step = boxes.GetInt(SpecialBoxRow(boxes), "swearValue");
+            int draws = 0;
+            info.SwearHeroAddedAward.ForEach(p => draws += p.Value);
+            info.SwearHeroAddedOverAward.ForEach(p => draws += p.Value * step);
+            if (!boxes.Has(id) || boxes.GetInt(id, "type") == SpecialBox || draws < boxes.GetInt(id, "swearValue") || info.BoxInfos.Exists(b => b.PrimaryKeyId == id))
+            {
+                // The reply's handler reads no error code: a refused box fails as a command.
+                return null;
+            }
+            Msg.SacrificeBoxExchangeS2C s2c = new Msg.SacrificeBoxExchangeS2C();
+            s2c.BoxInfio = new Msg.KamikiBoxInfo { PrimaryKeyId = id };
+            info.BoxInfos.Add(s2c.BoxInfio);
+            s2c.Reward = Commands.AddReward(host, boxes.GetInt(id, "giftbag"));
+            s2c.CurMoney = player.Info.PlayerRes.Money;
+            s2c.Luck = info.KamikiLuck;
+            host.Game.PushPlayerRes();
+            return GameServer.Bytes(s => Msg.SacrificeBoxExchangeS2C.Serialize(s, s2c));
         }
 
         /// <summary>

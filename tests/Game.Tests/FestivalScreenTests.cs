@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using Player;
 using UnityEngine;
@@ -26,7 +27,12 @@ namespace Game.Tests
         {
             m_world = world;
             m_world.EnsureCity();
-            // Prompts left by the boot or an earlier test would read as this test's.
+            ClearPrompts();
+        }
+
+        /// <summary>Prompts left by the boot or an earlier step would read as this one's.</summary>
+        static void ClearPrompts()
+        {
             foreach (Transform child in Program.Find("UIRoot").transform)
             {
                 if (child.name == "PopPrompt")
@@ -141,6 +147,42 @@ namespace Game.Tests
             Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Hero + "/SpecialBox/SpecialProgress") == "可领0次"));
             Assert.True(Shows("UIRoot/PopGetAwards/Grid/award0"));
             Close("UIRoot/PopGetAwards/okBtn");
+            Close(Hero + "/BackBtn");
+        }
+
+        /// <summary>A reached box opens for its giftbag and shows Geted; the box again, or one not reached, is refused.</summary>
+        [Fact]
+        public void ReachedBoxOpensOnceAndOneNotReachedIsRefused()
+        {
+            lock (m_world.Stand.Sync)
+            {
+                Msg.SwearSacrificeInfo info = m_world.Stand.Player.Info.SwearSacrificeInfo;
+                info.BoxInfos = new List<Msg.KamikiBoxInfo>();
+                info.SwearHeroAddedAward = new List<Msg.ProtoHashInt2Int> { new Msg.ProtoHashInt2Int { Key = 0, Value = 1 } };
+                info.SwearHeroAddedOverAward = new List<Msg.ProtoHashInt2Int>();
+            }
+            SingletonMgr.GetDataPool().mHeroKamikiBoxInfo = new List<Msg.KamikiBoxInfo>();
+            SingletonMgr.GetDataPool().SwearHeroAddedAward2 = new List<Msg.ProtoHashInt2Int> { new Msg.ProtoHashInt2Int { Key = 0, Value = 1 } };
+            SingletonMgr.GetDataPool().SwearHeroAddedOverAward2 = new List<Msg.ProtoHashInt2Int>();
+            int coin = m_world.Stand.Player.Info.PlayerRes.Coin;
+            BootWorld.Click("UIRoot/BuildMainUI/RightTop/ChineseNewYearButton");
+            BootWorld.Click(Hero + "/Grid/BoxItem");
+            Assert.True(Shows(Hero + "/Grid/BoxItem/Geted"));
+            Assert.True(Shows("UIRoot/PopGetAwards/Grid/award0"));
+            Close("UIRoot/PopGetAwards/okBtn");
+            foreach (int box in new[] { 1, 2 })
+            {
+                ClearPrompts();
+                MemoryStream body = new MemoryStream();
+                Msg.SacrificeBoxExchange.Serialize(body, new Msg.SacrificeBoxExchange { Id = box });
+                SingletonMgr.GetClient().SendMessage(10320, body);
+                Assert.True(BootWorld.Prompted("服务器逻辑错误"));
+            }
+            lock (m_world.Stand.Sync)
+            {
+                Assert.Single(m_world.Stand.Player.Info.SwearSacrificeInfo.BoxInfos);
+                Assert.Equal(coin + 1000, m_world.Stand.Player.Info.PlayerRes.Coin);
+            }
             Close(Hero + "/BackBtn");
         }
 
