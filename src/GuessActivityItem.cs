@@ -1,9 +1,10 @@
+using System.IO;
 using UnityEngine;
 
 /// <summary>
 /// One card of the anniversary card-matching tab. Item id 0 is a card still face down. The card
 /// follows the shared card state: on each open reply that the tab relays (event 20257) it reads
-/// its id again at its own index. Opening a card by a click waits for the open request message.
+/// its id again at its own index.
 /// </summary>
 public class GuessActivityItem : CMonoBehaviour
 {
@@ -11,9 +12,13 @@ public class GuessActivityItem : CMonoBehaviour
     private int mIndex;
     private AnniversaryActivityGuessInfo mInfo;
     private AnniversaryActivityMgr mMgr;
+    private UISprite mIcon;
+    /// <summary>True from this card's open request until its reply.</summary>
+    private bool mOpening;
 
     void Awake()
     {
+        mIcon = GUtil.FindGameObjectInChildren("Icon", transform).GetComponent<UISprite>();
         SingletonMgr.GetEventMgr().addEventCallBack(20257, OnOpenCallBack);
     }
 
@@ -37,10 +42,39 @@ public class GuessActivityItem : CMonoBehaviour
             }
         }
 
+        name = "card" + index;
         mItemId = itemId;
         mIndex = index;
         mInfo = info;
         mMgr = mgr;
+        ShowFace();
+    }
+
+    /// <summary>Face up, the card shows the item of its GuessCard row.</summary>
+    private void ShowFace()
+    {
+        mIcon.gameObject.SetActive(mItemId != 0);
+        if (mItemId != 0)
+        {
+            TDStruct.GuessCard row = Tuner.Data.TDRoot.getTable("GuessCard").GetStruct<TDStruct.GuessCard>(mItemId);
+            UITools.SetIconSprByName(mIcon, Tuner.Data.TDRoot.getTable("items").GetStruct<TDStruct.items>(row.ItemId).icon_name);
+        }
+    }
+
+    /// <summary>While a round is started, a face-down card asks to be turned; the cards are blocked until the reply.</summary>
+    private void OnClick()
+    {
+        if (!mInfo.GetIsStart() || mItemId != 0)
+        {
+            return;
+        }
+        mOpening = true;
+        mInfo.SetItemBoxCollider(false);
+        Msg.GuessCardOpen request = new Msg.GuessCardOpen();
+        request.Index = mIndex;
+        MemoryStream stream = new MemoryStream();
+        Msg.GuessCardOpen.Serialize(stream, request);
+        SingletonMgr.GetHttpClient().SendMessage(10283, stream);
     }
 
     private void OnOpenCallBack(int id, object value)
@@ -49,6 +83,36 @@ public class GuessActivityItem : CMonoBehaviour
         if (response != null && response.GuessCard != null && mIndex < response.GuessCard.GuessCardItemIds.Count)
         {
             mItemId = response.GuessCard.GuessCardItemIds[mIndex];
+            ShowFace();
         }
+        if (mOpening)
+        {
+            mOpening = false;
+            mInfo.SetItemBoxCollider(true);
+            if (response.IsSettlement)
+            {
+                ShowResult(response.GuessCard);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The pop of a pair's second card: a match (4 once every card is up) or a miss (5 when the
+    /// round ended). A missed pair shows until the pop closes, then lies face down again.
+    /// </summary>
+    private void ShowResult(Msg.GuessCard card)
+    {
+        int first = card.CardIndex;
+        bool match = card.GuessCardItemIds[first] == mItemId;
+        int result = match ? (mInfo.CheckIsAllFinish() ? 4 : 3) : (card.IsBrand ? 2 : 5);
+        mInfo.InitPop(result, delegate()
+        {
+            if (result == 2)
+            {
+                card.GuessCardItemIds[first] = 0;
+                card.GuessCardItemIds[mIndex] = 0;
+            }
+            mInfo.RefreshInfo();
+        });
     }
 }

@@ -21,6 +21,8 @@ namespace Servers
         private const int GuaranteeDraws = 10;
         /// <summary>KamikiBox_Sacrifice.type of the box paid by the accumulated draws.</summary>
         private const int SpecialBox = 4;
+        /// <summary>Misses a card guess round allows: the tab's lives show two at most (life02).</summary>
+        private const int Flops = 2;
 
         private static readonly Random s_random = new Random();
         /// <summary>Each player's festival shop, which the login info does not carry.</summary>
@@ -47,6 +49,8 @@ namespace Servers
                     return SacrificeAddedAward(host, Msg.SacrificeAddedAward.Deserialize(body));
                 case Msg.CmdEnum.SacrificeBoxExchange:
                     return SacrificeBoxExchange(host, Msg.SacrificeBoxExchange.Deserialize(body));
+                case Msg.CmdEnum.GuessCardOpen:
+                    return GuessCardOpen(host, Msg.GuessCardOpen.Deserialize(body));
                 case Msg.CmdEnum.GuessCardBuyTimes:
                     return GuessCardBuyTimes(host);
                 case Msg.CmdEnum.AnniversaryJadeLuckDraw:
@@ -515,8 +519,8 @@ namespace Servers
 
         /// <summary>
         /// Starts a round of the card guess: the day's GuessCardTimes-th price of default_value 230
-        /// (value4) in gold, while rounds are left; the cards (one pair of each GuessCard row) lie
-        /// face down.
+        /// (value4) in gold, while rounds are left; the cards (one pair of each GuessCard row, kept in
+        /// GuessDeck) lie face down, with Flops misses allowed.
         /// </summary>
         private static byte[] GuessCardBuyTimes(ServerHost host)
         {
@@ -535,17 +539,71 @@ namespace Servers
             card.GuessCardTimes++;
             card.IsBrand = true;
             card.CardIndex = 0;
+            card.FlopNum = Flops;
             card.GuessCardItemIds = new List<int>();
             card.CanGuessCardItemIds = new List<int>();
+            player.GuessDeck = new List<int>();
+            // Shuffled by the day's round number, so that a script replays the same deal.
+            Random deal = new Random(card.GuessCardTimes);
             foreach (int id in TableFile.Load(host.DataDir, "GuessCard").Ids)
             {
                 card.GuessCardItemIds.Add(0);
                 card.GuessCardItemIds.Add(0);
                 card.CanGuessCardItemIds.Add(id);
+                player.GuessDeck.Insert(deal.Next(player.GuessDeck.Count + 1), id);
+                player.GuessDeck.Insert(deal.Next(player.GuessDeck.Count + 1), id);
             }
             s2c.GuessCard = card;
             s2c.Cost = new Msg.Cost { Money = price, Materials = new List<Msg.Material>() };
             return GameServer.Bytes(s => Msg.GuessCardBuyTimesS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>
+        /// Turns a face-down card of the round dealt. The first of a pair stays up, kept in CardIndex;
+        /// the second settles the pair: a match pays the row's item and both stay up, a miss shows
+        /// both in the reply, turns them down again and uses a flip. The round ends when every pair
+        /// is won or no flip is left, with all cards shown.
+        /// </summary>
+        private static byte[] GuessCardOpen(ServerHost host, Msg.GuessCardOpen request)
+        {
+            PlayerState player = host.Player;
+            Msg.GuessCard card = player.Info.Anniversary.GuessCard;
+            List<int> faces = card.GuessCardItemIds;
+            int index = request.Index;
+            int first = card.CardIndex;
+            Msg.GuessCardOpenS2C s2c = new Msg.GuessCardOpenS2C();
+            if (!card.IsBrand || index < 0 || index >= faces.Count || faces[index] != 0)
+            {
+                s2c.ErrCode = GameServer.CannotDo;
+                return GameServer.Bytes(s => Msg.GuessCardOpenS2C.Serialize(s, s2c));
+            }
+            // The card at CardIndex waits for its pair while it is up and its twin is down.
+            s2c.IsSettlement = faces[first] != 0 && faces.FindAll(id => id == faces[first]).Count == 1;
+            faces[index] = player.GuessDeck[index];
+            bool missed = s2c.IsSettlement && faces[first] != faces[index];
+            if (!s2c.IsSettlement)
+            {
+                card.CardIndex = index;
+            }
+            else if (!missed)
+            {
+                TableFile rows = TableFile.Load(host.DataDir, "GuessCard");
+                Commands.ItemReward(player, rows.GetInt(faces[index], "ItemId"), rows.GetInt(faces[index], "ItemNum"));
+                card.IsBrand = faces.Contains(0);
+            }
+            else if (--card.FlopNum <= 0)
+            {
+                card.IsBrand = false;
+                card.GuessCardItemIds = new List<int>(player.GuessDeck);
+            }
+            s2c.GuessCard = card;
+            byte[] reply = GameServer.Bytes(s => Msg.GuessCardOpenS2C.Serialize(s, s2c));
+            if (missed && card.IsBrand)
+            {
+                faces[first] = 0;
+                faces[index] = 0;
+            }
+            return reply;
         }
 
         /// <summary>

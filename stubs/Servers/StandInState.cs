@@ -62,6 +62,8 @@ namespace Servers
     {
         public bool Banned;
         public Msg.PlayerLoginGetInfoS2C Info = new Msg.PlayerLoginGetInfoS2C();
+        /// <summary>The card guess round dealt: GuessCard row ids by index, which GuessCard shows only once turned.</summary>
+        public List<int> GuessDeck = new List<int>();
 
         public int Uid
         {

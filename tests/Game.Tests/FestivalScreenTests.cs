@@ -20,6 +20,7 @@ namespace Game.Tests
         const string Four = "UIRoot/FourSacrifices";
         const string Hero = "UIRoot/ChineseNewYearUIManager/HeroSacrificeUIManager";
         const string Ann = "UIRoot/AnniversaryActivityUI";
+        const string Cards = Ann + "/Tab1Info/Grid/card";
 
         readonly FestivalWorld m_world;
 
@@ -203,6 +204,64 @@ namespace Game.Tests
         [Fact]
         public void CardGuessStartsARound()
         {
+            StartRound();
+            Assert.Equal("游戏进行中，点击手札进行翻牌~", BootWorld.Text(Ann + "/Tab1Info/warring"));
+            lock (m_world.Stand.Sync)
+            {
+                Assert.True(m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand);
+                Assert.Equal(1, m_world.Stand.Player.Info.Anniversary.GuessCard.GuessCardTimes);
+            }
+            Close(Ann + "/BackBtn");
+        }
+
+        /// <summary>A miss uses a flip and turns the pair down again, a match pays its row's item, and a miss with no flip left ends the round.</summary>
+        [Fact]
+        public void CardFlipsPayAMatchAndEndTheRoundOnTheLastMiss()
+        {
+            StartRound();
+            Close(Ann + "/AnniversaryActivityPop/mask");
+            List<int> deck = m_world.Stand.Player.GuessDeck;
+            int twin = deck.LastIndexOf(deck[0]);
+            int other = deck.FindIndex(id => id != deck[0]);
+            int last = deck.FindLastIndex(id => id != deck[0] && id != deck[other]);
+            TDStruct.GuessCard row = Tuner.Data.TDRoot.getTable("GuessCard").GetStruct<TDStruct.GuessCard>(deck[0]);
+            Msg.Material item;
+            lock (m_world.Stand.Sync)
+            {
+                item = m_world.Stand.Player.GetMaterial(row.ItemId);
+            }
+            int had = item.Num;
+
+            Assert.Contains("游戏继续（消耗一次天启次数）", Flip(0, other));
+            Assert.Equal("life01", Program.Find(Ann + "/Tab1Info/Life").GetComponent<UISprite>().spriteName);
+            Close(Ann + "/AnniversaryActivityPop/mask");
+            Assert.Null(Program.Find(Cards + other + "/Icon"));
+            Assert.Contains("领取奖励后", Flip(0, twin));
+            Close(Ann + "/AnniversaryActivityPop/mask");
+            Assert.Contains("本轮游戏结束", Flip(other, last));
+            Close(Ann + "/AnniversaryActivityPop/mask");
+            Assert.True(Shows(Ann + "/Tab1Info/Startbtn"));
+            lock (m_world.Stand.Sync)
+            {
+                Assert.False(m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand);
+                Assert.Equal(0, m_world.Stand.Player.Info.Anniversary.GuessCard.FlopNum);
+                Assert.Equal(had + row.ItemNum, item.Num);
+            }
+            Close(Ann + "/BackBtn");
+        }
+
+        /// <summary>Turns two cards and returns the pop's text.</summary>
+        static string Flip(int first, int second)
+        {
+            BootWorld.Click(Cards + first);
+            Assert.True(Shows(Cards + first + "/Icon"));
+            BootWorld.Click(Cards + second);
+            Assert.True(Shows(Ann + "/AnniversaryActivityPop/Des"));
+            return BootWorld.Text(Ann + "/AnniversaryActivityPop/Des");
+        }
+
+        void StartRound()
+        {
             lock (m_world.Stand.Sync)
             {
                 m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand = false;
@@ -214,13 +273,6 @@ namespace Game.Tests
             Assert.True(Shows(Ann + "/Tab1Info/Startbtn"));
             BootWorld.Click(Ann + "/Tab1Info/Startbtn");
             Assert.True(Shows(Ann + "/AnniversaryActivityPop/Des"));
-            Assert.Equal("游戏进行中，点击手札进行翻牌~", BootWorld.Text(Ann + "/Tab1Info/warring"));
-            lock (m_world.Stand.Sync)
-            {
-                Assert.True(m_world.Stand.Player.Info.Anniversary.GuessCard.IsBrand);
-                Assert.Equal(1, m_world.Stand.Player.Info.Anniversary.GuessCard.GuessCardTimes);
-            }
-            Close(Ann + "/BackBtn");
         }
 
         /// <summary>A paid round the player can't afford is refused before it is asked for.</summary>
