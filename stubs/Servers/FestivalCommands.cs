@@ -21,6 +21,8 @@ namespace Servers
         private const int GuaranteeDraws = 10;
         /// <summary>KamikiBox_Sacrifice.type of the box paid by the accumulated draws.</summary>
         private const int SpecialBox = 4;
+        /// <summary>Misses a card guess round allows: the tab's lives show two at most (life02).</summary>
+        private const int Flops = 2;
 
         private static readonly Random s_random = new Random();
         /// <summary>Each player's festival shop, which the login info does not carry.</summary>
@@ -45,6 +47,10 @@ namespace Servers
                     return SwearHeroSacrifice(host, Msg.SwearHeroSacrifice.Deserialize(body));
                 case Msg.CmdEnum.SacrificeAddedAward:
                     return SacrificeAddedAward(host, Msg.SacrificeAddedAward.Deserialize(body));
+                case Msg.CmdEnum.SacrificeBoxExchange:
+                    return SacrificeBoxExchange(host, Msg.SacrificeBoxExchange.Deserialize(body));
+                case Msg.CmdEnum.GuessCardOpen:
+                    return GuessCardOpen(host, Msg.GuessCardOpen.Deserialize(body));
                 case Msg.CmdEnum.GuessCardBuyTimes:
                     return GuessCardBuyTimes(host);
                 case Msg.CmdEnum.AnniversaryJadeLuckDraw:
@@ -440,14 +446,7 @@ namespace Servers
             PlayerState player = host.Player;
             TableFile boxes = TableFile.Load(host.DataDir, "KamikiBox_Sacrifice");
             Msg.SwearSacrificeInfo info = SwearInfo(player);
-            int box = 0;
-            foreach (int id in boxes.Ids)
-            {
-                if (boxes.GetInt(id, "type") == SpecialBox && boxes.GetInt(id, "KamikiBoxType") == 9)
-                {
-                    box = id;
-                }
-            }
+            int box = SpecialBoxRow(boxes);
             Msg.ProtoHashInt2Int added = info.SwearHeroAddedAward.Find(p => p.Key == request.Type);
             int step = boxes.GetInt(box, "swearValue");
             int times = added == null || step == 0 ? 0 : added.Value / step;
@@ -474,10 +473,54 @@ namespace Servers
             return GameServer.Bytes(s => Msg.SacrificeAddedAwardS2C.Serialize(s, s2c));
         }
 
+        /// <summary>The special box's row: type 4 of KamikiBoxType 9.</summary>
+        private static int SpecialBoxRow(TableFile boxes)
+        {
+            int box = 0;
+            foreach (int id in boxes.Ids)
+            {
+                if (boxes.GetInt(id, "type") == SpecialBox && boxes.GetInt(id, "KamikiBoxType") == 9)
+                {
+                    box = id;
+                }
+            }
+            return box;
+        }
+
+        /// <summary>
+        /// A grid box (KamikiBox_Sacrifice other than type 4) once its swearValue draws are counted as
+        /// the screen's 累计祈愿 counts them (the draws the special box has not taken, and its
+        /// swearValue for each it has): its giftbag reward, once.
+        /// </summary>
+        private static byte[] SacrificeBoxExchange(ServerHost host, Msg.SacrificeBoxExchange request)
+        {
+            PlayerState player = host.Player;
+            TableFile boxes = TableFile.Load(host.DataDir, "KamikiBox_Sacrifice");
+            Msg.SwearSacrificeInfo info = SwearInfo(player);
+            int id = request.Id;
+            int step = boxes.GetInt(SpecialBoxRow(boxes), "swearValue");
+            int draws = 0;
+            info.SwearHeroAddedAward.ForEach(p => draws += p.Value);
+            info.SwearHeroAddedOverAward.ForEach(p => draws += p.Value * step);
+            if (!boxes.Has(id) || boxes.GetInt(id, "type") == SpecialBox || draws < boxes.GetInt(id, "swearValue") || info.BoxInfos.Exists(b => b.PrimaryKeyId == id))
+            {
+                // The reply's handler reads no error code: a refused box fails as a command.
+                return null;
+            }
+            Msg.SacrificeBoxExchangeS2C s2c = new Msg.SacrificeBoxExchangeS2C();
+            s2c.BoxInfio = new Msg.KamikiBoxInfo { PrimaryKeyId = id };
+            info.BoxInfos.Add(s2c.BoxInfio);
+            s2c.Reward = Commands.AddReward(host, boxes.GetInt(id, "giftbag"));
+            s2c.CurMoney = player.Info.PlayerRes.Money;
+            s2c.Luck = info.KamikiLuck;
+            host.Game.PushPlayerRes();
+            return GameServer.Bytes(s => Msg.SacrificeBoxExchangeS2C.Serialize(s, s2c));
+        }
+
         /// <summary>
         /// Starts a round of the card guess: the day's GuessCardTimes-th price of default_value 230
-        /// (value4) in gold, while rounds are left; the cards (one pair of each GuessCard row) lie
-        /// face down.
+        /// (value4) in gold, while rounds are left; the cards (one pair of each GuessCard row, kept in
+        /// GuessDeck) lie face down, with Flops misses allowed.
         /// </summary>
         private static byte[] GuessCardBuyTimes(ServerHost host)
         {
@@ -496,17 +539,71 @@ namespace Servers
             card.GuessCardTimes++;
             card.IsBrand = true;
             card.CardIndex = 0;
+            card.FlopNum = Flops;
             card.GuessCardItemIds = new List<int>();
             card.CanGuessCardItemIds = new List<int>();
+            player.GuessDeck = new List<int>();
+            // Shuffled by the day's round number, so that a script replays the same deal.
+            Random deal = new Random(card.GuessCardTimes);
             foreach (int id in TableFile.Load(host.DataDir, "GuessCard").Ids)
             {
                 card.GuessCardItemIds.Add(0);
                 card.GuessCardItemIds.Add(0);
                 card.CanGuessCardItemIds.Add(id);
+                player.GuessDeck.Insert(deal.Next(player.GuessDeck.Count + 1), id);
+                player.GuessDeck.Insert(deal.Next(player.GuessDeck.Count + 1), id);
             }
             s2c.GuessCard = card;
             s2c.Cost = new Msg.Cost { Money = price, Materials = new List<Msg.Material>() };
             return GameServer.Bytes(s => Msg.GuessCardBuyTimesS2C.Serialize(s, s2c));
+        }
+
+        /// <summary>
+        /// Turns a face-down card of the round dealt. The first of a pair stays up, kept in CardIndex;
+        /// the second settles the pair: a match pays the row's item and both stay up, a miss shows
+        /// both in the reply, turns them down again and uses a flip. The round ends when every pair
+        /// is won or no flip is left, with all cards shown.
+        /// </summary>
+        private static byte[] GuessCardOpen(ServerHost host, Msg.GuessCardOpen request)
+        {
+            PlayerState player = host.Player;
+            Msg.GuessCard card = player.Info.Anniversary.GuessCard;
+            List<int> faces = card.GuessCardItemIds;
+            int index = request.Index;
+            int first = card.CardIndex;
+            Msg.GuessCardOpenS2C s2c = new Msg.GuessCardOpenS2C();
+            if (!card.IsBrand || index < 0 || index >= faces.Count || faces[index] != 0)
+            {
+                s2c.ErrCode = GameServer.CannotDo;
+                return GameServer.Bytes(s => Msg.GuessCardOpenS2C.Serialize(s, s2c));
+            }
+            // The card at CardIndex waits for its pair while it is up and its twin is down.
+            s2c.IsSettlement = faces[first] != 0 && faces.FindAll(id => id == faces[first]).Count == 1;
+            faces[index] = player.GuessDeck[index];
+            bool missed = s2c.IsSettlement && faces[first] != faces[index];
+            if (!s2c.IsSettlement)
+            {
+                card.CardIndex = index;
+            }
+            else if (!missed)
+            {
+                TableFile rows = TableFile.Load(host.DataDir, "GuessCard");
+                Commands.ItemReward(player, rows.GetInt(faces[index], "ItemId"), rows.GetInt(faces[index], "ItemNum"));
+                card.IsBrand = faces.Contains(0);
+            }
+            else if (--card.FlopNum <= 0)
+            {
+                card.IsBrand = false;
+                card.GuessCardItemIds = new List<int>(player.GuessDeck);
+            }
+            s2c.GuessCard = card;
+            byte[] reply = GameServer.Bytes(s => Msg.GuessCardOpenS2C.Serialize(s, s2c));
+            if (missed && card.IsBrand)
+            {
+                faces[first] = 0;
+                faces[index] = 0;
+            }
+            return reply;
         }
 
         /// <summary>
