@@ -159,9 +159,9 @@ public class AddFriendsUI : CMonoBehaviour
             }
         }
         Msg.GetSimplePlayer getSimplePlayer = new Msg.GetSimplePlayer();
-        // The server query sends the untrimmed input, while the checks and the applicant match
-        // above use the trimmed text.
-        getSimplePlayer.TargetUName = Inp_Name.value;
+        // The server query sends the same trimmed text used by the checks and the applicant match
+        // above.
+        getSimplePlayer.TargetUName = text;
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         Msg.GetSimplePlayer.Serialize(memoryStream, getSimplePlayer);
         SingletonMgr.GetClient().SendMessage(10132, memoryStream);

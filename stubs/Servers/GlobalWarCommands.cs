@@ -330,7 +330,7 @@ namespace Servers
         private static byte[] Search(ServerHost host, string name)
         {
             Msg.GetSimplePlayerS2C s2c = new Msg.GetSimplePlayerS2C();
-            s2c.SimplePlayer = Map(host).Players.Find(p => p.UName == (name ?? string.Empty).Trim());
+            s2c.SimplePlayer = Map(host).Players.Find(p => p.UName == name);
             s2c.ErrorCode = s2c.SimplePlayer == null ? NoPlayer : 0;
             return GameServer.Bytes(s => Msg.GetSimplePlayerS2C.Serialize(s, s2c));
         }

@@ -24,18 +24,17 @@ namespace Game.Tests
             m_world = world;
         }
 
-        /// <summary>Opens the friends screen from the main city and searches the name.</summary>
+        /// <summary>Opens the friends screen from the main city and searches the name as typed.</summary>
         void Find(string name)
         {
-            int wait = 0;
             m_world.EnsureCity();
             SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild, null);
             Assert.True(BootWorld.RunUntil(() => Program.Find(BootWorld.Coin) != null));
             BootWorld.Click("UIRoot/BuildMainUI/rightbottom/Right/FriendsButton");
             Assert.True(BootWorld.RunUntil(() => Program.Find(Friends + "Table2/SearchItem") != null));
-            Program.Execute("type " + Friends + "NameInput " + name, ref wait);
+            Program.Find(Friends + "NameInput").GetComponent<UIInput>().value = name;
             BootWorld.Click(Friends + "btn_Search");
-            Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Row + "lbl_Name") == name));
+            Assert.True(BootWorld.RunUntil(() => BootWorld.Text(Row + "lbl_Name") == name.Trim()));
         }
 
         List<int> Applied()
@@ -54,6 +53,12 @@ namespace Game.Tests
             Assert.True(BootWorld.RunUntil(() => Program.Find(Row + "Applied") != null));
             Assert.Null(Program.Find(Row + "btn_Add"));
             Assert.Contains(30004, Applied());
+        }
+
+        [Fact]
+        public void ANameTypedWithSpacesAroundIsSearchedWithout()
+        {
+            Find(" Dan ");
         }
 
         [Fact]
