@@ -108,12 +108,13 @@ public class AtkCalculator
             m_debugAtkLog += MultiLanguageUtil.ConvertLanguage("armorBuff为0\n");
             bool isCirtical = false;
             bool isBackAttack = false;
-            // This re-enters CalculateCommonAttackMaybeChangeData with the same unit pair.
-            // ArmorBuffOne is now 0, so checkArmorBuffs returns false and the normal formula runs.
+            // This re-enters CalculateCommonAttackMaybeChangeData with the unit pair reversed, so
+            // the defender's stats are used against the attacker. The normal formula runs unless
+            // the attacker itself has an armor buff left.
             // The nested call also resets m_debugAtkLog, so the caller's log text is lost. The
             // result is applied by AttackAndShow with source and target ids swapped.
-            int atkNum = (int)CalculateCommonAttackMaybeChangeData(srcUnit, desUnit, ref isBackAttack, ref isCirtical, reasonStr, false, 1f);
-            desUnit.BeAttacked();
+            int atkNum = (int)CalculateCommonAttackMaybeChangeData(desUnit, srcUnit, ref isBackAttack, ref isCirtical, reasonStr, false, 1f);
+            srcUnit.BeAttacked();
             bool isMiss = false;
             AttackAndShow(desUnit.UnitId, srcUnit.UnitId, isMiss, atkNum, isBackAttack, isCirtical, reasonStr);
         }

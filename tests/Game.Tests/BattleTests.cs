@@ -128,6 +128,34 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// The defender's last armor charge turns the hit into a counter with the defender's Atk 200,
+        /// not the attacker's doubled one, on the attacker: 200 * (1 - 0.48462) = 103.08, cut to 103.
+        /// </summary>
+        [Fact]
+        public void TheLastArmorChargeCountersWithTheDefendersStatsOnTheAttacker()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam attacker = AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam defender = AddUnit(battle, SideIdType.Side2, 10, 0f);
+                attacker.GetUnitBattleCalculateInfo().AddAtkBuffPercent(new UnitPropertyChange(0, BufferType.AtkUpDuringPercent, 1f, "test"));
+                defender.GetUnitBattleCalculateInfo().ArmorBuffOne = 1;
+                bool isBackAttack = false;
+                bool isCritical = false;
+                float hurt = battle.GetAtkCalculator().CalculateCommonAttackMaybeChangeData(attacker, defender, ref isBackAttack, ref isCritical, "test");
+                Assert.Equal(0f, hurt);
+                Assert.Equal(900f - 103, attacker.GetUnitBattleCalculateInfo().Hp);
+                Assert.Equal(900f, defender.GetUnitBattleCalculateInfo().Hp);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
         [Fact]
         public void ABuffLastsItsTimeAndStacksOnlyWhenItsRowSaysSo()
         {
