@@ -139,9 +139,9 @@ public class AtkLauncher : BufferBase
 	protected void OnAfterTrigger (int id, object value)
 	{
 		AfterCastSpellEvt evt = value as AfterCastSpellEvt;
-		desUnit = m_battleModule.GetUnitMgr ().GetUnitInAndOutBattle (evt.m_srcUnit);
+		UnitBase caster = m_battleModule.GetUnitMgr ().GetUnitInAndOutBattle (evt.m_srcUnit);
 		// Only casts by units on other sides are queued.
-		if (desUnit.SideId != srcUnit.SideId)
+		if (caster.SideId != srcUnit.SideId)
 			m_evtList.Add (evt);
 	}
 
