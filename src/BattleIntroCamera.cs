@@ -9,6 +9,7 @@ public class BattleIntroCamera : MonoBehaviour
     private const bool m_isUseOp = true;
     private bool m_playingMovie;
     private bool m_movieHasStartGame;
+    private GameObject m_dibanPanel;
     private void Update()
     {
         if (animator == null) {
@@ -76,6 +77,7 @@ public class BattleIntroCamera : MonoBehaviour
                     m_introCamera.enabled = false;
                     GameObject panel = GameObject.Find("dibanPanel");
                     if (panel != null) {
+                        m_dibanPanel = panel;
                         panel.SetActive(false);
                     }
                 } else {
@@ -136,7 +138,7 @@ public class BattleIntroCamera : MonoBehaviour
                     if (m_introCamera != null) {
                         m_introCamera.enabled = true;
                     }
-                    GameObject panel = GameObject.Find("dibanPanel");
+                    GameObject panel = m_dibanPanel;
                     if (panel != null) {
                         panel.SetActive(true);
                     }
