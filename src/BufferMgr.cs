@@ -97,8 +97,11 @@ public class BufferMgr
 			if(oldBuff != null)
 			{
 				// Removed from the list at once rather than deferred, so the old buffer's Uninit
-				// runs before the new one is created.
-				oldBuff.Uninit();
+				// runs before the new one is created. A buffer already pending removal has run it.
+				if(!m_needRemoveList.Contains(oldBuff))
+				{
+					oldBuff.Uninit();
+				}
 				m_bufferList.Remove(oldBuff);
 			}
 		}
@@ -213,11 +216,10 @@ public class BufferMgr
 			for(int j=0; j < m_bufferList.Count; j++)
 			{
 				BufferBase buffer = m_bufferList [j];
-				if (buffer.DesTeamId == m_deathList [i]) 
+				if (buffer.DesTeamId == m_deathList [i] && !m_needRemoveList.Contains (buffer)) 
 				{
-					// RemoveBuffer finds the first match by id and does not check the pending
-					// list, so Uninit on a buffer still in the list can run a second time if it is
-					// removed again before the sweep.
+					// RemoveBuffer does not check the pending list, so a buffer that expired
+					// this tick is skipped here rather than run through Uninit a second time.
 					RemoveBuffer (buffer.m_bufferId);
 				}
 			}
