@@ -331,6 +331,8 @@ public class BuildMainUI : MonoBehaviour
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)EventIDEnum.OpenNewFunctionInTime, OnIsOpenNewFuncCallback);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)EventIDEnum.OnSpecialActivityTypeChange, OnSpecialActivityTypeChange);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)ProtoID.S2C_GLOBAL_ARENA_INFO, OnmGlobalArenainfoCallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)EventIDEnum.OpenSevenGodsInfo, OnSevenGodsCallback);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)ProtoID.S2C_GET_COUNTRY_WAR_PLAYER_INFO, OnGetCountryWarPlayerInfoCallBack);
     }
 
 
