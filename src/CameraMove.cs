@@ -102,6 +102,10 @@ public class CameraMove : MonoBehaviour
             m_camera.ChangeQua(m_newQua);
             m_camera.ChangePos(m_newPos);
             m_camera.fieldOfView = m_newFov;
+            m_isMoving = false;
+            if (callFun != null) {
+                callFun();
+            }
             Destroy(this);
         }
     }
