@@ -40,10 +40,10 @@ public class CameraShake : MonoBehaviour
     }
     private void SetShakeData()
     {
-        // Init also calls this, so with shakeCount 3 it runs three swings in all: count 2, 1, then
-        // 0 ends.
+        // Init also calls this, so with shakeCount 3 it runs three swings in all: count 2, 1, 0, then
+        // -1 ends.
         shakeCount--;
-        if (shakeCount >= 1) {
+        if (shakeCount >= 0) {
             m_endPos = m_beginPos;
             m_endPos.z = m_endPos.z + m_shakeZ;
             m_accTime = 0f;
