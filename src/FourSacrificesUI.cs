@@ -463,9 +463,12 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
 
     public void RefFourShop()
     {
+        // m_fourShop is filled by the 10316 reply; until it arrives the button does nothing.
+        if (SingletonMgr.GetDataPool().m_fourShop == null)
+        {
+            return;
+        }
         TDStruct.default_value structure = Tuner.Data.TDRoot.getTable("default_value").GetStruct<TDStruct.default_value>(265uL);
-        // This reads m_fourShop without a null check, so the button expects the 10316 reply to
-        // have arrived first.
         if (structure.value <= SingletonMgr.GetDataPool().m_fourShop.RefreshTimes)
         {
             SingletonMgr.GetPop().PopPrompt(MultiLanguageUtil.ConvertLanguage("刷新次数已达上限"));
