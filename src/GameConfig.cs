@@ -310,6 +310,10 @@ public static class GameConfig
                 {  
                     //老版本也许存在一份不太安全的备份
                     DeviceId = PlayerPrefs.GetString(PLAYER_PREFS_DEVICE_ID);
+                    if (!String.IsNullOrEmpty(DeviceId))
+                    {
+                        iosKeyChain.saveKeyChainWrap(PLAYER_PREFS_DEVICE_ID, DeviceId);
+                    }
                     if (String.IsNullOrEmpty(DeviceId))
                     {
                         String tempID = SystemInfo.deviceUniqueIdentifier;
