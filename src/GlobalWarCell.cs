@@ -571,7 +571,7 @@ public class GlobalWarCell : MonoBehaviour
 
         // Raises the upper border above the city so it draws on top of it. This uses
         // m_globalWarCity, which is only set on the centre cell.
-        if (m_sideUp != null)
+        if (m_sideUp != null && m_globalWarCity != null)
         {
             m_sideUp.SetDepth(m_globalWarCity.GetDepth() + 1);  //  颠覆帝国客户端特别修改,表示角上由上溢出 修改上面表示压盖下面的层级自动增加1,确保显示在最上层
         }
@@ -1151,7 +1151,7 @@ public class GlobalWarCell : MonoBehaviour
 
         // The WorldCastle row is looked up for every tile, but its Type is only read when the area
         // code is 0; a value of 3 there shows "港口" instead of "边界".
-        TDStruct.WorldCastle tempTable = TDRoot.getTable("WorldCastle").GetStruct<TDStruct.WorldCastle>(m_mapPointMsg.WorldCityId);
+        TDStruct.WorldCastle tempTable = TDRoot.getTable("WorldCastle").GetStruct<TDStruct.WorldCastle>(m_mapPointMsg != null ? m_mapPointMsg.WorldCityId : 0);
 
         if (m_cellWorld.m_tileTypeToTextureDic.TryGetValue(index, out areaName) == true)
         {
@@ -1166,7 +1166,7 @@ public class GlobalWarCell : MonoBehaviour
             }
             else if (modelName == 0)
             {
-                if (tempTable.Type == 3)
+                if (tempTable != null && tempTable.Type == 3)
                 {
                     return MultiLanguageUtil.ConvertLanguage("港口");
                 }
