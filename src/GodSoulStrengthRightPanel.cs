@@ -104,9 +104,9 @@ class GodSoulStrengthRightPanel : MonoBehaviour
                 obj.transform.parent = m_grid.transform;
                 obj.transform.localPosition = Vector3.zero;
                 obj.transform.localScale = Vector3.one;
-                // Names count down from 1000000 so that UIGrid's name sort keeps the
+                // Names count up from 1000000 so that UIGrid's name sort keeps the
                 // CompareGodSoul order.
-                obj.name = (1000000 - i).ToString();
+                obj.name = (1000000 + i).ToString();
                 GodSoulItem item = obj.AddComponent<GodSoulItem>();
                 item.Init(this, sc.Id);
                 m_itemList.Add(item);

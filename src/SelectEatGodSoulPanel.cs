@@ -49,9 +49,9 @@ class SelectEatGodSoulPanel : MonoBehaviour, IEscHandler
             itemGo.transform.parent = m_listGrid.transform;
             itemGo.transform.localPosition = Vector3.zero;
             itemGo.transform.localScale = Vector3.one;
-            // Names count down from 1000000, so a grid sorted by name keeps the list order: row 0
-            // is "1000000", row 1 is "999999".
-            itemGo.name = (1000000 - i).ToString();
+            // Names count up from 1000000, so a grid sorted by name keeps the list order: row 0
+            // is "1000000", row 1 is "1000001".
+            itemGo.name = (1000000 + i).ToString();
 
             SelectEatGodSoulListItem item = itemGo.AddComponent<SelectEatGodSoulListItem>();
             item.Init(this, godSoulList[i]);
