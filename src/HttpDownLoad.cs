@@ -101,7 +101,7 @@ public class HttpDownLoad
           }
         }
 
-        if (fileLength > m_totalLength)
+        else if (fileLength > m_totalLength)
         {
           Debug.LogError("DownLoad fileLength > totalLength");
           lock (m_exceptionQueue)
