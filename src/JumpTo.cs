@@ -1185,7 +1185,7 @@ public class JumpTo : MonoBehaviour
         SpiritAnimalSummonUI ui = go.AddComponent<SpiritAnimalSummonUI>();
         ActiveModuleUIData activeData = new ActiveModuleUIData();
         activeData.m_uiGo = go;
-        activeData.m_jumper = new System.WeakReference(go);
+        activeData.m_jumper = new System.WeakReference(ui);
         return activeData;
     }
 
@@ -1208,7 +1208,7 @@ public class JumpTo : MonoBehaviour
         ui.Init(data);
         ActiveModuleUIData activeData = new ActiveModuleUIData();
         activeData.m_uiGo = go;
-        activeData.m_jumper = new System.WeakReference(go);
+        activeData.m_jumper = new System.WeakReference(ui);
         return activeData;
     }
 
@@ -1220,7 +1220,7 @@ public class JumpTo : MonoBehaviour
         ui.Init(data == null ? true:false);
         ActiveModuleUIData activeData = new ActiveModuleUIData();
         activeData.m_uiGo = go;
-        activeData.m_jumper = new System.WeakReference(go);
+        activeData.m_jumper = new System.WeakReference(ui);
         return activeData;
     }
 

@@ -137,6 +137,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheNewServerActivitiesCloseWhenAnotherScreenCoversThem()
+        {
+            m_world.EnsureCity();
+            Run("active " + City + "/Top/NewServerActivities");
+            Run("click " + City + "/Top/NewServerActivities");
+            Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/NewServerActivitiesUIMgr") != null));
+            Run("click " + City + "/rightbottom/Right/MailButton");
+            Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/MailUIManager") != null));
+            Assert.Null(Program.Find("UIRoot/NewServerActivitiesUIMgr"));
+            // Back: the mail closes and the activities open again; back once more closes them.
+            SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild);
+            Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/NewServerActivitiesUIMgr") != null && Program.Find("UIRoot/MailUIManager") == null, 5));
+            SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild);
+            Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/NewServerActivitiesUIMgr") == null, 5));
+            // The city built again opens the operating events once a run; back closes them too.
+            if (BootWorld.RunUntil(() => SingletonMgr.GetJumpTo().GetCurUIType() == EUIType.enOperatingActivity, 5))
+            {
+                SingletonMgr.GetJumpTo().ActivateUI(EUIType.enBuild);
+            }
+        }
+
+        [Fact]
         public void DebugCommandsShowTheirPanelsAndAnEmptyOneOpensNothing()
         {
             m_world.EnsureCity();
