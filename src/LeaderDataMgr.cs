@@ -643,16 +643,15 @@ public class LeaderDataMgr
                 giftIdToTalentList = ComplexDataMgr.GetGiftIdToTalentList(data.TalentSkills[i].Id);
                 int needStuff = rateTableTmp.counts;
                 // When the gift's level list is as long as this row's level, the talent is at its
-                // top step. The method then returns false rather than moving on to the next
-                // talent.
+                // top step. The method then moves on to the next talent.
                 if (giftIdToTalentList.Count == rateTableTmp.level)
                 {
                     needStuff = 0;
                 }
-                // A table row with counts 0 also ends the scan with false.
+                // A table row with counts 0 also skips to the next talent.
                 if (needStuff == 0)
                 {
-                    return false;
+                    continue;
                 }
 
                 int hasStuff = 0;
@@ -1992,9 +1991,16 @@ public class LeaderDataMgr
                         getTable("gemsuit").GetAllStruct<gemsuit>();
         if (leaderGemList.Count > 2)
         {
+            int lastSuitId = int.MinValue;
             for (int i = 0; i < leaderGemList.Count; ++i)
             {
                 gemstones stoneData = GetGemStone(leaderGemList[i]);
+                // Stones are sorted by suit, so the count restarts at each new suit.
+                if (stoneData.SuitID != lastSuitId)
+                {
+                    suitCount = 0;
+                    lastSuitId = stoneData.SuitID;
+                }
                 for (int k = 0; k < suitData2.Length; k++)
                 {
                     if (stoneData.SuitID == suitData2[k].ID)
@@ -2003,8 +2009,8 @@ public class LeaderDataMgr
                         {
                             ++suitCount;
 
-                            // The counter spans all suits, so the id returned is that of whichever
-                            // stone is third to qualify in sorted order.
+                            // The id returned is that of the first suit with three qualifying
+                            // stones.
                             if (suitCount > 2)
                             {
                                 return stoneData.SuitID;
@@ -2202,19 +2208,21 @@ public class LeaderDataMgr
             nextLevelNum = 1;
         }
 
-        // Both branches match on Lv alone, so the first row with the level, plus 1 when the next
-        // level is asked for, is returned whatever its Quality. Past the last level the result is
+        // SS heroes match Quality SS rows and other heroes match Quality 0 rows, at the level
+        // plus 1 when the next level is asked for. Past the last level the result is
         // null.
         for (int i = 0; i < all.Length; i++)
         {
             if (info.LeaderRealQuanlity== (int)LeaderQuality.SS
-    && info.LeaderLevel + nextLevelNum == all[i].Lv)
+    && info.LeaderLevel + nextLevelNum == all[i].Lv
+    && all[i].Quality == (int)LeaderQuality.SS)
             {
                 returnLevelData = all[i];
                 break;
             }
             else if (info.LeaderRealQuanlity != (int)LeaderQuality.SS
-    && info.LeaderLevel + nextLevelNum == all[i].Lv)
+    && info.LeaderLevel + nextLevelNum == all[i].Lv
+    && all[i].Quality == 0)
             {
                 returnLevelData = all[i];
                 break;
@@ -2428,7 +2436,7 @@ public class LeaderDataMgr
             }
             else
             {
-                showText = talentSkillData.des;
+                showText = returnValue;
             }
 
         // '#' marks where rate[0] is shown as a percent. Example: rate 0.3 gives "30%". Only the
