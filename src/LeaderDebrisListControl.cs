@@ -212,27 +212,26 @@ public class LeaderDebrisListControl : MonoBehaviour
         }
 
 
-        // The default is picked from the first hidden tab: if SS is hidden it uses S+, if S+ is
-        // hidden it uses S, and so on; it does not check that the chosen tab is shown.
-        if (m_SSTab.gameObject.activeSelf == false)
+        // The default is the first shown tab, in the order SS, S+, S, A, B.
+        if (m_SSTab.gameObject.activeSelf)
+        {
+            ClickSSTab();
+        }
+        else if (m_SPlusTab.gameObject.activeSelf)
         {
             ClickSPlusTab();
         }
-        else if (m_SPlusTab.gameObject.activeSelf == false)
+        else if (m_STab.gameObject.activeSelf)
         {
             ClickSTab();
         }
-        else if (m_STab.gameObject.activeSelf == false)
+        else if (m_ATab.gameObject.activeSelf)
         {
             ClickATab();
         }
-        else if (m_ATab.gameObject.activeSelf == false)
-        {
-            ClickBTab();
-        }
         else
         {
-            ClickSSTab();
+            ClickBTab();
         }
         // The Click call above already built a list unless the tab was already current; this
         // rebuild makes sure the list is always refreshed, with IsActive true.
