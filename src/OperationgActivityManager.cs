@@ -11,7 +11,7 @@ public class OperationgActivityManager : MonoBehaviour
     public delegate void GetOperatingDataCallback(List<OperatingActivityData> data);
     public delegate void GetTextureCallback(Texture t);
     private Dictionary<string, GetTextureCallback> m_DeleDic = new Dictionary<string, GetTextureCallback>();
-    private string DataPath = Application.persistentDataPath + "/Operating/";
+    private string DataPath { get { return Application.persistentDataPath + "/Operating/"; } }
     private bool IsShow = false;
 
     public void Clean()
