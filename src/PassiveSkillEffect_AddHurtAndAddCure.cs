@@ -25,6 +25,8 @@ public class PassiveSkillEffect_AddHurtAndAddCure : PassiveSkillEffectBase
 
         List<UnitBase> list = m_battleModule.GetUnitMgr().GetUnitList();
 
+        count = 0;
+
         for (int i = 0; i < list.Count; i++)
         {
             // Counts living units on the unit's own side whose leader family is enFengchen; the

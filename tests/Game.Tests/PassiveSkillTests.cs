@@ -17,6 +17,7 @@ namespace Game.Tests
         const int BloodBlow = 9;
         const int AddAtk = 201;
         const int AddDef = 202;
+        const int AddHurtAndAddCure = 857;
         readonly PassiveWorld m_world;
 
         public PassiveSkillTests(PassiveWorld world)
@@ -138,6 +139,32 @@ namespace Game.Tests
                 Assert.Equal(200 * 1.3f, info.Atk, 2);
                 battle.GetPassiveSkillMgr().OnUpdate(0.6f);
                 Assert.Equal(200f, info.Atk, 2);
+            }
+            finally
+            {
+                BattleTests.EndBattle(battle);
+            }
+        }
+
+        /// <summary>With one enFengchen unit on its side, each time the effect comes back it adds 0.3 again, not more.</summary>
+        [Fact]
+        public void AFamilyCountEffectGivesTheSameBonusEachTimeItComesBack()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
+            try
+            {
+                AstarTeam unit = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
+                unit.m_battleUnitInfo.leaderFType = LeaderFamily.enFengchen;
+                UnitBattleCalculateInfo info = unit.GetUnitBattleCalculateInfo();
+                battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, Talent(9105, BloodBlow, 50, 1f, 0f, AddHurtAndAddCure, -1f));
+                foreach (int hp in new[] { 300, 600, 300 })
+                {
+                    info.SetHp(0, hp, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                    battle.GetPassiveSkillMgr().OnUpdate(0.1f);
+                }
+                Assert.Equal(0.3f, info.AtkSideCommonHurtAddPercent, 2);
             }
             finally
             {
