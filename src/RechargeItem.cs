@@ -237,11 +237,10 @@ public class RechargeItem : CMonoBehaviour
         {
             lbl_TagLab.transform.parent.gameObject.SetActive(false);
         }
-        // Compares the item table id with the double-reward list, while ShowLabel compares
-        // rechargeId.
+        // Compares rechargeId with the double-reward list, as ShowLabel does.
         for (int i = 0; i < SingletonMgr.GetDataPool().PlayerInfo.BoughtVIPDoubleReward.Count; i++)
         {
-            if (m_iterData.id == SingletonMgr.GetDataPool().PlayerInfo.BoughtVIPDoubleReward[i])
+            if (m_TDData.rechargeId == SingletonMgr.GetDataPool().PlayerInfo.BoughtVIPDoubleReward[i])
             {
                 lbl_Des1.gameObject.SetActive(false);
             }
