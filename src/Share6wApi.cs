@@ -52,9 +52,8 @@ class Share6wApi
         {
             string result = Encoding.UTF8.GetString(data);
             Debug.Log("GetTwitterOrLineCallback " + result);
-            // The whole response body is URL-encoded before it is opened. On failure nothing is
-            // opened.
-            string url = GUtil.ToUrlEncode(result);
+            // The response body is opened as the link. On failure nothing is opened.
+            string url = result;
             Debug.Log("url " + url);
             Application.OpenURL(url);
         }
