@@ -161,8 +161,7 @@ namespace TDStruct
         }
 
         /// <summary>
-        /// English has no case here. The English column goes into Describe2_en, so in English
-        /// Describe1 returns the empty Describe1_cn.
+        /// The English column goes into Describe2_en, which Describe1 returns in English.
         /// </summary>
         public string Describe1
         {
@@ -174,6 +173,8 @@ namespace TDStruct
                         return Describe1_cn;
                     case ELanguage.enZh_TW:
                         return Describe1_tw;
+                    case ELanguage.enEn:
+                        return Describe2_en;
                     case ELanguage.enJa_JP:
                         return Describe1_jp;
                 }
