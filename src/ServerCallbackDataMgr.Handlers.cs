@@ -17,7 +17,7 @@ static partial class ServerCallbackDataMgr
 
     /// <summary>
     /// The popup is built before SetMsgReward applies the totals, the order the reward handlers
-    /// of ServerCallbackDataMgr.2.cs keep.
+    /// of ServerCallbackDataMgr.ActivityHandlers.cs keep.
     /// </summary>
     private static void PopAndSetReward(Msg.Reward reward)
     {
