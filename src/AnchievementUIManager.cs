@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The achievement tab of the reward screen. The client holds only the ids of the achievements
-/// claimed (TaskDataMgr.CompletedAchievements); the achievements come with this tab's own issue, so
-/// it shows no rows yet and has none to lay out.
+/// claimed (TaskDataMgr.CompletedAchievements); the achievements are not brought in yet, so it shows
+/// no rows and has none to lay out.
 /// </summary>
 public class AnchievementUIManager : CMonoBehaviour
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The outfit panel of a hero whose outfit condition is met, opened from the hero list's outfit
-/// button; the panel itself comes in with its own issue.
+/// button; the panel itself is not brought in yet.
 /// </summary>
 public class LeaderLGInfoUIMgr : MonoBehaviour
 {

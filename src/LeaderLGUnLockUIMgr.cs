@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The outfit unlock panel of a hero whose outfit condition is not met yet, opened from the hero
-/// list's outfit button; the panel itself comes in with its own issue.
+/// list's outfit button; the panel itself is not brought in yet.
 /// </summary>
 public class LeaderLGUnLockUIMgr : MonoBehaviour
 {
