@@ -9,7 +9,7 @@ namespace Game.Tests
 {
     public class BattleWorld : BootWorld { public BattleWorld() : base(18220) { } }
 
-    /// <summary>Issue 12: the battle from the net PvP button, and the damage, buff and death rules it rests on.</summary>
+    /// <summary>The battle from the net PvP button, and the damage, buff and death rules it rests on.</summary>
     [Collection("world")]
     public class BattleTests : IClassFixture<BattleWorld>
     {
@@ -57,7 +57,7 @@ namespace Game.Tests
             Assert.Matches(@"\[battle\] winner: Side\d", text);
         }
 
-        /// <summary>Issue 19: the login screen's offline test entry fights the ai_leader rows and goes back to the login.</summary>
+        /// <summary>The login screen's offline test entry fights the ai_leader rows and goes back to the login.</summary>
         [Fact]
         public void TheLoginScreensNetGameEntryRunsABattleToItsWinnerAndBackToTheLogin()
         {

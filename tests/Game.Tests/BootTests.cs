@@ -188,7 +188,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 5: from the first scene to the main city, and the version, download and login rules it rests on.</summary>
+    /// <summary>From the first scene to the main city, and the version, download and login rules it rests on.</summary>
     [Collection("world")]
     public class BootTests : IClassFixture<BootWorld>
     {

@@ -13,7 +13,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 10: the festival screens from the main city, and the costs and limits their commands rest on.</summary>
+    /// <summary>The festival screens from the main city, and the costs and limits their commands rest on.</summary>
     [Collection("world")]
     public class FestivalScreenTests : IClassFixture<FestivalWorld>
     {

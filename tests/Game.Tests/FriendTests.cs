@@ -11,7 +11,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 11: applying to be a found player's friend, through the friends screen and the stand-in.</summary>
+    /// <summary>Applying to be a found player's friend, through the friends screen and the stand-in.</summary>
     [Collection("world")]
     public class FriendTests : IClassFixture<FriendWorld>
     {

@@ -12,7 +12,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issues 11 and 17: the global war map, the league's members and the friends' search, through the screens and the stand-in.</summary>
+    /// <summary>The global war map, the league's members and the friends' search, through the screens and the stand-in.</summary>
     [Collection("world")]
     public class GlobalWarScreenTests : IClassFixture<GlobalWarWorld>
     {

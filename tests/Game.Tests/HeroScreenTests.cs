@@ -13,7 +13,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 8: the hero list, its fragments and combining, and the god soul screen it opens, from the main city's button.</summary>
+    /// <summary>The hero list, its fragments and combining, and the god soul screen it opens, from the main city's button.</summary>
     [Collection("world")]
     public class HeroScreenTests : IClassFixture<HeroWorld>
     {

@@ -8,7 +8,7 @@ namespace Game.Tests
 {
     public class PassiveWorld : BootWorld { public PassiveWorld() : base(18230) { } }
 
-    /// <summary>Issue 13: passive skills firing in the net PvP battle, and the condition and effect rules they rest on.</summary>
+    /// <summary>Passive skills firing in the net PvP battle, and the condition and effect rules they rest on.</summary>
     [Collection("world")]
     public class PassiveSkillTests : IClassFixture<PassiveWorld>
     {

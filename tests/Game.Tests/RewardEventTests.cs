@@ -13,7 +13,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 9, the rest: the events screen's claim rows (10093) and the hero recall screen.</summary>
+    /// <summary>The events screen's claim rows (10093) and the hero recall screen.</summary>
     [Collection("world")]
     public class RewardEventTests : IClassFixture<RewardEventWorld>
     {

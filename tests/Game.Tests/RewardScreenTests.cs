@@ -14,7 +14,7 @@ namespace Game.Tests
         }
     }
 
-    /// <summary>Issue 9: tasks and sign-in, operating events, ruins and recharge from the main city's buttons.</summary>
+    /// <summary>Tasks and sign-in, operating events, ruins and recharge from the main city's buttons.</summary>
     [Collection("world")]
     public class RewardScreenTests : IClassFixture<RewardWorld>
     {
