@@ -104,24 +104,24 @@ namespace Msg
             instance.EatEquipIds = new global::System.Collections.Generic.List<int>();
           // The varint prefix gives the message length, so the stream must support Position. For
           // example, a prefix of 6 with Position 10 after it means the message ends at 16.
-          long num1 = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-          long num2 = stream.Position + num1;
+          long length = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+          long limit = stream.Position + length;
           while (true)
           {
             // Reading must stop exactly at the end. Passing it means the last field ran across the
             // declared boundary.
-            if (stream.Position >= num2)
+            if (stream.Position >= limit)
             {
-              if (stream.Position == num2)
+              if (stream.Position == limit)
                 break;
               throw new global::System.InvalidOperationException("Read past max limit");
             }
-            int num3 = stream.ReadByte();
+            int keyByte = stream.ReadByte();
             // Within a declared length, the stream running out is an error rather than a normal
             // end.
-            if (num3 == -1)
+            if (keyByte == -1)
               throw new global::System.IO.EndOfStreamException();
-            switch (num3)
+            switch (keyByte)
             {
               case 8:
                 instance.Id = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -133,7 +133,7 @@ namespace Msg
                 instance.IsMoney = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadBool(stream);
                 continue;
               default:
-                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num3, stream);
+                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                 uint field = key.Field;
                 if (field == 0U)
                     throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -160,10 +160,10 @@ namespace Msg
                 break;
               throw new global::System.InvalidOperationException("Read past max limit");
             }
-            int num1 = stream.ReadByte();
-            if (num1 == -1)
+            int keyByte = stream.ReadByte();
+            if (keyByte == -1)
               throw new global::System.IO.EndOfStreamException();
-            switch (num1)
+            switch (keyByte)
             {
               case 8:
                 instance.Id = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -175,7 +175,7 @@ namespace Msg
                 instance.IsMoney = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadBool(stream);
                 continue;
               default:
-                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num1, stream);
+                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                 uint field = key.Field;
                 if (field == 0U)
                     throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");

@@ -122,20 +122,20 @@ namespace Msg
             instance.EatMaterials = new global::System.Collections.Generic.List<Msg.Material>();
           // The nested readers consume their own prefixes, so a sub-message running past this
           // message's end is caught by the exact-end check below.
-          long num1 = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-          long num2 = stream.Position + num1;
+          long length = (long) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+          long limit = stream.Position + length;
           while (true)
           {
-            if (stream.Position >= num2)
+            if (stream.Position >= limit)
             {
-              if (stream.Position == num2)
+              if (stream.Position == limit)
                 break;
               throw new global::System.InvalidOperationException("Read past max limit");
             }
-            int num3 = stream.ReadByte();
-            if (num3 == -1)
+            int keyByte = stream.ReadByte();
+            if (keyByte == -1)
               throw new global::System.IO.EndOfStreamException();
-            switch (num3)
+            switch (keyByte)
             {
               case 8:
                 instance.ErrCode = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -158,7 +158,7 @@ namespace Msg
                 instance.EatMaterials.Add(Msg.Material.DeserializeLengthDelimited(stream));
                 continue;
               default:
-                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num3, stream);
+                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                 uint field = key.Field;
                 if (field == 0U)
                     throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -185,10 +185,10 @@ namespace Msg
                 break;
               throw new global::System.InvalidOperationException("Read past max limit");
             }
-            int num1 = stream.ReadByte();
-            if (num1 == -1)
+            int keyByte = stream.ReadByte();
+            if (keyByte == -1)
               throw new global::System.IO.EndOfStreamException();
-            switch (num1)
+            switch (keyByte)
             {
               case 8:
                 instance.ErrCode = (int) global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -211,7 +211,7 @@ namespace Msg
                 instance.EatMaterials.Add(Msg.Material.DeserializeLengthDelimited(stream));
                 continue;
               default:
-                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) num1, stream);
+                global::SilentOrbit.ProtocolBuffers.Key key = global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte) keyByte, stream);
                 uint field = key.Field;
                 if (field == 0U)
                     throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
@@ -240,11 +240,11 @@ namespace Msg
             using (var ms = new global::System.IO.MemoryStream())
             {
           	  Msg.Equip.Serialize(ms, instance.EquipInfo);
-              uint num2 = (uint) ms.Length;
-              global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, num2);
+              uint length = (uint) ms.Length;
+              global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, length);
               // GetBuffer returns the whole internal array, which is usually longer than the data,
-              // so only the first num2 bytes are copied.
-              stream.Write(ms.GetBuffer(), 0, (int) num2);
+              // so only the first length bytes are copied.
+              stream.Write(ms.GetBuffer(), 0, (int) length);
             }
           }
           if (instance.EatEquipIds != null)
@@ -265,9 +265,9 @@ namespace Msg
               using (var ms = new global::System.IO.MemoryStream())
               {
           	    Msg.Material.Serialize(ms, eatMaterial);
-                uint num2 = (uint) ms.Length;
-                global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, num2);
-                stream.Write(ms.GetBuffer(), 0, (int) num2);
+                uint length = (uint) ms.Length;
+                global::SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, length);
+                stream.Write(ms.GetBuffer(), 0, (int) length);
               }
             }
           }

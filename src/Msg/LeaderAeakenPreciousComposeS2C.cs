@@ -150,10 +150,10 @@ namespace Msg
         }
         // Running out of bytes before the limit means the message was cut short, unlike the
         // unbounded read where end of stream ends the message.
-        int num2 = stream.ReadByte();
-        if(num2 == -1)
+        int keyByte = stream.ReadByte();
+        if(keyByte == -1)
           throw new System.IO.EndOfStreamException();
-        switch(num2)
+        switch(keyByte)
         {
           case 8:
             instance.ErrCode = (int)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -168,7 +168,7 @@ namespace Msg
             instance.FunctionsItem.Add(Msg.FunctionsItem.DeserializeLengthDelimited(stream));
             continue;
           default:
-            SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)num2, stream);
+            SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
             if(key.Field == 0u)
               throw new System.Exception("Invalid field id: 0, something went wrong in the stream");
             SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);

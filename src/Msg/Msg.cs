@@ -126,16 +126,16 @@ namespace Msg
 			num += stream.Position;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 16)
+					if (keyByte != 16)
 					{
-						Key key = ProtocolParser.ReadKey((byte)num2, stream);
+						Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 						uint field = key.Field;
 						if (field != 0U)
 						{
@@ -171,16 +171,16 @@ namespace Msg
 			long num = stream.Position + (long)length;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 16)
+					if (keyByte != 16)
 					{
-						Key key = ProtocolParser.ReadKey((byte)num2, stream);
+						Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 						uint field = key.Field;
 						if (field != 0U)
 						{
@@ -344,18 +344,18 @@ namespace Msg
 			num += stream.Position;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 18)
+					if (keyByte != 18)
 					{
-						if (num2 != 24)
+						if (keyByte != 24)
 						{
-							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 							uint field = key.Field;
 							if (field != 0U)
 							{
@@ -401,18 +401,18 @@ namespace Msg
 			long num = stream.Position + (long)length;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					if (num2 != 18)
+					if (keyByte != 18)
 					{
-						if (num2 != 24)
+						if (keyByte != 24)
 						{
-							Key key = ProtocolParser.ReadKey((byte)num2, stream);
+							Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 							uint field = key.Field;
 							if (field != 0U)
 							{
@@ -572,14 +572,14 @@ namespace Msg
 			num += stream.Position;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U)
 					{
@@ -606,14 +606,14 @@ namespace Msg
 			long num = stream.Position + (long)length;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 8)
+				if (keyByte != 8)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U)
 					{
@@ -736,14 +736,14 @@ namespace Msg
 			num += stream.Position;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 10)
+				if (keyByte != 10)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U)
 					{
@@ -772,14 +772,14 @@ namespace Msg
 			long num = stream.Position + (long)length;
 			while (stream.Position < num)
 			{
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				if (num2 != 10)
+				if (keyByte != 10)
 				{
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U)
 					{
@@ -904,12 +904,12 @@ namespace Msg
 			long num = (long)ProtocolParser.ReadUInt32(stream);
 			num += stream.Position;
 			while (stream.Position < num) {
-				int num2 = stream.ReadByte();
-				if (num2 == -1) {
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1) {
 					throw new EndOfStreamException();
 				}
-				if (num2 != 10) {
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				if (keyByte != 10) {
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U) {
 					} else {
@@ -930,12 +930,12 @@ namespace Msg
 				instance.LeaderList = new List<string>();
 			long num = stream.Position + (long)length;
 			while (stream.Position < num) {
-				int num2 = stream.ReadByte();
-				if (num2 == -1) {
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1) {
 					throw new EndOfStreamException();
 				}
-				if (num2 != 10) {
-					Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				if (keyByte != 10) {
+					Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 					uint field = key.Field;
 					if (field != 0U) {
 					} else {

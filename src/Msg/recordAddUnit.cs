@@ -141,12 +141,12 @@ namespace Msg
 					// disagree, so this throws rather than returning a partial record.
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.IsBuilding = ProtocolParser.ReadBool(stream);
@@ -164,7 +164,7 @@ namespace Msg
 					instance.SideId = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{
@@ -191,12 +191,12 @@ namespace Msg
 					}
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new System.IO.EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.IsBuilding = ProtocolParser.ReadBool(stream);
@@ -214,7 +214,7 @@ namespace Msg
 					instance.SideId = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{

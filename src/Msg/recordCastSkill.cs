@@ -126,12 +126,12 @@ namespace Msg
 					}
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -143,7 +143,7 @@ namespace Msg
 					instance.SkillId = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{
@@ -171,12 +171,12 @@ namespace Msg
 					}
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new System.IO.EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -188,7 +188,7 @@ namespace Msg
 					instance.SkillId = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{

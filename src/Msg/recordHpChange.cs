@@ -126,12 +126,12 @@ namespace Msg
 					}
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -146,7 +146,7 @@ namespace Msg
 					instance.HpChangeReason = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{
@@ -175,12 +175,12 @@ namespace Msg
 				}
 				// A stream that ends before the limit is reached means the record was cut short,
 				// so this throws instead of returning a partial record.
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new System.IO.EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -195,7 +195,7 @@ namespace Msg
 					instance.HpChangeReason = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{

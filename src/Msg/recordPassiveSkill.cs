@@ -126,12 +126,12 @@ namespace Msg
 					// record is rejected.
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -146,7 +146,7 @@ namespace Msg
 					instance.DesUnit = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{
@@ -172,12 +172,12 @@ namespace Msg
 					}
 					throw new System.InvalidOperationException("Read past max limit");
 				}
-				int num2 = stream.ReadByte();
-				if (num2 == -1)
+				int keyByte = stream.ReadByte();
+				if (keyByte == -1)
 				{
 					throw new System.IO.EndOfStreamException();
 				}
-				switch (num2)
+				switch (keyByte)
 				{
 				case 8:
 					instance.SrcUnit = (int)ProtocolParser.ReadUInt64(stream);
@@ -192,7 +192,7 @@ namespace Msg
 					instance.DesUnit = (int)ProtocolParser.ReadUInt64(stream);
 					continue;
 				}
-				Key key = ProtocolParser.ReadKey((byte)num2, stream);
+				Key key = ProtocolParser.ReadKey((byte)keyByte, stream);
 				uint field = key.Field;
 				if (field == 0)
 				{
