@@ -316,14 +316,14 @@ public static class ComplexDataMgr
         {
             if(!m_SuiteAttackDic.ContainsKey(attackSuite[i].Position))
             {
-                Dictionary<int, TDStruct.suite> list2= new Dictionary<int, TDStruct.suite>();
-                list2.Add(attackSuite[i].SuiteLevel, attackSuite[i]);
-                m_SuiteAttackDic.Add(attackSuite[i].Position, list2);
+                Dictionary<int, TDStruct.suite> levelDic= new Dictionary<int, TDStruct.suite>();
+                levelDic.Add(attackSuite[i].SuiteLevel, attackSuite[i]);
+                m_SuiteAttackDic.Add(attackSuite[i].Position, levelDic);
             }
             else
             {
-                Dictionary<int, TDStruct.suite> list2 = m_SuiteAttackDic[attackSuite[i].Position];
-                list2.Add(attackSuite[i].SuiteLevel, attackSuite[i]);
+                Dictionary<int, TDStruct.suite> levelDic = m_SuiteAttackDic[attackSuite[i].Position];
+                levelDic.Add(attackSuite[i].SuiteLevel, attackSuite[i]);
             }
         }
 
@@ -331,14 +331,14 @@ public static class ComplexDataMgr
         {
             if (!m_SuiteArenakDic.ContainsKey(arenakSuite[i].Position))
             {
-                Dictionary<int, TDStruct.suite> list2 = new Dictionary<int, TDStruct.suite>();
-                list2.Add(arenakSuite[i].SuiteLevel, arenakSuite[i]);
-                m_SuiteArenakDic.Add(arenakSuite[i].Position, list2);
+                Dictionary<int, TDStruct.suite> levelDic = new Dictionary<int, TDStruct.suite>();
+                levelDic.Add(arenakSuite[i].SuiteLevel, arenakSuite[i]);
+                m_SuiteArenakDic.Add(arenakSuite[i].Position, levelDic);
             }
             else
             {
-                Dictionary<int, TDStruct.suite> list2 = m_SuiteArenakDic[arenakSuite[i].Position];
-                list2.Add(arenakSuite[i].SuiteLevel, arenakSuite[i]);
+                Dictionary<int, TDStruct.suite> levelDic = m_SuiteArenakDic[arenakSuite[i].Position];
+                levelDic.Add(arenakSuite[i].SuiteLevel, arenakSuite[i]);
             }
         }
 

@@ -146,11 +146,11 @@ public class PassiveSkillEffectBase
 
             UnitBase unitBase = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId);
 
-            List<AstarMember> list1 = unitBase.GetAliveMemberList();
+            List<AstarMember> aliveMembers = unitBase.GetAliveMemberList();
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < aliveMembers.Count; i++)
             {
-                AstarMember ally = list1[i];
+                AstarMember ally = aliveMembers[i];
 
                 // A new glow component is added on every activation, while SetDeactive removes
                 // only one per member, so overlapping activations can leave glows behind.
@@ -162,10 +162,10 @@ public class PassiveSkillEffectBase
             // across the whole unit.
             if (unitBase.ArmyType != ArmyType.None)
             {
-                List<AstarMember> list2 = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).GetDeathMemberList();
-                for (int i = 0; i < list2.Count; i++)
+                List<AstarMember> deathMembers = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).GetDeathMemberList();
+                for (int i = 0; i < deathMembers.Count; i++)
                 {
-                    AstarMember deathAlly = list2[i];
+                    AstarMember deathAlly = deathMembers[i];
                     deathAlly.gameObject.AddComponent<BreathColorEffect>().Init(color);
                 }
             }
@@ -178,11 +178,11 @@ public class PassiveSkillEffectBase
         if (m_effectParam.m_breathEffectColor != BreathEffectColor.None)
         {
             UnitBase unitBase = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId);
-            List<AstarMember> list1 = unitBase.GetAliveMemberList();
+            List<AstarMember> aliveMembers = unitBase.GetAliveMemberList();
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < aliveMembers.Count; i++)
             {
-                AstarMember ally = list1[i];
+                AstarMember ally = aliveMembers[i];
 
                 Object.Destroy(ally.gameObject.GetComponent<BreathColorEffect>());
             }
@@ -190,10 +190,10 @@ public class PassiveSkillEffectBase
 
             if (unitBase.ArmyType != ArmyType.None)
             {
-                List<AstarMember> list2 = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).GetDeathMemberList();
-                for (int i = 0; i < list2.Count; i++)
+                List<AstarMember> deathMembers = m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId).GetDeathMemberList();
+                for (int i = 0; i < deathMembers.Count; i++)
                 {
-                    AstarMember deathAlly = list2[i];
+                    AstarMember deathAlly = deathMembers[i];
                     Object.Destroy(deathAlly.gameObject.GetComponent<BreathColorEffect>());
                 }
             }

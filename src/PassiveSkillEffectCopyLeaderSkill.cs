@@ -24,11 +24,11 @@ public class PassiveSkillEffectCopyLeaderSkill : PassiveSkillEffectBase
         List<TalentSkillClient> list = new List<TalentSkillClient>();
         for (int i = 2; i < array.Length; i++)
         {
-            string[] array2 = array[i].Split(new char[]
+            string[] fields = array[i].Split(new char[]
             {
                 '|'
             });
-            int num = int.Parse(array2[0]);
+            int num = int.Parse(fields[0]);
             List<UnitBase> unitList = m_battleModule.GetUnitMgr().GetUnitList();
             // Index 0 of the unit list is never checked, so a leader stored there is never copied
             // from.
@@ -40,11 +40,11 @@ public class PassiveSkillEffectCopyLeaderSkill : PassiveSkillEffectBase
                     // type.
                     if (unitList[j].LeaderId == num || unitList[j].LeaderOriginType == num)
                     {
-                        for (int k = 1; k < array2.Length; k++)
+                        for (int k = 1; k < fields.Length; k++)
                         {
                             for (int l = 0; l < unitList[j].m_battleUnitInfo.m_talentSkill.Count; l++)
                             {
-                                if (unitList[j].m_battleUnitInfo.m_talentSkill[l].Id == int.Parse(array2[k]))
+                                if (unitList[j].m_battleUnitInfo.m_talentSkill[l].Id == int.Parse(fields[k]))
                                 {
                                     TalentSkillClient talentSkillClient = new TalentSkillClient();
                                     talentSkillClient.Id = unitList[j].m_battleUnitInfo.m_talentSkill[l].Id;

@@ -58,72 +58,72 @@ public class PassiveSkillEffectDelaySummonBuild : PassiveSkillEffectBase
         }
         List<int> list = GUtil.ConvertStrToIntList2(array[2]);
         int num = 0;
-        int num2 = 0;
+        int jiuZhouCount = 0;
         List<UnitBase> unitList = this.m_battleModule.GetUnitMgr().GetUnitList();
-        float num3 = 0f;
-        float num4 = 0f;
-        float num5 = 0f;
-        float num6 = 0f;
-        float num7 = 0f;
+        float atkSum = 0f;
+        float spellAtkSum = 0f;
+        float defSum = 0f;
+        float spellDefSum = 0f;
+        float hpSum = 0f;
         for (int i = 0; i < unitList.Count; i++)
         {
             UnitBase unitBase = unitList[i];
             if (unitBase.SideId == unitInAndOutBattle.SideId && unitBase.m_leaderFamily == LeaderFamily.enJiuZhou)
             {
-                num2++;
-                num3 += unitBase.GetUnitBattleCalculateInfo().GetAtkBase();
-                num4 += unitBase.GetUnitBattleCalculateInfo().GetSpellAtkBase();
-                num5 += unitBase.GetUnitBattleCalculateInfo().GetDefBase();
-                num6 += unitBase.GetUnitBattleCalculateInfo().GetSpellDefBase();
-                num7 += unitBase.GetUnitBattleCalculateInfo().GetTotalHpBase();
+                jiuZhouCount++;
+                atkSum += unitBase.GetUnitBattleCalculateInfo().GetAtkBase();
+                spellAtkSum += unitBase.GetUnitBattleCalculateInfo().GetSpellAtkBase();
+                defSum += unitBase.GetUnitBattleCalculateInfo().GetDefBase();
+                spellDefSum += unitBase.GetUnitBattleCalculateInfo().GetSpellDefBase();
+                hpSum += unitBase.GetUnitBattleCalculateInfo().GetTotalHpBase();
             }
         }
-        int num8 = 0;
-        string[] array2 = null;
+        int monsterIndex = 0;
+        string[] multipliers = null;
         // Index is JiuZhou unit count minus one, clamped to the last monster id.
-        if (num2 > list.Count)
+        if (jiuZhouCount > list.Count)
         {
-            num8 = list.Count - 1;
+            monsterIndex = list.Count - 1;
         }
         else
         {
-            num8 = num2 - 1;
+            monsterIndex = jiuZhouCount - 1;
         }
         // No multiplier group for this index leaves the monster's table stats unchanged.
-        if (num8 < array.Length - 3)
+        if (monsterIndex < array.Length - 3)
         {
-            array2 = array[num8 + 3].Split(new char[]
+            multipliers = array[monsterIndex + 3].Split(new char[]
             {
                 '|'
             });
         }
-        num = list[num8];
+        num = list[monsterIndex];
         monster @struct = TDRoot.getTable("monster").GetStruct<monster>(num);
         AstarTeam astarTeam = unitInAndOutBattle as AstarTeam;
         Vector3 logicPos = unitInAndOutBattle.LogicPos;
         // Side1 spawns 10 units forward on z, Side2 10 back, so each side places it on its own
         // front.
-        int num9 = 10;
+        int zOffset = 10;
         if (unitInAndOutBattle.SideId == SideIdType.Side2)
         {
-            num9 = -10;
+            zOffset = -10;
         }
-        logicPos.z += (float)num9;
+        logicPos.z += (float)zOffset;
         BattleUnitInfo battleUnitInfo = BattleInfoConvertor.ConvertMonsterDataToLeaderInfo(@struct, GameConfig.SummonCreatureAIIndex);
-        if (array2 != null && array2.Length >= 5)
+        if (multipliers != null && multipliers.Length >= 5)
         {
             // Stats are multiplier times side average, e.g. 2 times 900 total HP over 3 units
             // gives 600.
-            battleUnitInfo.ATK = (int)(float.Parse(array2[0]) * num3 / (float)num2);
-            battleUnitInfo.Spell = (int)(float.Parse(array2[1]) * num4 / (float)num2);
-            battleUnitInfo.Defense = (int)(float.Parse(array2[2]) * num5 / (float)num2);
-            battleUnitInfo.SpellDefense = (int)(float.Parse(array2[3]) * num6 / (float)num2);
-            battleUnitInfo.TotalHp = (int)(float.Parse(array2[4]) * num7 / (float)num2);
+            battleUnitInfo.ATK = (int)(float.Parse(multipliers[0]) * atkSum / (float)jiuZhouCount);
+            battleUnitInfo.Spell = (int)(float.Parse(multipliers[1]) * spellAtkSum / (float)jiuZhouCount);
+            battleUnitInfo.Defense = (int)(float.Parse(multipliers[2]) * defSum / (float)jiuZhouCount);
+            battleUnitInfo.SpellDefense = (int)(float.Parse(multipliers[3]) * spellDefSum / (float)jiuZhouCount);
+            battleUnitInfo.TotalHp = (int)(float.Parse(multipliers[4]) * hpSum / (float)jiuZhouCount);
             battleUnitInfo.CurrentHp = battleUnitInfo.TotalHp;
         }
-        AstarTeam astarTeam2 = this.m_battleModule.GetUnitMgr().AddSummonTeam(logicPos, battleUnitInfo, unitInAndOutBattle.SideId, false);
-        this.m_battleModule.GetEffectMgr().Play3dEffect(astarTeam2.LogicPos, EffectConfig.m_summonEffect, 5f, false);
-        this.m_battleModule.GetBattleStatistic().AddSummonDic(this.m_srcUnitIndex, astarTeam2.UnitId);
+        AstarTeam summonTeam = this.m_battleModule.GetUnitMgr().AddSummonTeam(logicPos, battleUnitInfo, unitInAndOutBattle.SideId, false);
+        this.m_battleModule.GetEffectMgr().Play3dEffect(summonTeam.LogicPos, EffectConfig.m_summonEffect, 5f, false);
+        this.m_battleModule.GetBattleStatistic().AddSummonDic(this.m_srcUnitIndex, summonTeam.UnitId);
         FamilyEventData param = new FamilyEventData(unitInAndOutBattle.SideId, 2);
         SingletonMgr.GetEventMgr().DispatchEvent(53, param);
     }

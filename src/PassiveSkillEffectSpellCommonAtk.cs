@@ -8,15 +8,15 @@ public class PassiveSkillEffectSpellCommonAtk : PassiveSkillEffectBase
     {
         base.SetActive(unitId);
         bool flag = false;
-        bool flag2 = false;
+        bool isCritical = false;
         int dmg = 0;
         UnitBase unitInAndOutBattle = this.m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(this.m_srcUnitIndex);
-        UnitBase unitInAndOutBattle2 = this.m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId);
+        UnitBase target = this.m_battleModule.GetUnitMgr().GetUnitInAndOutBattle(unitId);
         // The crit and block flags are set by the calculation and passed on so the display matches
         // the damage.
-        dmg = (int)this.m_battleModule.GetAtkCalculator().CalculateCommonAttackMaybeChangeData(unitInAndOutBattle, unitInAndOutBattle2, ref flag, ref flag2, this.m_effectParam.m_talentSkillName, true, this.m_effectParam.m_value1);
+        dmg = (int)this.m_battleModule.GetAtkCalculator().CalculateCommonAttackMaybeChangeData(unitInAndOutBattle, target, ref flag, ref isCritical, this.m_effectParam.m_talentSkillName, true, this.m_effectParam.m_value1);
         // Miss is rolled separately from the damage amount.
-        bool miss = this.m_battleModule.GetAtkCalculator().CalculateMiss(unitInAndOutBattle, unitInAndOutBattle2);
-        this.m_battleModule.GetAtkCalculator().AttackAndShow(this.m_srcUnitIndex, unitId, miss, dmg, flag, flag2, "一次战法普攻");
+        bool miss = this.m_battleModule.GetAtkCalculator().CalculateMiss(unitInAndOutBattle, target);
+        this.m_battleModule.GetAtkCalculator().AttackAndShow(this.m_srcUnitIndex, unitId, miss, dmg, flag, isCritical, "一次战法普攻");
     }
 }

@@ -31,26 +31,26 @@ public class PassiveSkillEffect_SpecialMaoLiMaster : PassiveSkillEffectBase
         {
             sideIdType = SideIdType.Side2;
         }
-        float num2 = this.m_battleModule.GetAngryBarLogic().getSideAngry(sideIdType);
-        num2 *= this.m_effectParam.m_value1;
+        float drainedRage = this.m_battleModule.GetAngryBarLogic().getSideAngry(sideIdType);
+        drainedRage *= this.m_effectParam.m_value1;
         // At least 1 rage is always drained, even when the enemy's rage is low.
-        if (num2 < 1f)
+        if (drainedRage < 1f)
         {
-            num2 = 1f;
+            drainedRage = 1f;
         }
         bool flag = false;
-        bool flag2 = false;
+        bool isResist = false;
         // Base damage is drained rage times MaoLi ally count times value2: 20 times 3 times 0.5
         // gives 30.
-        float num3 = num2 * (float)num * this.m_effectParam.m_value2;
-        this.m_battleModule.GetAngryBarLogic().AddAngry(sideIdType, -num2, unitInAndOutBattle.UnitId, this.m_effectParam.m_talentSkillName);
+        float baseDmg = drainedRage * (float)num * this.m_effectParam.m_value2;
+        this.m_battleModule.GetAngryBarLogic().AddAngry(sideIdType, -drainedRage, unitInAndOutBattle.UnitId, this.m_effectParam.m_talentSkillName);
         for (int j = 0; j < unitList.Count; j++)
         {
             if (unitList[j].SideId != unitInAndOutBattle.SideId)
             {
                 if (!unitList[j].IsDeath() && unitList[j].m_unitType != UnitType.Building && !unitList[j].IsBigHome())
                 {
-                    float dmg = this.m_battleModule.GetAtkCalculator().CalculateSkillHurtMaybeChangeData(unitBase, unitList[j], num3, ref flag, ref flag2, true);
+                    float dmg = this.m_battleModule.GetAtkCalculator().CalculateSkillHurtMaybeChangeData(unitBase, unitList[j], baseDmg, ref flag, ref isResist, true);
                     this.m_battleModule.GetAtkCalculator().SkillHurtAndShow(this.m_srcUnitIndex, unitList[j].UnitId, false, (int)dmg, false, false, this.m_effectParam.m_talentSkillName, true);
                 }
             }
