@@ -65,12 +65,12 @@ public class AddFriendsUI : CMonoBehaviour
         EventDelegate delegateAdd = new EventDelegate(ClickSearch);
         UIEventTrigger component = btn_Search.GetComponent<UIEventTrigger>();
         component.onClick.Add(delegateAdd);
-        EventDelegate delegateAdd2 = new EventDelegate(ReturnRecommend);
-        UIEventTrigger component2 = btn_Return.GetComponent<UIEventTrigger>();
-        component2.onClick.Add(delegateAdd2);
-        EventDelegate delegateAdd3 = new EventDelegate(ClearText);
-        UIEventTrigger component3 = ((UnityEngine.Component)Inp_Name).gameObject.GetComponent<UIEventTrigger>();
-        component3.onClick.Add(delegateAdd3);
+        EventDelegate returnDelegate = new EventDelegate(ReturnRecommend);
+        UIEventTrigger returnTrigger = btn_Return.GetComponent<UIEventTrigger>();
+        returnTrigger.onClick.Add(returnDelegate);
+        EventDelegate clearDelegate = new EventDelegate(ClearText);
+        UIEventTrigger inputTrigger = ((UnityEngine.Component)Inp_Name).gameObject.GetComponent<UIEventTrigger>();
+        inputTrigger.onClick.Add(clearDelegate);
     }
 
     public void Init()

@@ -109,8 +109,8 @@ public class AnniversaryActivityMgr : CMonoBehaviour, IEscHandler
             GameObject obj = UITools.InstantiateGameObject(TabPath, mTabGrid.transform);
             obj.AddComponent<AnniversaryActivityTabItem>().Init(this, i);
         }
-        GameObject obj1 = UITools.InstantiateGameObject(TabPath, mTabGrid.transform);
-        obj1.AddComponent<AnniversaryActivityTabItem>().Init(this, 3);
+        GameObject lastTab = UITools.InstantiateGameObject(TabPath, mTabGrid.transform);
+        lastTab.AddComponent<AnniversaryActivityTabItem>().Init(this, 3);
 
         mTabGrid.Reposition();
     }

@@ -218,8 +218,8 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
             }
             else if (allStruct[i].reward_type == 2 || allStruct[i].reward_type == 3 || allStruct[i].reward_type == 4)
             {
-                UnityEngine.GameObject gameObject2 = UITools.InstantiateGameObject(m_dropPath, m_dropGrid.transform);
-                FourSacrificesDropItem fourSacrificesDropItem = gameObject2.AddComponent<FourSacrificesDropItem>();
+                UnityEngine.GameObject dropObject = UITools.InstantiateGameObject(m_dropPath, m_dropGrid.transform);
+                FourSacrificesDropItem fourSacrificesDropItem = dropObject.AddComponent<FourSacrificesDropItem>();
                 fourSacrificesDropItem.SetData(allStruct[i]);
                 Msg.ProtoHashInt2Int protoHashInt2Int = new Msg.ProtoHashInt2Int();
                 // Drop types 2, 3 and 4 map to keys -8, -9 and -10 for ProbabilityUI.InitDic3,
@@ -230,8 +230,8 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
             }
             else if (allStruct[i].reward_type == 5)
             {
-                UnityEngine.GameObject gameObject3 = UITools.InstantiateGameObject(m_shopPath, m_shopGrid.transform);
-                FourSacrificesBuyItem fourSacrificesBuyItem = gameObject3.AddComponent<FourSacrificesBuyItem>();
+                UnityEngine.GameObject shopObject = UITools.InstantiateGameObject(m_shopPath, m_shopGrid.transform);
+                FourSacrificesBuyItem fourSacrificesBuyItem = shopObject.AddComponent<FourSacrificesBuyItem>();
                 m_shopList.Add(fourSacrificesBuyItem);
                 fourSacrificesBuyItem.SetData(allStruct[i], num);
                 num++;
@@ -267,13 +267,13 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
         // 3rd at 20:00 and now on the 4th at 09:00 gives day 2, not day 1.
         m_curDate = new System.DateTime(m_curDate.Year, m_curDate.Month, m_curDate.Day);
         m_startDate = new System.DateTime(m_startDate.Year, m_startDate.Month, m_startDate.Day);
-        int num2 = (m_curDate - m_startDate).Days + 1;
-        UnityEngine.Debug.Log("tmpday : " + num2);
-        if (SingletonMgr.GetDataPool().m_fourSacrifices == null || !SingletonMgr.GetDataPool().m_fourSacrifices.LoginList.Contains(num2))
+        int dayIndex = (m_curDate - m_startDate).Days + 1;
+        UnityEngine.Debug.Log("tmpday : " + dayIndex);
+        if (SingletonMgr.GetDataPool().m_fourSacrifices == null || !SingletonMgr.GetDataPool().m_fourSacrifices.LoginList.Contains(dayIndex))
         {
             // The login request (10310) is sent only while the day is not yet marked claimed and
             // the index is below 8, i.e. for days 1 to 7.
-            if (num2 < 8)
+            if (dayIndex < 8)
             {
                 SingletonMgr.GetHttpClient().SendMessage(10310, new System.IO.MemoryStream());
             }

@@ -76,8 +76,8 @@ public class HttpClient : MonoBehaviour
       {
         //服务器逻辑错误{0}
         string str = MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}");
-        string str1 = string.Format(str, (Msg.ErrorEnum)m_errcode2);
-        SingletonMgr.GetPop().PopReminderUnderUIRoot(str1, () =>
+        string errorText = string.Format(str, (Msg.ErrorEnum)m_errcode2);
+        SingletonMgr.GetPop().PopReminderUnderUIRoot(errorText, () =>
         {
           Application.Quit();
         });
@@ -99,8 +99,8 @@ public class HttpClient : MonoBehaviour
       else
       {
         string str = MultiLanguageUtil.ConvertLanguage("服务器逻辑错误{0}");
-        string str1 = string.Format(str, (Msg.ErrorEnum)m_errcode2);
-        SingletonMgr.GetPop().PopPrompt(new string[] { str1 });
+        string errorText = string.Format(str, (Msg.ErrorEnum)m_errcode2);
+        SingletonMgr.GetPop().PopPrompt(new string[] { errorText });
       }
     }
 

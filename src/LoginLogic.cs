@@ -326,8 +326,8 @@ public class LoginLogic : MonoBehaviour
     /// </summary>
     public void GetPlayerInfo()
     {
-        MemoryStream ms2 = new MemoryStream();
-        SingletonMgr.GetClient().SendMessage(LOGIN_PREPARE_GET_INFO_CMD, ms2);
+        MemoryStream prepareStream = new MemoryStream();
+        SingletonMgr.GetClient().SendMessage(LOGIN_PREPARE_GET_INFO_CMD, prepareStream);
 
 
         Msg.PlayerLoginGetInfo getInfo = new Msg.PlayerLoginGetInfo();
@@ -348,8 +348,8 @@ public class LoginLogic : MonoBehaviour
     {
         if (!SingletonMgr.GetDataPool().m_variableFlagDataMgr.m_isBeforeCreateAccountForNet)
         {
-            MemoryStream ms2 = new MemoryStream();
-            SingletonMgr.GetClient().SendMessage(LOGIN_PREPARE_GET_INFO_CMD, ms2);
+            MemoryStream prepareStream = new MemoryStream();
+            SingletonMgr.GetClient().SendMessage(LOGIN_PREPARE_GET_INFO_CMD, prepareStream);
 
             Msg.PlayerLoginGetInfo getInfo = new Msg.PlayerLoginGetInfo();
             getInfo.DeviceInfo = new Msg.DeviceInfo();
