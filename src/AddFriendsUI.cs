@@ -69,7 +69,7 @@ public class AddFriendsUI : CMonoBehaviour
         UIEventTrigger returnTrigger = btn_Return.GetComponent<UIEventTrigger>();
         returnTrigger.onClick.Add(returnDelegate);
         EventDelegate clearDelegate = new EventDelegate(ClearText);
-        UIEventTrigger inputTrigger = ((UnityEngine.Component)Inp_Name).gameObject.GetComponent<UIEventTrigger>();
+        UIEventTrigger inputTrigger = Inp_Name.gameObject.GetComponent<UIEventTrigger>();
         inputTrigger.onClick.Add(clearDelegate);
     }
 
