@@ -122,7 +122,7 @@ public class AddFriendsUI : CMonoBehaviour
         else
         {
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            SingletonMgr.GetClient().SendMessage(10124, stream);
+            SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.GetRecommendFriends, stream);
         }
     }
 
@@ -164,7 +164,7 @@ public class AddFriendsUI : CMonoBehaviour
         getSimplePlayer.TargetUName = text;
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         Msg.GetSimplePlayer.Serialize(memoryStream, getSimplePlayer);
-        SingletonMgr.GetClient().SendMessage(10132, memoryStream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.GetSimplePlayer, memoryStream);
     }
 
     /// <summary>

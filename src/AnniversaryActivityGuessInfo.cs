@@ -40,8 +40,8 @@ public class AnniversaryActivityGuessInfo : CMonoBehaviour
 
         // Registered in Awake and removed in OnDestroy, so open and buy replies still arrive while
         // the tab is hidden.
-        SingletonMgr.GetEventMgr().addEventCallBack(10283, GuessCardOpenCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(10285, GuessCardBuyTimesCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GuessCardOpen, GuessCardOpenCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GuessCardBuyTimes, GuessCardBuyTimesCallBack);
 
     }
 
@@ -285,7 +285,7 @@ public class AnniversaryActivityGuessInfo : CMonoBehaviour
         // Sends message 10285 with an empty body. The reply is handled in
         // GuessCardBuyTimesCallBack.
         MemoryStream stream = new MemoryStream();
-        SingletonMgr.GetHttpClient().SendMessage(10285, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.GuessCardBuyTimes, stream);
     }
 
 
@@ -358,7 +358,7 @@ public class AnniversaryActivityGuessInfo : CMonoBehaviour
 
     void OnDestroy()
     {
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10283, GuessCardOpenCallBack);
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10285, GuessCardBuyTimesCallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.GuessCardOpen, GuessCardOpenCallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.GuessCardBuyTimes, GuessCardBuyTimesCallBack);
     }
 }

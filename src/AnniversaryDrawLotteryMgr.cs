@@ -48,7 +48,7 @@ public class AnniversaryDrawLotteryMgr : CMonoBehaviour
     void Awake()
     {	
         InitRely();
-		SingletonMgr.GetEventMgr().addEventCallBack(10289, OnPlaycallBack);
+		SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.AnniversaryJadeLuckDraw, OnPlaycallBack);
 		SingletonMgr.GetEventMgr().addEventCallBack(20264, OnChangeColor);
 		SingletonMgr.GetEventMgr().addEventCallBack(20265, OnAnimFinished);
     }
@@ -97,7 +97,7 @@ public class AnniversaryDrawLotteryMgr : CMonoBehaviour
     {
         // Removal is delayed, presumably so a listener can be dropped while the event manager is
         // dispatching.
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10289, OnPlaycallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.AnniversaryJadeLuckDraw, OnPlaycallBack);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener(20264, OnChangeColor);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener(20265, OnAnimFinished);
     }
@@ -182,7 +182,7 @@ public class AnniversaryDrawLotteryMgr : CMonoBehaviour
                            // The draw request carries an empty body; message id 10289 alone asks
                            // for one draw.
                            System.IO.MemoryStream stream = new System.IO.MemoryStream();
-                           SingletonMgr.GetClient().SendMessage(10289, stream);
+                           SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.AnniversaryJadeLuckDraw, stream);
                            // The mask stays up from sending the request until the
                            // animation-finished event hides it; if the server returns an error,
                            // nothing in this class hides it.

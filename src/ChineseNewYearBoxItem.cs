@@ -54,6 +54,6 @@ public class ChineseNewYearBoxItem : MonoBehaviour
         request.Id = m_box.id;
         MemoryStream stream = new MemoryStream();
         Msg.SacrificeBoxExchange.Serialize(stream, request);
-        SingletonMgr.GetClient().SendMessage(10320, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.SacrificeBoxExchange, stream);
     }
 }

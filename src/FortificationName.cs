@@ -85,7 +85,7 @@ public class FortificationName : CMonoBehaviour, IEscHandler
         Msg.CreateCity.Serialize(stream, mdata);
         // The dialog is not closed after sending. It stays open until it is cancelled or destroyed
         // elsewhere.
-        SingletonMgr.GetHttpClient().SendMessage(60014, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.CreateCity, stream);
 
     }
 

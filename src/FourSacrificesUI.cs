@@ -89,9 +89,9 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
         // 20290 is a local event, while the shop replies 10316 to 10318 are registered globally;
         // all four are removed again in OnDestroy.
         SingletonMgr.GetEventMgr().addEventCallBack(20290, OnLoginReward);
-        SingletonMgr.GetEventMgr().addEventCallBackGlobal(10316, OnFourShop);
-        SingletonMgr.GetEventMgr().addEventCallBackGlobal(10317, OnRefFourShop);
-        SingletonMgr.GetEventMgr().addEventCallBackGlobal(10318, OnBuyFourShopItem);
+        SingletonMgr.GetEventMgr().addEventCallBackGlobal((int)Msg.CmdEnum.GetFourShop, OnFourShop);
+        SingletonMgr.GetEventMgr().addEventCallBackGlobal((int)Msg.CmdEnum.RefFourShop, OnRefFourShop);
+        SingletonMgr.GetEventMgr().addEventCallBackGlobal((int)Msg.CmdEnum.BuyFourShopItem, OnBuyFourShopItem);
     }
 
     public override void InitRely()
@@ -153,9 +153,9 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
     private void OnDestroy()
     {
         SingletonMgr.GetEventMgr().DelayRemoveEventListener(20290, OnLoginReward);
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10316, OnFourShop);
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10317, OnRefFourShop);
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10318, OnBuyFourShopItem);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.GetFourShop, OnFourShop);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.RefFourShop, OnRefFourShop);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.BuyFourShopItem, OnBuyFourShopItem);
         SingletonMgr.GetJumpTo().CancelJumper(this);
     }
 
@@ -257,7 +257,7 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
                 IsFirst = true;
                 m_price.text = Tuner.Data.TDRoot.getTable("default_value").GetStruct<TDStruct.default_value>(266uL)
                     .value.ToString();
-                SingletonMgr.GetHttpClient().SendMessage(10316, new System.IO.MemoryStream());
+                SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.GetFourShop, new System.IO.MemoryStream());
             }
         }
         m_dayGrid.repositionNow = true;
@@ -275,7 +275,7 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
             // the index is below 8, i.e. for days 1 to 7.
             if (dayIndex < 8)
             {
-                SingletonMgr.GetHttpClient().SendMessage(10310, new System.IO.MemoryStream());
+                SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.FourSacrificesLoginAward, new System.IO.MemoryStream());
             }
         }
     }
@@ -354,7 +354,7 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
         }
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         Msg.FourSacrificesAuxiliaryAward.Serialize(memoryStream, fourSacrificesAuxiliaryAward);
-        SingletonMgr.GetHttpClient().SendMessage(10312, memoryStream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.FourSacrificesAuxiliaryAward, memoryStream);
     }
 
     private void OnLoginReward(int id, object obj)
@@ -423,7 +423,7 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
         buyFourShopItem.ItemId = id;
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         Msg.BuyFourShopItem.Serialize(memoryStream, buyFourShopItem);
-        SingletonMgr.GetHttpClient().SendMessage(10318, memoryStream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.BuyFourShopItem, memoryStream);
     }
 
     /// <summary>
@@ -483,7 +483,7 @@ public class FourSacrificesUI : CMonoBehaviour, IJumper
         }
         SingletonMgr.GetPop().PopWindowUnderUIRoot(string.Format(MultiLanguageUtil.ConvertLanguage("确定是否消耗{0}判金立即刷新？"), structure.value), delegate
         {
-            SingletonMgr.GetHttpClient().SendMessage(10317, new System.IO.MemoryStream());
+            SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.RefFourShop, new System.IO.MemoryStream());
         });
     }
 

@@ -288,7 +288,7 @@ class GlobalWarSelfMoveTeamRightPanel : MonoBehaviour, IEscHandler
 
                 MemoryStream stream = new MemoryStream();
                 Msg.CountryWarFormationBack.Serialize(stream, sendMessage);
-                SingletonMgr.GetHttpClient().SendMessage(60008, stream);
+                SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.CountryWarFormationBack, stream);
             }, null, null);
         }
         else
@@ -299,7 +299,7 @@ class GlobalWarSelfMoveTeamRightPanel : MonoBehaviour, IEscHandler
 
             MemoryStream stream = new MemoryStream();
             Msg.CountryWarFormationBack.Serialize(stream, sendMessage);
-            SingletonMgr.GetHttpClient().SendMessage(60008, stream);
+            SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.CountryWarFormationBack, stream);
 
             Destroy(this.gameObject);
         }
@@ -331,7 +331,7 @@ class GlobalWarSelfMoveTeamRightPanel : MonoBehaviour, IEscHandler
 
         MemoryStream stream = new MemoryStream();
         Msg.CountryWarBeginAttack.Serialize(stream, sendMessage);
-        SingletonMgr.GetHttpClient().SendMessage(60007, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.CountryWarBeginAttack, stream);
 
         Destroy(this.gameObject);
     }
@@ -356,7 +356,7 @@ class GlobalWarSelfMoveTeamRightPanel : MonoBehaviour, IEscHandler
 
         MemoryStream stream = new MemoryStream();
         Msg.CountryWarFormationFastBack.Serialize(stream, sendMessage);
-        SingletonMgr.GetHttpClient().SendMessage(60033, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.CountryWarFormationFastBack, stream);
 
         Destroy(this.gameObject);
     }

@@ -69,19 +69,19 @@ public class GlobalWarUiMgr : MonoBehaviour {
         m_globalWarModule = globalWarModule;
         // The callbacks must be registered before request 60002 goes out, so the reply cannot come
         // back to an empty handler.
-        SingletonMgr.GetEventMgr().addEventCallBack(60002, OnGetCountryWarPlayerInfoCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GetCountryWarPlayerInfo, OnGetCountryWarPlayerInfoCallBack);
 
-        SingletonMgr.GetEventMgr().addEventCallBack(60037, OnGetCountrywarWorldCitysCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(60040, OnGetSysEventsS2CPushCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(60039, OnGetSysEventsCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(60042, OnGetPlayerOutPutCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(60057, OnGetLeagueCollectCountryWarPointCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GetCountrywarWorldCitys, OnGetCountrywarWorldCitysCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.SysEventS2CPush, OnGetSysEventsS2CPushCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GetSysEvents, OnGetSysEventsCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GetPlayerOutPut, OnGetPlayerOutPutCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.GetLeagueCollectCountryWarPoint, OnGetLeagueCollectCountryWarPointCallBack);
 
         //request msg
         MemoryStream stream = new MemoryStream();
         // An empty stream is sent because these requests carry no body. The server picks the data
         // by message id alone.
-        SingletonMgr.GetClient().SendMessage(60002, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.GetCountryWarPlayerInfo, stream);
 
         SingletonMgr.GetSoundMgr().PlayBgMusic(SoundConfig.m_CountryWarBgMusic);
 
@@ -323,7 +323,7 @@ public class GlobalWarUiMgr : MonoBehaviour {
     {
         //发送通知获取地图数据
         MemoryStream stream = new MemoryStream();
-        SingletonMgr.GetClient().SendMessage(60037, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.GetCountrywarWorldCitys, stream);
     }
 
     private void OnTeachingClick()
@@ -345,7 +345,7 @@ public class GlobalWarUiMgr : MonoBehaviour {
 	private void OnWorldEventClick()
 	{
         MemoryStream stream = new MemoryStream();
-        SingletonMgr.GetClient().SendMessage(60039, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.GetSysEvents, stream);
 	}
 
 	private void OnGetSysEventsCallBack(int id , object value)
@@ -396,7 +396,7 @@ public class GlobalWarUiMgr : MonoBehaviour {
     private void OnCityInfoClick()
     {
         MemoryStream stream = new MemoryStream();
-        SingletonMgr.GetHttpClient().SendMessage(60042, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.GetPlayerOutPut, stream);
     }
 
     private void OnGetPlayerOutPutCallBack(int id, object value)
@@ -432,7 +432,7 @@ public class GlobalWarUiMgr : MonoBehaviour {
 	{
 			//发送获取地图标记点信息的请求
 			MemoryStream stream = new MemoryStream();
-			SingletonMgr.GetHttpClient().SendMessage(60057,stream);
+			SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.GetLeagueCollectCountryWarPoint,stream);
 	}
 
 	public List<LeagueCollectCountryWarPoint> GetLeaguePointList()
@@ -1251,7 +1251,7 @@ public class GlobalWarUiMgr : MonoBehaviour {
             leaguechat.Content = content;
             MemoryStream stream = new MemoryStream();
             LeagueChat.Serialize(stream, leaguechat);
-            SingletonMgr.GetClient().SendMessage(10214, stream);
+            SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.LeagueChat, stream);
 
             string popinfo = string.Empty;
             if (IsPower)

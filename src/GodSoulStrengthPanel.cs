@@ -351,7 +351,7 @@ class GodSoulStrengthPanel : MonoBehaviour
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
             SoulCaliburProtect.Serialize(memoryStream, protect);
 			
-            SingletonMgr.GetClient().SendMessage(10298, memoryStream);
+            SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.SoulCaliburProtect, memoryStream);
         }
     }
 
@@ -435,7 +435,7 @@ class GodSoulStrengthPanel : MonoBehaviour
 
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         Msg.UpgrageSoulCalibur.Serialize(memoryStream, req);
-        SingletonMgr.GetClient().SendMessage(10296, memoryStream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.UpgrageSoulCalibur, memoryStream);
     }
 
     /// <summary>

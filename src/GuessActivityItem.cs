@@ -74,7 +74,7 @@ public class GuessActivityItem : CMonoBehaviour
         request.Index = mIndex;
         MemoryStream stream = new MemoryStream();
         Msg.GuessCardOpen.Serialize(stream, request);
-        SingletonMgr.GetHttpClient().SendMessage(10283, stream);
+        SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.GuessCardOpen, stream);
     }
 
     private void OnOpenCallBack(int id, object value)

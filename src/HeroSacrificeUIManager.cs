@@ -88,9 +88,9 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
 		// The listeners registered here pair with the removals in OnDestroy. Leaving one out would
 		// keep calling a destroyed panel.
 		SingletonMgr.GetJumpTo().RegisterJumper(this);
-		SingletonMgr.GetEventMgr().addEventCallBack(10321, OnSwearHeroGetSpecialRewardCallBack);
-		SingletonMgr.GetEventMgr().addEventCallBack(10320, OnShowChineseNewYearOpenBox);
-        SingletonMgr.GetEventMgr().addEventCallBack(10319, OnSwearHeroCallBack);
+		SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.SacrificeAddedAward, OnSwearHeroGetSpecialRewardCallBack);
+		SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.SacrificeBoxExchange, OnShowChineseNewYearOpenBox);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.SwearHeroSacrifice, OnSwearHeroCallBack);
         SingletonMgr.GetSoundMgr().PlayBgMusic(TDRoot.getTable("resources").GetStruct<TDStruct.resources>(6).resource);
     }
 
@@ -99,9 +99,9 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
 		Tuner.Event.EventMgr eventMgr = SingletonMgr.GetEventMgr();
 		// The delayed removal lets a callback that is dispatching right now finish without
 		// altering the listener list mid-iteration.
-		eventMgr.DelayRemoveEventListener(10321, OnSwearHeroGetSpecialRewardCallBack);
-		eventMgr.DelayRemoveEventListener(10320, OnShowChineseNewYearOpenBox);
-        eventMgr.DelayRemoveEventListener(10319, OnSwearHeroCallBack);
+		eventMgr.DelayRemoveEventListener((int)Msg.CmdEnum.SacrificeAddedAward, OnSwearHeroGetSpecialRewardCallBack);
+		eventMgr.DelayRemoveEventListener((int)Msg.CmdEnum.SacrificeBoxExchange, OnShowChineseNewYearOpenBox);
+        eventMgr.DelayRemoveEventListener((int)Msg.CmdEnum.SwearHeroSacrifice, OnSwearHeroCallBack);
         SingletonMgr.GetDataPool().IsHuaZha = false;
 		SingletonMgr.GetJumpTo().CancelJumper(this);
 	}
@@ -470,7 +470,7 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
         SacrificeAddedAward.Serialize(stream, request);
         // Only the swear type is sent. The server works out the claimable count and replies on
         // event 10321.
-        SingletonMgr.GetClient().SendMessage(10321, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.SacrificeAddedAward, stream);
     }
 
     private void OnHelpClick()
@@ -594,7 +594,7 @@ public class HeroSacrificeUIManager : CMonoBehaviour , IJumper
         MemoryStream membuff = new MemoryStream();
         Msg.SwearHeroSacrifice.Serialize(membuff, message);
         // m_clickType carries the full packed id, including the count, chosen in IsCanBuy.
-        SingletonMgr.GetClient().SendMessage(10319, membuff);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.SwearHeroSacrifice, membuff);
     }
     public void ClickClose()
 	{

@@ -559,13 +559,13 @@ public class HttpClient : MonoBehaviour
       GUtil.CreatTryLinkUI();
       SingletonMgr.GetDataPool().mGlobalArenaDataMgr.mLinkNum++;
       MemoryStream stream = new MemoryStream();
-      SingletonMgr.GetHttpClient().SendMessage(9999, stream);
+      SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.LoginPrepareGetInfo, stream);
     }
     else
     {
       SingletonMgr.GetDataPool().mGlobalArenaDataMgr.mLinkNum++;
       MemoryStream stream = new MemoryStream();
-      SingletonMgr.GetHttpClient().SendMessage(9999, stream);
+      SingletonMgr.GetHttpClient().SendMessage((int)Msg.CmdEnum.LoginPrepareGetInfo, stream);
     }
   }
 }

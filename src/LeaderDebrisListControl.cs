@@ -409,7 +409,7 @@ public class LeaderDebrisListControl : MonoBehaviour
 
         // Message 10060 carries only the leader type; the result comes back through
         // OnDebritsCallback.
-        SingletonMgr.GetClient().SendMessage(10060, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.CompositionLeader, stream);
     }
 
     public void OnDebritsCallback(int id, object value)

@@ -117,7 +117,7 @@ public class LeagueMemberOperation : CMonoBehaviour
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		Msg.KickLeaguePlayer.Serialize(stream, kickleague);
 		// Kick request carries only the target uid; the server decides the result.
-		SingletonMgr.GetClient().SendMessage(10177, stream);
+		SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.KickLeaguePlayer, stream);
 	}
 
 	void ClickSetBoss()
@@ -155,7 +155,7 @@ public class LeagueMemberOperation : CMonoBehaviour
 		System.IO.MemoryStream stream = new System.IO.MemoryStream();
 		Msg.MadeLeague.Serialize(stream, leaderMsg);
 		// Hand-over request carries only the new leader's uid.
-		SingletonMgr.GetClient().SendMessage(10173, stream);
+		SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.MadeLeague, stream);
 	}
 	
 	public void ClickClose()

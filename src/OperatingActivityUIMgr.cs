@@ -108,7 +108,7 @@ public class OperatingActivityUIMgr : CMonoBehaviour, IJumper
         System.IO.MemoryStream memStream = new System.IO.MemoryStream();
         Msg.TakeActivityReward.Serialize(memStream, msg);
         // The server answer comes back as event 20090, which is registered in Start.
-        SingletonMgr.GetClient().SendMessage(10093, memStream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.TakeActivityReward, memStream);
     }
 
     private void Awake()

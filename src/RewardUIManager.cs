@@ -253,7 +253,7 @@ public class RewardUIManager : CMonoBehaviour, IJumper
         _task.TaskId = id;
         MemoryStream stream = new MemoryStream();
         CommitTask.Serialize(stream, _task);
-        SingletonMgr.GetClient().SendMessage(10034, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.CommitTask, stream);
     }
 
     /// <summary>

@@ -210,7 +210,7 @@ public class SDKManager : SdkMangerFrame
         if (!m_hasRegisterCallback)
         {
             m_hasRegisterCallback = true;
-            SingletonMgr.GetEventMgr().addEventCallBackGlobal(10040, OnStartRechargeCallBack);
+            SingletonMgr.GetEventMgr().addEventCallBackGlobal((int)Msg.CmdEnum.StartRecharge, OnStartRechargeCallBack);
         }
 
         // The reply handler reads this field, so it always describes the most recently requested
@@ -225,7 +225,7 @@ public class SDKManager : SdkMangerFrame
         Msg.StartRecharge.Serialize(ms, info);
         Debug.Log("GetOrderId RechargeId : " + info.RechargeId);
 
-        SingletonMgr.GetClient().SendMessage(10040, ms);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.StartRecharge, ms);
     }
 
     /// <summary>

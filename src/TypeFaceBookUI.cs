@@ -31,8 +31,8 @@ public class TypeFaceBookUI : CMonoBehaviour
 
         // Replies to the claim request (10257) and to the page-open request (10259) arrive as
         // events with the same ids; both are removed again in OnDestroy.
-        SingletonMgr.GetEventMgr().addEventCallBack(10257, OnGetCallBack);
-        SingletonMgr.GetEventMgr().addEventCallBack(10259, OnClickCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.FacebookRewardGet, OnGetCallBack);
+        SingletonMgr.GetEventMgr().addEventCallBack((int)Msg.CmdEnum.FacebookButtonClick, OnClickCallBack);
         
     }
 
@@ -110,7 +110,7 @@ public class TypeFaceBookUI : CMonoBehaviour
         // The message body is empty; the request carries no fields.
         MemoryStream stream = new MemoryStream();
 
-        SingletonMgr.GetClient().SendMessage(10259, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.FacebookButtonClick, stream);
 
         // The page address comes from the value2 field of default_value row 20007.
         var tuner = TDRoot.getTable("default_value").GetStruct<TDStruct.default_value>(20007);
@@ -123,7 +123,7 @@ public class TypeFaceBookUI : CMonoBehaviour
     {
         MemoryStream stream = new MemoryStream();
 
-        SingletonMgr.GetClient().SendMessage(10257, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.FacebookRewardGet, stream);
 
     }
 
@@ -213,8 +213,8 @@ public class TypeFaceBookUI : CMonoBehaviour
 
     void OnDestroy()
     {
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10257, OnGetCallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.FacebookRewardGet, OnGetCallBack);
 
-        SingletonMgr.GetEventMgr().DelayRemoveEventListener(10259, OnClickCallBack);
+        SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.FacebookButtonClick, OnClickCallBack);
     }
 }

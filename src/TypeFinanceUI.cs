@@ -303,7 +303,7 @@ public class TypeFinanceUI : CMonoBehaviour
 
         TakeGrowthReward.Serialize(stream, msg);
 
-        SingletonMgr.GetClient().SendMessage(10251, stream);
+        SingletonMgr.GetClient().SendMessage((int)Msg.CmdEnum.TakeGrowthReward, stream);
     }
 
     /// <summary>
