@@ -216,10 +216,9 @@ public class BufferMgr
 			for(int j=0; j < m_bufferList.Count; j++)
 			{
 				BufferBase buffer = m_bufferList [j];
-				if (buffer.DesTeamId == m_deathList [i] && !m_needRemoveList.Contains (buffer)) 
+				if (buffer.DesTeamId == m_deathList [i]) 
 				{
-					// RemoveBuffer does not check the pending list, so a buffer that expired
-					// this tick is skipped here rather than run through Uninit a second time.
+					// A buffer that expired this tick is still listed; RemoveBuffer leaves it be.
 					RemoveBuffer (buffer.m_bufferId);
 				}
 			}
@@ -235,14 +234,17 @@ public class BufferMgr
 
 	/// <summary>
 	/// Uninit runs immediately, but the list entry stays until the next sweep, so lookups such as
-	/// GetBuffer can still find it until then.
+	/// GetBuffer can still find it until then. A buffer already pending removal is left as it is,
+	/// so its Uninit runs once.
 	/// </summary>
 	public void RemoveBuffer(int bufferId)
 	{
 		for (int i = 0; i < m_bufferList.Count; i++) {
 			if (m_bufferList [i].m_bufferId == bufferId) {
-				m_bufferList [i].Uninit ();
-				m_needRemoveList.Add (m_bufferList[i]);
+				if (!m_needRemoveList.Contains (m_bufferList [i])) {
+					m_bufferList [i].Uninit ();
+					m_needRemoveList.Add (m_bufferList[i]);
+				}
 				break;
 			}
 		}
