@@ -140,8 +140,8 @@ public class BufferMgr
 			}
 		}
 
-		// A new control buff removes every existing control buff in the whole list, not only those
-		// on this target, because GetBufferByType does not filter by unit.
+		// A new control buff removes the control buffs already on this target. GetBufferByType does
+		// not filter by unit, so the other targets' are skipped here.
 		if(buffData.BuffResultType == (int)BuffResultType.Control)
 		{
 			List<BufferBase> oldBuffList = GetBufferByType((BuffResultType)buffData.BuffResultType);
@@ -149,6 +149,9 @@ public class BufferMgr
 			{
 				for (int i = 0; i < oldBuffList.Count; i++) {
 					BufferBase oldBuff = oldBuffList[i];
+					if (oldBuff.DesTeamId != desTeamId) {
+						continue;
+					}
 					oldBuff.Uninit();
 					m_bufferList.Remove(oldBuff);
 				}

@@ -52,13 +52,14 @@ public class Random_N_Hurt_Buff: BufferBase
 		// The pause happens before the first pick; every path that ends the sequence goes through
 		// SetPlay to resume.
 		m_battleModule.GetTimeControl().SetPause();
-		RandomSelect(null);
 		
 		// Takes end-of-skill camera control away from the skill manager until SetPlay gives it
 		// back.
 		m_battleModule.GetSkillMgr().m_isOutterControlEndCamera=true;
 		
 		PlayContinueEffect();
+		// Picked last, so a sequence that ends at once (no enemy or no shot) undoes the two above.
+		RandomSelect(null);
 	}
 	
 	private void PlayContinueEffect()

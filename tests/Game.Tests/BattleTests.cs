@@ -221,6 +221,49 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>A control buff given to two targets in one call stays on both.</summary>
+        [Fact]
+        public void AControlBuffOnSeveralTargetsStaysOnEach()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam src = AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam first = AddUnit(battle, SideIdType.Side2, 10, 0f);
+                AstarTeam second = AddUnit(battle, SideIdType.Side2, 10, 0f);
+                Tuner.Data.TDRoot.getTable("buff").AddStruct((int)BufferType.Stun, new TDStruct.buff { Id = (int)BufferType.Stun, BuffResultType = (int)BuffResultType.Control, buffType = (int)BuffType.Bad });
+                BufferMgr bufferMgr = battle.GetBufferMgr();
+                bufferMgr.AddBuff(src.UnitId, new System.Collections.Generic.List<int> { first.UnitId, second.UnitId }, BufferType.Stun, Param(0f), Vector3.zero, 5f);
+                Assert.Equal(new[] { first.UnitId, second.UnitId }, bufferMgr.GetBufferList().Select(b => b.DesTeamId));
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
+        /// <summary>A random hurt buff that finds no enemy army ends at once and gives the camera back.</summary>
+        [Fact]
+        public void ARandomHurtBuffWithNoEnemyGivesTheCameraBack()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = NewBattle();
+            try
+            {
+                AstarTeam src = AddUnit(battle, SideIdType.Side1, 10, 0f);
+                Tuner.Data.TDRoot.getTable("buff").AddStruct((int)BufferType.Random_N_Hurt_Buff, new TDStruct.buff { Id = (int)BufferType.Random_N_Hurt_Buff, buffType = (int)BuffType.Good });
+                BufferParam param = Param(0f);
+                param.m_paramNew = "3,1,0.5,0.5";
+                Assert.NotEqual(-1, battle.GetBufferMgr().AddBuff(src.UnitId, src.UnitId, BufferType.Random_N_Hurt_Buff, param, Vector3.zero, 5f));
+                Assert.False(battle.GetSkillMgr().m_isOutterControlEndCamera);
+            }
+            finally
+            {
+                EndBattle(battle);
+            }
+        }
+
         internal static ModuleAstarBattle NewBattle()
         {
             ModuleAstarBattle battle = new ModuleAstarBattle();
