@@ -33,9 +33,9 @@ public class PassiveSkillEffectAddHurtByDebuffCount : PassiveSkillEffectBase
 			}
 		}
 		// Harmful passive effects whose m_srcUnitIndex is this unit add to the same running count
-		// as harmful buffers.
+		// as harmful buffers, up to the same m_value2.
 		List<PassiveSkillEffectBase> passiveEffectList = this.m_battleModule.GetPassiveSkillMgr().GetPassiveEffectList();
-		for (int j = 0; j < passiveEffectList.Count; j++)
+		for (int j = 0; j < passiveEffectList.Count && num < this.m_effectParam.m_value2; j++)
 		{
 			PassiveSkillEffectBase passiveSkillEffectBase = passiveEffectList[j];
 			if (passiveSkillEffectBase.m_srcUnitIndex == unitId && passiveSkillEffectBase.IsBadEffect())

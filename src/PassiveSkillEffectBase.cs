@@ -89,11 +89,12 @@ public class PassiveSkillEffectBase
     public void SetBaseActiveMulti(int unitId)
     {
         // Only the latest target is kept, so deactivation always applies to the unit most recently
-        // activated.
+        // activated. The activation is counted and shown before SetActive, so an effect that ends
+        // itself there (SetBaseDeactiveMultiByDirect) is left inactive and without its icon.
         m_desUnitIndex = unitId;
-        SetActive(unitId);
         m_multiActiveCount++;
         SetIcon(unitId, true);
+        SetActive(unitId);
         
     }
     public void SetBaseDeactiveMultiByCondition()

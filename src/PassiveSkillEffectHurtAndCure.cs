@@ -27,8 +27,8 @@ public class PassiveSkillEffectHurtAndCure : PassiveSkillEffectBase
 
         m_battleModule.GetAtkCalculator().PassiveAttackAndShow(attack.UnitId,target.UnitId, false, hurt, false, false, m_effectParam.m_talentSkillName);
 
-        // The heal scales by the target's cure bonus, not the attacker's, and goes to unitId.
-        int cure = (int)((1f + target.GetUnitBattleCalculateInfo().CureEffectPercent) * hurt);
-        m_battleModule.GetAtkCalculator().SkillCureAndShow(m_srcUnitIndex, unitId, cure, false, m_effectParam.m_talentSkillName);
+        // The attacker heals by the damage done, scaled by its own cure bonus.
+        int cure = (int)((1f + attack.GetUnitBattleCalculateInfo().CureEffectPercent) * hurt);
+        m_battleModule.GetAtkCalculator().SkillCureAndShow(m_srcUnitIndex, m_srcUnitIndex, cure, false, m_effectParam.m_talentSkillName);
     }
 }

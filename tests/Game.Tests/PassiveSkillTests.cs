@@ -17,6 +17,9 @@ namespace Game.Tests
         const int BloodBlow = 9;
         const int AddAtk = 201;
         const int AddDef = 202;
+        const int AddSpell = 203;
+        const int HurtAndCure = 839;
+        const int AddHurtByDebuffCount = 840;
         const int AddHurtAndAddCure = 857;
         readonly PassiveWorld m_world;
 
@@ -170,6 +173,101 @@ namespace Game.Tests
             {
                 BattleTests.EndBattle(battle);
             }
+        }
+
+        /// <summary>A spell power cut on a unit immune to it is not applied, and its icon does not stay.</summary>
+        [Fact]
+        public void ACutTheUnitIsImmuneToLeavesNoIcon()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
+            try
+            {
+                AstarTeam unit = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
+                UnitBattleCalculateInfo info = unit.GetUnitBattleCalculateInfo();
+                info.AddImmuneSpellAtkDown();
+                TDStruct.talent_skill talent = Talent(9106, BloodBlow, 50, 1f, 0f, AddSpell, -1f);
+                EffectRow(9106).Value1 = -0.3f;
+                EffectRow(9106).Icon = "spell_down";
+                battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, talent);
+                info.SetHp(0, 300, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                battle.GetPassiveSkillMgr().OnUpdate(0.1f);
+
+                Assert.Equal(300f, info.SpellAtk, 2);
+                var icons = (System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, string>>)typeof(BattleIconMgr)
+                    .GetField("m_buffIcons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(battle.GetBattleUIMgr().GetBattleIconMgr());
+                Assert.Empty(icons[unit.UnitId]);
+            }
+            finally
+            {
+                BattleTests.EndBattle(battle);
+            }
+        }
+
+        /// <summary>
+        /// Struck, the owner takes 30% of the striker's 900 hp from it (270) and heals by that times
+        /// its own cure bonus of 50% (405); the striker's bonus of 100% counts for nothing.
+        /// </summary>
+        [Fact]
+        public void HurtAndCureHealsTheOwnerByItsOwnCureBonus()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
+            try
+            {
+                AstarTeam attacker = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam owner = BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
+                attacker.GetUnitBattleCalculateInfo().AddCureEffectPercent(new UnitPropertyChange(0, BufferType.CureEffectUp, 1f, "test"));
+                owner.GetUnitBattleCalculateInfo().AddCureEffectPercent(new UnitPropertyChange(0, BufferType.CureEffectUp, 0.5f, "test"));
+                owner.GetUnitBattleCalculateInfo().SetHp(0, 300, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                TDStruct.talent_skill talent = Talent(9107, BeCommonAtk, 0, 1f, 0f, HurtAndCure, 2f);
+                EffectRow(9107).Target = (int)PassiveConditionTarget.Target;
+                battle.GetPassiveSkillMgr().AddPassiveSkill(owner.UnitId, talent);
+                Hit(battle, attacker, owner);
+
+                Assert.Equal(900f - 270, attacker.GetUnitBattleCalculateInfo().Hp);
+                Assert.Equal(300f - 10 + 405, owner.GetUnitBattleCalculateInfo().Hp);
+            }
+            finally
+            {
+                BattleTests.EndBattle(battle);
+            }
+        }
+
+        /// <summary>With a cap of one harmful effect, a harmful buff and a harmful passive effect give 30% once, not twice.</summary>
+        [Fact]
+        public void TheHarmfulEffectCountStopsAtItsCap()
+        {
+            m_world.EnsureCity();
+            ModuleAstarBattle battle = BattleTests.NewBattle();
+            try
+            {
+                AstarTeam unit = BattleTests.AddUnit(battle, SideIdType.Side1, 10, 0f);
+                AstarTeam enemy = BattleTests.AddUnit(battle, SideIdType.Side2, 10, 0f);
+                UnitBattleCalculateInfo info = unit.GetUnitBattleCalculateInfo();
+                battle.GetBufferMgr().AddBuff(enemy.UnitId, unit.UnitId, BufferType.AtkDownDuringPercent, new BufferParam { m_skillId = 1, m_skillName = "test", m_param2 = -0.2f }, Vector3.zero, 5f);
+                TDStruct.talent_skill harmful = Talent(9108, BloodBlow, 50, 1f, 0f, AddAtk, -1f);
+                Tuner.Data.TDRoot.getTable("talent_skill_effect").GetStruct<TDStruct.talent_skill_effect>(9108).IsBad = 1;
+                battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, harmful);
+                TDStruct.talent_skill byCount = Talent(9109, BloodBlow, 50, 1f, 0f, AddHurtByDebuffCount, -1f);
+                EffectRow(9109).Value2 = 1f;
+                battle.GetPassiveSkillMgr().AddPassiveSkill(unit.UnitId, byCount);
+                info.SetHp(0, 300, new HpChangeReson(EHpChangeReason.InitAddHp), "test");
+                battle.GetPassiveSkillMgr().OnUpdate(0.1f);
+
+                Assert.Equal(0.3f, info.DefSideCommonHurtReducePercent, 2);
+            }
+            finally
+            {
+                BattleTests.EndBattle(battle);
+            }
+        }
+
+        static TDStruct.talent_skill_effect_instance EffectRow(int id)
+        {
+            return Tuner.Data.TDRoot.getTable("talent_skill_effect_instance").GetStruct<TDStruct.talent_skill_effect_instance>(id);
         }
 
         /// <summary>
