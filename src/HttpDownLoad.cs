@@ -115,7 +115,7 @@ public class HttpDownLoad
           Debug.Log("DownLoad complete1");
         }
       }
-      else
+      else if (!m_isStop)
       {
         m_progress = 1;
         m_isDone = true;
@@ -189,7 +189,7 @@ public class HttpDownLoad
   {
     long length = 0;
 
-    while (length == 0)
+    while (length == 0 && !m_isStop)
     {
       try
       {
@@ -215,6 +215,12 @@ public class HttpDownLoad
           m_exceptionQueue.Enqueue(MultiLanguageUtil.ConvertLanguage("获得长度异常") + e.Message);
         }
 
+      }
+
+      // No length yet (unreachable, or an empty answer): ask again a second later.
+      if (length == 0)
+      {
+        Thread.Sleep(1000);
       }
     }
 

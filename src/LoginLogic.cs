@@ -64,8 +64,8 @@ public class LoginLogic : MonoBehaviour
 
     public void Connect()
     {
-        // Listeners are registered only on the first Connect, so retries and ReLogin do not add
-        // duplicate callbacks.
+        // Listeners are registered only on the first Connect after start or UnInit, so retries and
+        // ReLogin do not add duplicate callbacks.
         if (!m_hasInit)
         {
             m_hasInit = true;
@@ -131,6 +131,7 @@ public class LoginLogic : MonoBehaviour
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.ClientGameIn, ClientInGameCallback);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.PlayerLoginGetInfoNoPush, OnReConnectGetPlayerInfoCallback);
         SingletonMgr.GetEventMgr().DelayRemoveEventListener((int)Msg.CmdEnum.ServerNotify, OnServerStateNofity);
+        m_hasInit = false;
     }
 
     private void NetConnectCallback(int id, object value)

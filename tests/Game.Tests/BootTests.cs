@@ -314,6 +314,51 @@ namespace Game.Tests
             Assert.Equal(zip.Length, new FileInfo(file).Length);
         }
 
+        /// <summary>With nobody answering, the length is asked for about once a second, and no more once the download is closed.</summary>
+        [Fact]
+        public void AnUnansweredDownloadAsksOnceASecondUntilClosed()
+        {
+            System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            string file = Path.Combine(m_world.NewDataDir(), "res.zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            HttpDownLoad download = new HttpDownLoad();
+            bool done = false;
+            download.DownLoad("http://127.0.0.1:" + port + "/res.zip", file, () => done = true);
+            Thread.Sleep(2500);
+            download.Close();
+            Thread.Sleep(1500);
+            int asked = download.m_exceptionQueue.Count;
+            Thread.Sleep(1500);
+
+            Assert.InRange(asked, 1, 4);
+            Assert.Equal(asked, download.m_exceptionQueue.Count);
+            Assert.False(done);
+        }
+
+        /// <summary>After UnInit, the next Connect listens again, so its login is answered through to the player's data.</summary>
+        [Fact]
+        public void ALoginAfterUnInitIsHandledAgain()
+        {
+            m_world.EnsureCity();
+            int coin;
+            lock (m_world.Stand.Sync)
+            {
+                coin = m_world.Stand.Player.Info.PlayerRes.Coin;
+                m_world.Stand.Player.Info.PlayerRes.Coin = 4321;
+            }
+            SingletonMgr.GetLoginLogic().UnInit();
+            SingletonMgr.GetLoginLogic().Connect();
+            bool handled = BootWorld.RunUntil(() => SingletonMgr.GetDataPool().PlayerRes.Coin == 4321);
+            lock (m_world.Stand.Sync)
+            {
+                m_world.Stand.Player.Info.PlayerRes.Coin = coin;
+            }
+            Assert.True(handled);
+        }
+
         [Fact]
         public void LoginRepliesOtherThanOkStopWithTheirMessageAndQuit()
         {

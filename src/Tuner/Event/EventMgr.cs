@@ -6,8 +6,8 @@ namespace Tuner.Event
     /// One table of listeners per event id. Client events and server messages (dispatched by the
     /// network layer under their command id) share it, so ids of different enums must not meet.
     /// Adding does not check for duplicates: a callback added twice is called twice, which is why
-    /// LoginLogic registers only on its first Connect. A screen's listener goes with the screen:
-    /// one whose object has been destroyed is dropped instead of called.
+    /// LoginLogic registers only on its first Connect after start or UnInit. A screen's listener
+    /// goes with the screen: one whose object has been destroyed is dropped instead of called.
     /// </summary>
     public class EventMgr
     {
