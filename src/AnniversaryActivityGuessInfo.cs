@@ -89,8 +89,7 @@ public class AnniversaryActivityGuessInfo : CMonoBehaviour
     public void Init(AnniversaryActivityMgr Mgr)
     {
         mMgr = Mgr;
-        // With no card list, no items are built, but SetStartPrice still reads mGuessCardList and
-        // needs it to be non-null.
+        // With no card list, no items are built and the start price is not set.
         if (SingletonMgr.GetDataPool().mGuessCardList != null)
         {
             IsStart = SingletonMgr.GetDataPool().mGuessCardList.IsBrand;
@@ -106,9 +105,9 @@ public class AnniversaryActivityGuessInfo : CMonoBehaviour
             }
 
             mGrid.Reposition();
-        }
 
-        SetStartPrice();
+            SetStartPrice();
+        }
     }
 
 

@@ -1271,9 +1271,10 @@ public class JumpTo : MonoBehaviour
     private ActiveModuleUIData LoadFourSacrifices()
     {
         // Reads the open FourSacrifices activity and picks the prefab from its value. 1 selects
-        // the base prefab, and any other value selects the _Summe one. The activity must be open,
-        // or IntValue is read on null.
-        int openTypeValue = SingletonMgr.GetDataPool().GetOpenActive(ServerActivityIDEnum.FourSacrifices).IntValue;
+        // the base prefab, and any other value selects the _Summe one, as does a closed activity:
+        // the screen then builds nothing and closes itself.
+        ServerActivityTimeModule fourSacrifices = SingletonMgr.GetDataPool().GetOpenActive(ServerActivityIDEnum.FourSacrifices);
+        int openTypeValue = fourSacrifices == null ? 0 : fourSacrifices.IntValue;
         string path = "ui/FourSacrifices/FourSacrifices_Summe";
         if(openTypeValue == 1)
         {

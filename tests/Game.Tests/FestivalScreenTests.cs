@@ -99,6 +99,26 @@ namespace Game.Tests
             Close(Four + "/BackBtn");
         }
 
+        /// <summary>Opened when the festival has closed, the screen builds no day and closes itself.</summary>
+        [Fact]
+        public void AClosedFestivalsScreenClosesItself()
+        {
+            List<Msg.ServerActivityTimeModule> modules = SingletonMgr.GetDataPool().m_ServerActivityTimeModule;
+            Msg.ServerActivityTimeModule festival = SingletonMgr.GetDataPool().GetOpenActive(ServerActivityIDEnum.FourSacrifices);
+            modules.Remove(festival);
+            try
+            {
+                SingletonMgr.GetJumpTo().ActivateUI(EUIType.enFourSacrifices, null);
+                Assert.True(Shows("UIRoot/FourSacrifices_Summe"));
+                Assert.Null(Program.Find("UIRoot/FourSacrifices_Summe/DayGrid/DayItem"));
+                Assert.True(BootWorld.RunUntil(() => Program.Find("UIRoot/FourSacrifices_Summe") == null, 120));
+            }
+            finally
+            {
+                modules.Add(festival);
+            }
+        }
+
         /// <summary>A login day not yet reached (the festival's second, on its first) is refused through the boxes' command.</summary>
         [Fact]
         public void DayNotYetReachedIsRefused()
@@ -273,6 +293,26 @@ namespace Game.Tests
             Assert.True(Shows(Ann + "/Tab1Info/Startbtn"));
             BootWorld.Click(Ann + "/Tab1Info/Startbtn");
             Assert.True(Shows(Ann + "/AnniversaryActivityPop/Des"));
+        }
+
+        /// <summary>Before any card list has come, the guess tab opens with no cards and the screen goes on to show its time.</summary>
+        [Fact]
+        public void TheGuessTabOpensWithoutACardList()
+        {
+            Msg.GuessCard cards = SingletonMgr.GetDataPool().mGuessCardList;
+            SingletonMgr.GetDataPool().mGuessCardList = null;
+            try
+            {
+                BootWorld.Click("UIRoot/BuildMainUI/Top/OneYearActivity");
+                Assert.True(Shows(Ann + "/Tab1Info"));
+                Assert.Null(Program.Find(Cards + "0"));
+                Assert.NotEmpty(BootWorld.Text(Ann + "/Time"));
+            }
+            finally
+            {
+                SingletonMgr.GetDataPool().mGuessCardList = cards;
+            }
+            Close(Ann + "/BackBtn");
         }
 
         /// <summary>A paid round the player can't afford is refused before it is asked for.</summary>
